@@ -1,0 +1,9 @@
+using System;
+
+namespace IDataAccess.Models.AdapterType
+{
+    public class BarCode
+    {
+        public byte[] Image { get; set; }
+    }
+}

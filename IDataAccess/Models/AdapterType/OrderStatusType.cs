@@ -1,0 +1,9 @@
+using System;
+
+namespace IDataAccess.Models.AdapterType
+{
+    public class OrderStatusType
+    {
+        public string Name { get; set; }
+    }
+}

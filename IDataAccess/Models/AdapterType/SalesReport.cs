@@ -1,0 +1,29 @@
+using System;
+
+namespace IDataAccess.Models.AdapterType
+{
+    public class SalesReport
+    {
+        public long RefNumber { get; set; }
+        public long RefNumberSaleItem { get; set; }
+        public long RefNumberPayment { get; set; }
+        public string LegalName { get; set; }
+        public string RefName { get; set; }
+        public bool Credit { get; set; }
+        public bool Active { get; set; }
+        public decimal? DiscountAmount { get; set; }
+        public decimal DiscountTotal { get; set; }
+        public long LinkTransaction { get; set; }
+        public DateTime TransactionTime { get; set; }
+        public decimal TotalSale { get; set; }
+        public decimal PaymentAmount { get; set; }
+        public string PlaceName { get; set; }
+        public string ProductName { get; set; }
+        public int Quantity { get; set; }
+        public decimal SalePrice { get; set; }
+        public decimal SalesTax { get; set; }
+        public decimal IncomeTax { get; set; }
+        public int OpenQuantity { get; set; }
+        public int PackQuantity { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace IDataAccess.Models.AdapterType
+{
+    public class StockPayment
+    {
+        public decimal Amount { get; set; }
+    }
+}

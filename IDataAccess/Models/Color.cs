@@ -1,0 +1,9 @@
+using System;
+
+namespace IDataAccess.Models
+{
+    public class Color
+    {
+        public string Name { get; set; }
+    }
+}

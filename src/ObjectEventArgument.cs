@@ -1,0 +1,9 @@
+using System;
+
+namespace POSApplication
+{
+    public class ObjectEventArgument : EventArgs
+    {
+        public object Value { get; set; }
+    }
+}

@@ -1,0 +1,4 @@
+namespace POSApplication
+{
+    public delegate void ObjectParamEventDelegate(object source, ObjectEventArgument e);
+}

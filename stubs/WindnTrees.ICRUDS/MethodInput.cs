@@ -1,0 +1,9 @@
+// Stand-in for the maker's WCF client library WindnTrees.ICRUDS, which cannot be had here:
+// only the members the program calls, written from its callers.
+namespace WindnTrees.ICRUDS
+{
+    public class MethodInput
+    {
+        public string Target { get; set; }
+    }
+}

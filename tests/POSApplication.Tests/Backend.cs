@@ -1,0 +1,55 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Threading;
+using POSServer;
+using WindnTrees.ICRUDS;
+
+namespace POSApplication.Tests
+{
+    /// <summary>
+    /// Hosts the back-end stand-in in the test process, on the address the client's settings
+    /// name, and seeds its store anew for each test.
+    /// </summary>
+    static class Backend
+    {
+        private static bool m_Started;
+
+        public static void Reset()
+        {
+            if (!m_Started)
+            {
+                Server.Start(ConfigurationManager.AppSettings["IPAddress"], ConfigurationManager.AppSettings["TCPPort"]);
+                m_Started = true;
+            }
+            Store.Seed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
+        }
+
+        public static WCFServiceClient<T> Client<T>(string path)
+        {
+            return new WCFServiceClient<T>(ChannelsAndBindings<T>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress(path)));
+        }
+
+        /// <summary>
+        /// Starts an ...Async call and waits for the reply event it raises.
+        /// </summary>
+        public static Tuple<object, MethodEventArgs> Reply<T>(WCFServiceClient<T> client, Action<WCFServiceClient<T>> call)
+        {
+            Tuple<object, MethodEventArgs> reply = null;
+            var done = new ManualResetEvent(false);
+            AbstractServiceClient<T>.ObjectDelegate onObject = (o, e) => { reply = Tuple.Create(o, e); done.Set(); };
+            AbstractServiceClient<T>.ContentObjectDelegate onContent = (o, e) => { reply = Tuple.Create((object)o, e); done.Set(); };
+            AbstractServiceClient<T>.ContentObjectListDelegate onList = (o, e) => { reply = Tuple.Create((object)o, e); done.Set(); };
+            client.OnObject += onObject;
+            client.OnContentObject += onContent;
+            client.OnContentObjectList += onList;
+            call(client);
+            if (!done.WaitOne(20000))
+                throw new TimeoutException("No reply.");
+            client.OnObject -= onObject;
+            client.OnContentObject -= onContent;
+            client.OnContentObjectList -= onList;
+            return reply;
+        }
+    }
+}

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using POSApplication.Controls.ParentForms;
 
 namespace POSApplication
 {
@@ -28,6 +29,14 @@ namespace POSApplication
             form.MdiParent = this;
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// Opens the report the object describes in a report window.
+        /// </summary>
+        public void DisplayReport(FormApplicationReportObject reportObject)
+        {
+            ShowChild(new FormReport(null, reportObject.m_ReportPath, reportObject.m_ReportDatasources, reportObject.m_ReportParameters, reportObject.m_LineRecords));
         }
 
         private void InitializeComponent()

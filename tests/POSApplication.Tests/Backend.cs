@@ -25,9 +25,21 @@ namespace POSApplication.Tests
             Store.Seed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
         }
 
+        /// <summary>
+        /// A client that raises its replies on the pool, not on the test runner's context.
+        /// </summary>
         public static WCFServiceClient<T> Client<T>(string path)
         {
-            return new WCFServiceClient<T>(ChannelsAndBindings<T>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress(path)));
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return new WCFServiceClient<T>(ChannelsAndBindings<T>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress(path)));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
         }
 
         /// <summary>

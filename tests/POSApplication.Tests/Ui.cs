@@ -46,3 +46,23 @@ namespace POSApplication.Tests
         }
     }
 }
+
+namespace POSApplication.Tests
+{
+    static class Reflect
+    {
+        /// <summary>
+        /// A field of a form, as the form's own code sees it.
+        /// </summary>
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new System.MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+}

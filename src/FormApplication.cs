@@ -1,20 +1,43 @@
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Windows.Forms;
+using IDataAccess.Models.AdapterType;
 using POSApplication.Controls.ParentForms;
+using WindnTrees.ICRUDS;
+using WindnTrees.ICRUDS.Extension;
 
 namespace POSApplication
 {
     /// <summary>
-    /// The main window: the MDI parent of every form of the application.
+    /// The main window: the MDI parent of every form of the application, with the stock tab that
+    /// hands products to the transaction windows.
     /// </summary>
     public class FormApplication : Form
     {
+        /// <summary>
+        /// The signed-in client; no sign-in is made by this program, so it stays null.
+        /// </summary>
+        public static AuthorizedClient m_AuthorizedClient = null;
+
+        /// <summary>
+        /// Raised with the product picked in the stock tree.
+        /// </summary>
+        public static event TreeStockProductDelegate TreeStockProductEvent;
+
+        private WCFServiceClient<Product> m_ProductWCFServiceClient = null;
+
         internal MenuStrip menuStripMain;
         internal ToolStripMenuItem fileToolStripMenuItem;
-        internal ToolStripMenuItem exitToolStripMenuItem;
+        internal ToolStripMenuItem listsToolStripMenuItem;
+        internal ToolStripMenuItem salesToolStripMenuItem;
         internal ToolStripMenuItem windowToolStripMenuItem;
         internal StatusStrip statusStripMain;
         internal ToolStripStatusLabel toolStripStatusLabelMain;
+        internal TabControl tabControlStock;
+        internal TabPage tabPageStock;
+        internal TextBox textBoxStockKeyword;
+        internal TreeView treeViewStock;
 
         public FormApplication()
         {
@@ -39,22 +62,109 @@ namespace POSApplication
             ShowChild(new FormReport(null, reportObject.m_ReportPath, reportObject.m_ReportDatasources, reportObject.m_ReportParameters, reportObject.m_LineRecords));
         }
 
+        public void SetStockSearchFocus()
+        {
+            SelectStockTab();
+            textBoxStockKeyword.Focus();
+        }
+
+        public void SelectStockTab()
+        {
+            tabControlStock.SelectedTab = tabPageStock;
+        }
+
+        private WCFServiceClient<Product> ProductWCFServiceClient()
+        {
+            if (m_ProductWCFServiceClient == null)
+            {
+                if (bool.Parse(ConfigurationManager.AppSettings["DataSecurity"]))
+                {
+                    m_ProductWCFServiceClient = new WCFSessionServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPSessionChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product")));
+                    if (m_AuthorizedClient != null && (m_AuthorizedClient.Override ?? false))
+                        m_ProductWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
+                }
+                else
+                    m_ProductWCFServiceClient = new WCFServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product")));
+                m_ProductWCFServiceClient.OnContentObjectList += M_ProductWCFServiceClient_OnContentObjectList;
+                m_ProductWCFServiceClient.OnMessage += message => toolStripStatusLabelMain.Text = ((ActionMessage)message).Message;
+            }
+            return m_ProductWCFServiceClient;
+        }
+
+        /// <summary>
+        /// Fills the stock tree with the products found, each under its name.
+        /// </summary>
+        private void M_ProductWCFServiceClient_OnContentObjectList(List<Product> contentObjectList, MethodEventArgs eventArgs)
+        {
+            treeViewStock.Nodes.Clear();
+            foreach (var product in contentObjectList ?? new List<Product>())
+                treeViewStock.Nodes.Add(new TreeNode(string.Format("{0} ({1})", product.Name, product.Code)) { Tag = product });
+        }
+
+        private void textBoxStockKeyword_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                ProductWCFServiceClient().ListAsync(new SearchInput { keyword = textBoxStockKeyword.Text, page = 1, size = 100 });
+            else if (e.KeyCode == Keys.Down)
+                treeViewStock.Focus();
+        }
+
+        /// <summary>
+        /// Hands the product of the node to the transaction windows.
+        /// </summary>
+        private void PickStockNode(TreeNode node)
+        {
+            if (node != null && node.Tag != null)
+                TreeStockProductEvent?.Invoke(this, new StockProductEventArgument { Product = node.Tag, EventOriginAction = "StockTree" });
+        }
+
+        private void OpenList(Form form)
+        {
+            ShowChild(form).WindowState = FormWindowState.Maximized;
+        }
+
         private void InitializeComponent()
         {
             menuStripMain = new MenuStrip();
             fileToolStripMenuItem = new ToolStripMenuItem("&File");
-            exitToolStripMenuItem = new ToolStripMenuItem("E&xit", null, (s, e) => Close());
+            listsToolStripMenuItem = new ToolStripMenuItem("&Lists");
+            salesToolStripMenuItem = new ToolStripMenuItem("&Sales");
             windowToolStripMenuItem = new ToolStripMenuItem("&Window");
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
+            tabControlStock = new TabControl { Dock = DockStyle.Left, Width = 240 };
+            tabPageStock = new TabPage("Stock");
+            textBoxStockKeyword = new TextBox { Dock = DockStyle.Top, Name = "textBoxStockKeyword" };
+            treeViewStock = new TreeView { Dock = DockStyle.Fill, Name = "treeViewStock" };
 
-            fileToolStripMenuItem.DropDownItems.Add(exitToolStripMenuItem);
-            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, windowToolStripMenuItem });
+            fileToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
+            listsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                new ToolStripMenuItem("&Companies", null, (s, e) => OpenList(new List.Company.FormManageCompanies(false))),
+                new ToolStripMenuItem("&Products", null, (s, e) => OpenList(new List.Product.FormManageProducts(false))),
+                new ToolStripMenuItem("Counter &Stations", null, (s, e) => OpenList(new List.CounterStation.FormManageCounterStation())),
+                new ToolStripMenuItem("&Expense Types", null, (s, e) => OpenList(new List.ExpenseType.FormManageExpenseType())),
+                new ToolStripMenuItem("Stock &Batches", null, (s, e) => OpenList(new StockBatch.FormManageStockBatch())),
+                new ToolStripMenuItem("Station &Tokens", null, (s, e) => OpenList(new Token.FormManageStationToken()))
+            });
+            salesToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                new ToolStripMenuItem("&COD Sales", null, (s, e) => OpenList(new Sale.FormManageCOD()))
+            });
+            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, windowToolStripMenuItem });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
             statusStripMain.Items.Add(toolStripStatusLabelMain);
+            tabPageStock.Controls.Add(treeViewStock);
+            tabPageStock.Controls.Add(textBoxStockKeyword);
+            tabControlStock.TabPages.Add(tabPageStock);
+
+            textBoxStockKeyword.KeyUp += textBoxStockKeyword_KeyUp;
+            treeViewStock.NodeMouseDoubleClick += (s, e) => PickStockNode(e.Node);
+            treeViewStock.KeyUp += (s, e) => { if (e.KeyCode == Keys.Return) PickStockNode(treeViewStock.SelectedNode); };
 
             IsMdiContainer = true;
             MainMenuStrip = menuStripMain;
+            Controls.Add(tabControlStock);
             Controls.Add(statusStripMain);
             Controls.Add(menuStripMain);
             ClientSize = new System.Drawing.Size(1024, 700);

@@ -11,7 +11,6 @@ using WindnTrees.ICRUDS.Extension;
 using POSApplication;
 using POSApplication.Controls.ParentForms;
 using POSApplication.Controls;
-using POSApplication.Controls.Validations;
 using IDataAccess.Models;
 
 namespace POSApplication.Sale
@@ -69,7 +68,7 @@ namespace POSApplication.Sale
 			}
 			else
 			{
-				if (eventArgs.MethodType == MethodType.Other)
+				if (eventArgs.MethodType == MethodType.MethodSearchObject)
 				{
 					// Only "ListTotal" replies reach GenerateLists; other Other-type replies go
 					// straight to UpdateGridView.

@@ -96,7 +96,7 @@ namespace POSApplication.StockBatch
             {
                 // Only the "ListTotal" search reaches GenerateLists. Page changes use ListAsync
                 // and leave the page lists as they are.
-                if (eventArgs.MethodType == MethodType.Custom)
+                if (eventArgs.MethodType == MethodType.MethodSearchObject)
                     if (eventArgs.MethodInput.Target.Equals("ListTotal"))
                         GenerateLists(contentObject);
                 UpdateGridView(eventArgs);

@@ -67,7 +67,7 @@ namespace POSApplication.Token {
                     MethodType = eventArgs.MethodType
                 });
             } else {
-                if (eventArgs.MethodType == MethodType.SearchObject) {
+                if (eventArgs.MethodType == MethodType.MethodSearchObject) {
                     // "ListTotal" is the target that List and FormManager_OnSizeChange send. Only
                     // those replies rebuild the page lists, while page changes use ListAsync and
                     // leave them as they are.
@@ -124,7 +124,7 @@ namespace POSApplication.Token {
                     if (form != null) {
                         form.Reset();
                     }
-                } else if (eventArgs.MethodType == MethodType.Method) {
+                } else if (eventArgs.MethodType == MethodType.MethodContent) {
                     if (eventArgs.MethodInput != null) {
                         if (!String.IsNullOrEmpty(eventArgs.MethodInput.Target)) {
                             if (eventArgs.MethodInput.Target.Equals("CreateWithOrder")) {

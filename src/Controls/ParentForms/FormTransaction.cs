@@ -10,11 +10,8 @@ using System.Threading;
 using System.IO;
 using System.Configuration;
 using POSApplication.List.Company;
-using POSApplication.List.Stock;
-using POSApplication.List.Payment;
 using POSApplication.List.Product;
 using POSApplication.List;
-using POSApplication.List.StockTransaction;
 using System.Drawing;
 
 namespace POSApplication.Controls.ParentForms

@@ -125,7 +125,7 @@ namespace POSApplication.List.Company
             }
             else
             {
-                if(eventArgs.MethodType.Equals(MethodType.Search))
+                if(eventArgs.MethodType.Equals(MethodType.MethodSearchObject))
                 {
                     // Only "ListTotal" searches carry the totals that GenerateLists uses to build
                     // the page list.

@@ -82,7 +82,7 @@ namespace POSApplication.List.CounterStation
             }
             else
             {
-                if (eventArgs.MethodType == MethodType.Method)
+                if (eventArgs.MethodType == MethodType.MethodSearchObject)
                 {
                     // Only the "ListTotal" reply rebuilds the paging lists; other method replies
                     // go straight to the grid update.
@@ -133,8 +133,8 @@ namespace POSApplication.List.CounterStation
             }
             else
             {
-                // Only a successful edit resets the dialog; a create leaves it as it is.
-                if (eventArgs.MethodType == MethodType.Edit)
+                // Only a successful create resets the dialog, as in the other list windows.
+                if (eventArgs.MethodType == MethodType.Create)
                 {
                     if (form != null)
                     {

@@ -63,7 +63,7 @@ namespace POSApplication.List.ExpenseType
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show("Enter (select) correct input data to proceed.", Controls.StandardMessages.DefaultMsgBoxCaption, System.Windows.Forms.MessageBoxButtons.OK);
+                System.Windows.Forms.MessageBox.Show("Enter (select) correct input data to proceed.", POSApplication.Controls.StandardMessages.DefaultMsgBoxCaption, System.Windows.Forms.MessageBoxButtons.OK);
             }
         }
 

@@ -169,7 +169,7 @@ namespace POSApplication.List.ExpenseType
 
                 // After a create the form is cleared for the next entry. After an update it keeps
                 // its values.
-                if (eventArgs.MethodType == WindnTrees.ICRUDS.MethodType.MethodCreate)
+                if (eventArgs.MethodType == WindnTrees.ICRUDS.MethodType.Create)
                 {
                     if (form != null)
                     {
@@ -240,7 +240,7 @@ namespace POSApplication.List.ExpenseType
 
         protected override void Add(dynamic argument = null)
         {
-            form = new FormExpenseType("Add Expense Type", Controls.ParentForms.EntityPersistanceState.Create);
+            form = new FormExpenseType("Add Expense Type", POSApplication.Controls.ParentForms.EntityPersistanceState.Create);
 
             // A new empty entity with state Create, which selects the create path in Form_OnSave.
             form.BindingSource.DataSource = new IDataAccess.Models.AdapterType.ExpenseType();
@@ -258,7 +258,7 @@ namespace POSApplication.List.ExpenseType
                 // listed object itself.
                 IDataAccess.Models.AdapterType.ExpenseType l_ExpenseType = (IDataAccess.Models.AdapterType.ExpenseType)dataGridViewExpenseTypes.CurrentRow.DataBoundItem;
 
-                form = new FormExpenseType("Edit Expense Type", Controls.ParentForms.EntityPersistanceState.Update);
+                form = new FormExpenseType("Edit Expense Type", POSApplication.Controls.ParentForms.EntityPersistanceState.Update);
                 form.BindingSource.DataSource = l_ExpenseType;
                 form.OnSave += Form_OnSave;
                 form.FormClosing += Form_FormClosing;
@@ -299,7 +299,7 @@ namespace POSApplication.List.ExpenseType
             }
             else
             {
-                if (methodEventArgs.MethodType == WindnTrees.ICRUDS.MethodType.MethodDelete)
+                if (methodEventArgs.MethodType == WindnTrees.ICRUDS.MethodType.Delete)
                 {
                     // Assumes the current row is still the deleted one when the result arrives.
                     dataGridViewExpenseTypes.Rows.RemoveAt(dataGridViewExpenseTypes.CurrentRow.Index);
@@ -321,7 +321,7 @@ namespace POSApplication.List.ExpenseType
         /// </summary>
         private void Form_OnSave(object entity, Controls.ParentForms.EntityPersistanceEventArgument eventArgument)
         {
-            if (eventArgument.EntityPersistanceState == Controls.ParentForms.EntityPersistanceState.Create)
+            if (eventArgument.EntityPersistanceState == POSApplication.Controls.ParentForms.EntityPersistanceState.Create)
             {
                 ((IDataAccess.Models.AdapterType.ExpenseType)entity).UserID = System.Environment.UserName;
 
@@ -329,7 +329,7 @@ namespace POSApplication.List.ExpenseType
 
                 ExpenseTypeWCFServiceClient().CreateAsync((IDataAccess.Models.AdapterType.ExpenseType)entity);
             }
-            else if (eventArgument.EntityPersistanceState == Controls.ParentForms.EntityPersistanceState.Update)
+            else if (eventArgument.EntityPersistanceState == POSApplication.Controls.ParentForms.EntityPersistanceState.Update)
             {
                 ((IDataAccess.Models.AdapterType.ExpenseType)entity).UserID = System.Environment.UserName;
 

@@ -110,6 +110,7 @@ namespace POSApplication.List.Product
             // 
             this.buttonReport.Text = "Barcode";
             this.buttonReport.Visible = true;
+            this.buttonReport.Click += new System.EventHandler(this.ButtonReport_Click);
             // 
             // bindingSourceGridView
             // 
@@ -171,6 +172,7 @@ namespace POSApplication.List.Product
             this.buttonPublishAllProducts.Size = new System.Drawing.Size(68, 25);
             this.buttonPublishAllProducts.TabIndex = 3;
             this.buttonPublishAllProducts.Text = "Publish All";
+            this.buttonPublishAllProducts.Click += new System.EventHandler(this.ButtonPublishAllProducts_Click);
             this.toolTipManageProducts.SetToolTip(this.buttonPublishAllProducts, "Press to publish all products.");
             // 
             // buttonUnPublishAllProducts
@@ -182,6 +184,7 @@ namespace POSApplication.List.Product
             this.buttonUnPublishAllProducts.Size = new System.Drawing.Size(84, 25);
             this.buttonUnPublishAllProducts.TabIndex = 4;
             this.buttonUnPublishAllProducts.Text = "Un-Publish All";
+            this.buttonUnPublishAllProducts.Click += new System.EventHandler(this.ButtonUnPublishAllProducts_Click);
             this.toolTipManageProducts.SetToolTip(this.buttonUnPublishAllProducts, "Press to un-publish all products.");
             // 
             // dataGridViewProducts
@@ -226,6 +229,7 @@ namespace POSApplication.List.Product
             this.dataGridViewProducts.ReadOnly = true;
             this.dataGridViewProducts.Size = new System.Drawing.Size(736, 338);
             this.dataGridViewProducts.TabIndex = 0;
+            this.dataGridViewProducts.RowHeaderMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DataGridViewProducts_RowHeaderMouseDoubleClick);
             // 
             // imageListProducts
             // 

@@ -15,7 +15,6 @@ using IDataAccess.Models.AdapterType;
 using IDataAccess.Models;
 
 using ZXing;
-using IDataAccess.Models.Condition;
 using Microsoft.Reporting.WinForms;
 
 namespace POSApplication.List.Product
@@ -242,7 +241,7 @@ namespace POSApplication.List.Product
          }
          else
          {
-            if (eventArgs.MethodType == MethodType.ObjectCommand)
+            if (eventArgs.MethodType == MethodType.MethodSearchObject)
             {
                // Only the "ListTotal" reply goes to GenerateLists. The publish commands fall
                // through.

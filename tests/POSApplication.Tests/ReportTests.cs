@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using IDataAccess.Models;
 using Microsoft.Reporting.WinForms;
 using POSApplication.Controls.ParentForms;
 using Xunit;
@@ -19,7 +18,7 @@ namespace POSApplication.Tests
 
         private static FormApplicationReportObject StockBatchReport(params ReportParameter[] parameters)
         {
-            var batches = new List<StockBatch> { new StockBatch { BatchCode = "B-77", ProductName = "Tea 200g" } };
+            var batches = new List<IDataAccess.Models.StockBatch> { new IDataAccess.Models.StockBatch { BatchCode = "B-77", ProductName = "Tea 200g" } };
             return new FormApplicationReportObject
             {
                 m_ReportPath = "POSApplication.StockBatch.ReportStockBatch.rdlc",

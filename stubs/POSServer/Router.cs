@@ -21,25 +21,34 @@ namespace POSServer
     public class Router : IRouter
     {
         public readonly Dictionary<string, EndpointAddress> Routes = new Dictionary<string, EndpointAddress>();
+        private readonly Dictionary<string, IRouter> m_Channels = new Dictionary<string, IRouter>();
 
+        /// <summary>
+        /// Each route keeps one channel to its service and passes one message at a time on it.
+        /// </summary>
         public Message Process(Message request)
         {
+            string path = request.Headers.To.AbsolutePath;
             EndpointAddress address;
-            if (!Routes.TryGetValue(request.Headers.To.AbsolutePath, out address))
-                throw new FaultException("No service at " + request.Headers.To.AbsolutePath);
-            var factory = new ChannelFactory<IRouter>(Server.Binding(), address);
-            try
+            if (!Routes.TryGetValue(path, out address))
+                throw new FaultException("No service at " + path);
+            lock (Routes[path])
             {
+                IRouter channel;
+                if (!m_Channels.TryGetValue(path, out channel) || ((IClientChannel)channel).State != CommunicationState.Opened && ((IClientChannel)channel).State != CommunicationState.Created)
+                    m_Channels[path] = channel = new ChannelFactory<IRouter>(Server.Binding(), address).CreateChannel();
                 var forward = request.CreateBufferedCopy(int.MaxValue).CreateMessage();
                 forward.Headers.To = address.Uri;
-                var reply = factory.CreateChannel().Process(forward).CreateBufferedCopy(int.MaxValue).CreateMessage();
-                factory.Close();
-                return reply;
-            }
-            catch
-            {
-                factory.Abort();
-                throw;
+                try
+                {
+                    return channel.Process(forward).CreateBufferedCopy(int.MaxValue).CreateMessage();
+                }
+                catch (CommunicationException)
+                {
+                    ((IClientChannel)channel).Abort();
+                    m_Channels.Remove(path);
+                    throw;
+                }
             }
         }
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Linq;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -9,21 +11,37 @@ using System.Windows.Forms;
 namespace POSApplication.Tests
 {
     /// <summary>
-    /// Runs a test body on an STA thread of its own and pumps its messages.
+    /// Runs test bodies on one STA thread that lives as long as the test run, as the program
+    /// runs its windows on one thread (Mono's window context stays with the first such thread).
     /// </summary>
     static class Ui
     {
+        private static readonly BlockingCollection<Action> m_Bodies = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            var thread = new Thread(() =>
+            {
+                foreach (var body in m_Bodies.GetConsumingEnumerable())
+                    body();
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static void Run(Action body)
         {
             Exception failure = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEvent(false);
+            m_Bodies.Add(() =>
             {
                 try { body(); }
                 catch (Exception ex) { failure = ex; }
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.WaitOne();
             if (failure != null)
                 ExceptionDispatchInfo.Capture(failure).Throw();
         }

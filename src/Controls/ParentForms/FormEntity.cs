@@ -97,9 +97,11 @@ namespace POSApplication.Controls.ParentForms
             tableLayoutPanelFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             tableLayoutPanelFields.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
             control.Dock = DockStyle.Fill;
-            control.Name = property;
             if (property != null)
+            {
+                control.Name = property;
                 control.DataBindings.Add(new Binding(controlProperty, bindingSourceEntity, property, true));
+            }
             tableLayoutPanelFields.Controls.Add(control, 1, row);
             return control;
         }

@@ -25,7 +25,7 @@ namespace WindnTrees.ICRUDS
 
         /// <summary>
         /// Runs the call on the thread pool and hands its result, or its failure, to the reply.
-        /// A failure also raises OnMessage.
+        /// A failure raises OnMessage first.
         /// </summary>
         protected void Run<R>(MethodType methodType, string target, Func<R> call, Action<R, MethodEventArgs> reply)
         {
@@ -44,9 +44,9 @@ namespace WindnTrees.ICRUDS
                 }
                 Post(() =>
                 {
-                    reply(result, eventArgs);
                     if (eventArgs.Exception)
                         OnMessage?.Invoke(new ActionMessage { Message = eventArgs.ExceptionMessage, MethodType = methodType });
+                    reply(result, eventArgs);
                 });
             });
         }

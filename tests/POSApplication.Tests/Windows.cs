@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -30,6 +31,52 @@ namespace POSApplication.Tests
         {
             Ui.PumpUntil(() => Application.OpenForms.OfType<T>().Any(f => f.Visible));
             return Application.OpenForms.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Runs the action; each modal window it opens is handed to the handler, which must close it.
+        /// </summary>
+        public static void WhileModal(Action action, Action<Form> handle)
+        {
+            var handled = new HashSet<Form>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && handled.Add(f)).ToList())
+                        handle(form);
+                };
+                timer.Start();
+                action();
+                Ui.PumpUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible), 3000);
+            }
+        }
+
+        /// <summary>
+        /// Runs the action, answering each message box it shows; returns their texts.
+        /// </summary>
+        public static List<string> Answer(DialogResult answer, Action action)
+        {
+            var texts = new List<string>();
+            WhileModal(action, box =>
+            {
+                var text = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                texts.Add(text == null ? box.Text : (string)text.GetValue(box));
+                box.DialogResult = answer;
+            });
+            return texts;
+        }
+
+        /// <summary>
+        /// Searches the list window and waits for the rows of the first page.
+        /// </summary>
+        public static DataGridView Search(Form form, string grid, string keyword, int rows)
+        {
+            var view = Reflect.Field<DataGridView>(form, grid);
+            Reflect.Field<TextBox>(form, "textBoxKeyword").Text = keyword;
+            Click(form, "buttonSearch");
+            Xunit.Assert.True(Ui.PumpUntil(() => view.Rows.Count == rows && !Reflect.Field<ToolStripProgressBar>(form, "toolStripProgressBarForm").Visible), Status(form) + " rows " + view.Rows.Count);
+            return view;
         }
 
         public static void Click(Form form, string button)

@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IDataAccess.Models;
+using IDataAccess.Models.AdapterType;
+using Microsoft.Reporting.WinForms;
+using POSApplication.Controls.ParentForms;
+using POSServer;
+using Xunit;
+
+namespace POSApplication.Tests
+{
+    /// <summary>
+    /// The list windows other than companies, each opened from the main window's menu.
+    /// </summary>
+    public class ListWindowTests
+    {
+        public ListWindowTests()
+        {
+            Backend.Reset();
+        }
+
+        private static void WithWindow<T>(string menu, string entry, Action<T> job) where T : Form
+        {
+            Ui.Run(() =>
+            {
+                using (var main = new FormApplication())
+                {
+                    main.Show();
+                    job(Windows.Open<T>(main, menu, entry));
+                }
+            });
+        }
+
+        private static T Add<T>(Form list) where T : FormEntity
+        {
+            Windows.Click(list, "buttonNew");
+            return Windows.Opened<T>();
+        }
+
+        private static T EditFirst<T>(Form list) where T : FormEntity
+        {
+            Windows.Click(list, "buttonEdit");
+            return Windows.Opened<T>();
+        }
+
+        private static void Save(FormEntity form, Func<bool> saved)
+        {
+            Windows.Click(form, "buttonSave");
+            Assert.True(Ui.PumpUntil(saved), Windows.Status(form));
+        }
+
+        [Fact]
+        public void CounterStationsListAddEditDelete()
+        {
+            Store.Items<CounterStation>().Add(new CounterStation { UID = Guid.NewGuid(), Title = "Desk A", Fee = 100 });
+            WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
+            {
+                Windows.Search(form, "dataGridViewCounterStation", "desk", 1);
+                var add = Add<List.CounterStation.FormCounterStation>(form);
+                Windows.Type(add, "Title", "Desk B");
+                Windows.Type(add, "Fee", "250");
+                Save(add, () => Store.Items<CounterStation>().Any(s => s.Title == "Desk B" && s.Fee == 250));
+
+                Windows.Search(form, "dataGridViewCounterStation", "Desk A", 1);
+                var edit = EditFirst<List.CounterStation.FormCounterStation>(form);
+                Windows.Type(edit, "TokenLimit", "40");
+                Save(edit, () => Store.Items<CounterStation>().Single(s => s.Title == "Desk A").TokenLimit == 40);
+
+                Windows.Click(form, "buttonDelete");
+                Assert.True(Ui.PumpUntil(() => !Store.Items<CounterStation>().Any(s => s.Title == "Desk A")));
+            });
+        }
+
+        [Fact]
+        public void ExpenseTypesListAddEditDelete()
+        {
+            Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = "Rent" });
+            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            {
+                Windows.Search(form, "dataGridViewExpenseTypes", "rent", 1);
+                var add = Add<List.ExpenseType.FormExpenseType>(form);
+                Windows.Type(add, "textBoxTitle", "Power");
+                Save(add, () => Store.Items<ExpenseType>().Any(t => t.Name == "Power"));
+
+                var edit = EditFirst<List.ExpenseType.FormExpenseType>(form);
+                Windows.Type(edit, "textBoxDescription", "Monthly");
+                Save(edit, () => Store.Items<ExpenseType>().Single(t => t.Name == "Rent").Description == "Monthly");
+
+                Windows.Click(form, "buttonDelete");
+                Assert.True(Ui.PumpUntil(() => !Store.Items<ExpenseType>().Any(t => t.Name == "Rent")));
+            });
+        }
+
+        [Fact]
+        public void ExpenseTypeWithAnEmptyTitleIsRefused()
+        {
+            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            {
+                var add = Add<List.ExpenseType.FormExpenseType>(form);
+                var messages = Windows.Answer(DialogResult.OK, () => Windows.Click(add, "buttonSave"));
+                Assert.Contains("Enter (select) correct input data to proceed.", messages);
+                Assert.Empty(Store.Items<ExpenseType>());
+            });
+        }
+
+        [Fact]
+        public void FailedSaveIsShownInTheListAndTheEditForm()
+        {
+            Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = "Rent" });
+            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            {
+                Windows.Search(form, "dataGridViewExpenseTypes", "rent", 1);
+                var edit = EditFirst<List.ExpenseType.FormExpenseType>(form);
+                Store.Items<ExpenseType>().Clear();
+                Windows.Type(edit, "textBoxDescription", "Gone");
+                Windows.Click(edit, "buttonSave");
+                Assert.True(Ui.PumpUntil(() => Windows.Status(edit).StartsWith("Failed")), Windows.Status(edit) + " | " + Windows.Status(form));
+                Assert.Contains("does not exist", Windows.Status(edit));
+                Assert.StartsWith("Error occured while saving or processing data. The record does not exist.", Windows.Status(form));
+            });
+        }
+    }
+}

@@ -60,8 +60,8 @@ namespace Microsoft.Reporting.WinForms
                     var rows = dataSource.Value as IEnumerable ?? new[] { dataSource.Value };
                     foreach (var row in rows)
                         text.AppendLine(String.Join("; ", row.GetType().GetProperties()
-                            .Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string))
-                            .Select(p => String.Format("{0}={1}", p.Name, p.GetValue(row)))));
+                            .Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string) || p.PropertyType == typeof(byte[]))
+                            .Select(p => String.Format("{0}={1}", p.Name, p.PropertyType == typeof(byte[]) ? Picture((byte[])p.GetValue(row)) : p.GetValue(row)))));
                 }
                 Text = text.ToString();
                 CurrentPage = 1;
@@ -73,6 +73,14 @@ namespace Microsoft.Reporting.WinForms
                 Text = ex.Message;
                 CurrentStatus.CanPrint = false;
             }
+        }
+
+        /// <summary>
+        /// A picture is shown by its size.
+        /// </summary>
+        private static string Picture(byte[] bytes)
+        {
+            return bytes == null ? "" : String.Format("[{0} bytes]", bytes.Length);
         }
 
         public void SetDisplayMode(DisplayMode mode)

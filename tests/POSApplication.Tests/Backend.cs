@@ -14,6 +14,7 @@ namespace POSApplication.Tests
     static class Backend
     {
         private static bool m_Started;
+        private static bool m_WarmedUp;
 
         public static void Reset()
         {
@@ -23,6 +24,12 @@ namespace POSApplication.Tests
                 m_Started = true;
             }
             Store.Seed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
+            if (!m_WarmedUp)
+            {
+                // Mono's first call of a process takes seconds; make it before any test waits.
+                Client<IDataAccess.Models.City>("lists/city").MethodSearchObject(new SearchInput(), "ListTotal");
+                m_WarmedUp = true;
+            }
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace POSApplication.Tests
         /// <summary>
         /// Pumps messages until the condition holds or the time runs out; returns the condition.
         /// </summary>
-        public static bool PumpUntil(Func<bool> condition, int milliseconds = 10000)
+        public static bool PumpUntil(Func<bool> condition, int milliseconds = 30000)
         {
             var watch = Stopwatch.StartNew();
             while (!condition())

@@ -14,9 +14,9 @@ namespace POSApplication.StockBatch
 
         public FormStockBatch(string title, EntityPersistanceState entityPersistanceState) : base(title, entityPersistanceState)
         {
-            AddField("Product", new TextBox { ReadOnly = true }, "ProductName");
-            AddField("Product Code", new TextBox { ReadOnly = true }, "ProductCode");
-            buttonProduct = AddField("", new Button { Text = "Select &Product ..." }, null);
+            AddField("Product", new TextBox { ReadOnly = true }, "ProductName").DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            AddField("Product Code", new TextBox { ReadOnly = true }, "ProductCode").DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            buttonProduct = AddField("", new Button { Text = "Select &Product ...", Name = "buttonProduct" }, null);
             AddField("Stock Code", new TextBox(), "StockCode");
             AddField("Batch Code", new TextBox(), "BatchCode");
             AddField("Start", new DateTimePicker(), "BatchStartDate", "Value");
@@ -42,7 +42,7 @@ namespace POSApplication.StockBatch
             batch.ProductID = ((IDataAccess.Models.AdapterType.Product)product).UID;
             batch.ProductName = ((IDataAccess.Models.AdapterType.Product)product).Name;
             batch.ProductCode = ((IDataAccess.Models.AdapterType.Product)product).Code;
-            bindingSourceEntity.ResetCurrentItem();
+            bindingSourceEntity.ResetBindings(false);
         }
     }
 }

@@ -22,6 +22,8 @@ namespace POSApplication.Tests
         {
             var thread = new Thread(() =>
             {
+                // A window's unhandled exception fails the test instead of opening a dialog.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
                 foreach (var body in m_Bodies.GetConsumingEnumerable())
                     body();
             }) { IsBackground = true };

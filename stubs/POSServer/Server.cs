@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using System.Xml;
 using IDataAccess.Models;
 using IDataAccess.Models.AdapterType;
@@ -44,7 +45,7 @@ namespace POSServer
             Host(hosts, root, "export/data", new ExportService());
             foreach (var host in hosts)
                 router.Routes[host.Description.Endpoints[0].Address.Uri.AbsolutePath] = host.Description.Endpoints[0].Address;
-            var routerHost = new ServiceHost(router);
+            var routerHost = Throttled(new ServiceHost(router));
             var binding = Binding();
             foreach (var path in router.Routes.Keys)
                 routerHost.AddServiceEndpoint(typeof(IRouter), binding, String.Format(root, port).TrimEnd('/') + path, new Uri(String.Format(root, port)));
@@ -55,10 +56,19 @@ namespace POSServer
 
         private static void Host<T>(List<ServiceHost> hosts, string root, string path, IWCFService<T> service)
         {
-            var host = new ServiceHost(service);
+            var host = Throttled(new ServiceHost(service));
             host.AddServiceEndpoint(typeof(IWCFService<T>), Binding(), String.Format(root, m_Port + hosts.Count + 1) + path);
             host.Open();
             hosts.Add(host);
+        }
+
+        /// <summary>
+        /// Lets the host keep as many sessions and calls as its clients open.
+        /// </summary>
+        private static ServiceHost Throttled(ServiceHost host)
+        {
+            host.Description.Behaviors.Add(new ServiceThrottlingBehavior { MaxConcurrentCalls = 1000, MaxConcurrentSessions = 10000, MaxConcurrentInstances = 10000 });
+            return host;
         }
 
         public static NetTcpBinding Binding()

@@ -120,7 +120,7 @@ namespace POSApplication.Tests
         private static void PickOffice(Token.FormManageStationToken form)
         {
             var offices = Reflect.Field<ComboBox>(form, "comboBoxOffices");
-            Assert.True(Ui.PumpUntil(() => offices.Items.Count == 1));
+            Assert.True(Ui.PumpUntil(() => offices.Items.Count == 1), "offices " + offices.Items.Count);
             offices.SelectedIndex = 0;
         }
 
@@ -176,11 +176,11 @@ namespace POSApplication.Tests
                 var edit = Windows.Opened<Token.FormStationToken>();
                 Windows.Type(edit, "ContactNumber", "03001112233");
                 Windows.Click(edit, "buttonSave");
-                Assert.True(Ui.PumpUntil(() => Store.Items<StationToken>().Single(t => t.Attendant == "Ali").ContactNumber == "03001112233"));
+                Assert.True(Ui.PumpUntil(() => Store.Items<StationToken>().Single(t => t.Attendant == "Ali").ContactNumber == "03001112233"), "edit " + Windows.Status(edit));
 
                 var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonDelete"));
                 Assert.Equal(new[] { "Are you sure to delete this record?" }, asked);
-                Assert.True(Ui.PumpUntil(() => !Store.Items<StationToken>().Any(t => t.Attendant == "Ali")));
+                Assert.True(Ui.PumpUntil(() => !Store.Items<StationToken>().Any(t => t.Attendant == "Ali")), "delete " + Windows.Status(form));
             });
         }
 

@@ -31,6 +31,7 @@ namespace POSApplication
         internal ToolStripMenuItem fileToolStripMenuItem;
         internal ToolStripMenuItem listsToolStripMenuItem;
         internal ToolStripMenuItem salesToolStripMenuItem;
+        internal ToolStripMenuItem purchasesToolStripMenuItem;
         internal ToolStripMenuItem windowToolStripMenuItem;
         internal StatusStrip statusStripMain;
         internal ToolStripStatusLabel toolStripStatusLabelMain;
@@ -129,6 +130,7 @@ namespace POSApplication
             fileToolStripMenuItem = new ToolStripMenuItem("&File");
             listsToolStripMenuItem = new ToolStripMenuItem("&Lists");
             salesToolStripMenuItem = new ToolStripMenuItem("&Sales");
+            purchasesToolStripMenuItem = new ToolStripMenuItem("&Purchases");
             windowToolStripMenuItem = new ToolStripMenuItem("&Window");
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
@@ -137,7 +139,11 @@ namespace POSApplication
             textBoxStockKeyword = new TextBox { Dock = DockStyle.Top, Name = "textBoxStockKeyword" };
             treeViewStock = new TreeView { Dock = DockStyle.Fill, Name = "treeViewStock" };
 
-            fileToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("E&xit", null, (s, e) => Close()));
+            fileToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
+            {
+                new ToolStripMenuItem("&Export", null, (s, e) => ShowChild(new Export.FormExport())),
+                new ToolStripMenuItem("E&xit", null, (s, e) => Close())
+            });
             listsToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
             {
                 new ToolStripMenuItem("&Companies", null, (s, e) => OpenList(new List.Company.FormManageCompanies(false))),
@@ -151,7 +157,8 @@ namespace POSApplication
             {
                 new ToolStripMenuItem("&COD Sales", null, (s, e) => OpenList(new Sale.FormManageCOD()))
             });
-            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, windowToolStripMenuItem });
+            purchasesToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("Purchases &List", null, (s, e) => OpenList(new Purchase.FormStockTransaction())));
+            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
             statusStripMain.Items.Add(toolStripStatusLabelMain);
             tabPageStock.Controls.Add(treeViewStock);

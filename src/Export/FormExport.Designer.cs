@@ -301,6 +301,7 @@ namespace POSApplication.Export
             this.checkBoxPlaces.AutoSize = true;
             this.checkBoxPlaces.Location = new System.Drawing.Point(17, 126);
             this.checkBoxPlaces.Name = "checkBoxPlaces";
+            this.checkBoxPlaces.Click += new System.EventHandler(this.checkBoxPlaces_Click);
             this.checkBoxPlaces.Size = new System.Drawing.Size(55, 19);
             this.checkBoxPlaces.TabIndex = 4;
             this.checkBoxPlaces.Text = "Places";

@@ -396,6 +396,7 @@ namespace POSApplication.Purchase
             this.ClientSize = new System.Drawing.Size(982, 683);
             this.ListSize = 10;
             this.Name = "FormStockTransaction";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_FormClosing);
             this.Text = "Purchases List Form";
             this.Load += new System.EventHandler(this.FormStockTransaction_Load);
             this.panelBottom.ResumeLayout(false);

@@ -83,7 +83,7 @@ namespace POSApplication.Purchase
                 DisplayStatus(new ActionMessage { Message = string.Format("Error occured while saving or processing data. {0}", eventArgs.ExceptionMessage), MethodType = eventArgs.MethodType });
                 return;
             }
-            if (eventArgs.MethodType == MethodType.GetListCount) //Method = GetListCount
+            if (eventArgs.MethodType == MethodType.MethodSearchObject) //Method = MethodSearchObject
             {
                 // Only the count reply for GetStockTransactionCount rebuilds the page lists. Other
                 // GetListCount targets fall through to the grid update alone.

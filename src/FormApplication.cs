@@ -32,6 +32,7 @@ namespace POSApplication
         internal ToolStripMenuItem listsToolStripMenuItem;
         internal ToolStripMenuItem salesToolStripMenuItem;
         internal ToolStripMenuItem purchasesToolStripMenuItem;
+        internal ToolStripMenuItem ordersToolStripMenuItem;
         internal ToolStripMenuItem windowToolStripMenuItem;
         internal StatusStrip statusStripMain;
         internal ToolStripStatusLabel toolStripStatusLabelMain;
@@ -119,6 +120,15 @@ namespace POSApplication
                 TreeStockProductEvent?.Invoke(this, new StockProductEventArgument { Product = node.Tag, EventOriginAction = "StockTree" });
         }
 
+        /// <summary>
+        /// Shows the number, title and value a transaction window reports.
+        /// </summary>
+        private void Transaction_ApplicationStatusEvent(object source, ObjectEventArgument e)
+        {
+            var status = (Models.ApplicationStatus)e.Value;
+            toolStripStatusLabelMain.Text = status.Number > 0 ? string.Format("{0} {1}: {2:N2}", status.Number, status.Title, status.Value) : "Ready.";
+        }
+
         private void OpenList(Form form)
         {
             ShowChild(form).WindowState = FormWindowState.Maximized;
@@ -131,6 +141,7 @@ namespace POSApplication
             listsToolStripMenuItem = new ToolStripMenuItem("&Lists");
             salesToolStripMenuItem = new ToolStripMenuItem("&Sales");
             purchasesToolStripMenuItem = new ToolStripMenuItem("&Purchases");
+            ordersToolStripMenuItem = new ToolStripMenuItem("&Orders");
             windowToolStripMenuItem = new ToolStripMenuItem("&Window");
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
@@ -157,8 +168,14 @@ namespace POSApplication
             {
                 new ToolStripMenuItem("&COD Sales", null, (s, e) => OpenList(new Sale.FormManageCOD()))
             });
+            ordersToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("&Customer Order", null, (s, e) =>
+            {
+                var order = new Order.FormOrder("Order Form", EntityPersistanceState.Create);
+                order.ApplicationStatusEvent += Transaction_ApplicationStatusEvent;
+                OpenList(order);
+            }));
             purchasesToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("Purchases &List", null, (s, e) => OpenList(new Purchase.FormStockTransaction())));
-            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
+            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
             statusStripMain.Items.Add(toolStripStatusLabelMain);
             tabPageStock.Controls.Add(treeViewStock);

@@ -326,6 +326,7 @@ namespace POSApplication.Order
             this.toolTipOrder.SetToolTip(this.textBoxCompany, resources.GetString("textBoxCompany.ToolTip"));
             this.textBoxCompany.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBoxCompany_KeyUp);
             this.textBoxCompany.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxCompany_Validating);
+            this.textBoxCompany.DoubleClick += new System.EventHandler(this.textBoxCompany_DoubleClick);
             // 
             // textBoxAddress
             // 

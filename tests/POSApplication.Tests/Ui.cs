@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 using System.Runtime.ExceptionServices;
@@ -37,8 +38,30 @@ namespace POSApplication.Tests
             var done = new ManualResetEvent(false);
             m_Bodies.Add(() =>
             {
+                // A dialog nobody answers is closed after a while and fails the test.
+                var stuck = new List<string>();
+                var seen = new Dictionary<Form, DateTime>();
+                var watchdog = new System.Windows.Forms.Timer { Interval = 1000 };
+                watchdog.Tick += (s, e) =>
+                {
+                    foreach (var dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (!seen.ContainsKey(dialog))
+                            seen[dialog] = DateTime.Now;
+                        else if ((DateTime.Now - seen[dialog]).TotalSeconds > 20)
+                        {
+                            var text = dialog.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                            stuck.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                            dialog.DialogResult = DialogResult.Cancel;
+                        }
+                    }
+                };
+                watchdog.Start();
                 try { body(); }
                 catch (Exception ex) { failure = ex; }
+                watchdog.Dispose();
+                if (stuck.Count > 0)
+                    failure = new InvalidOperationException("Unanswered dialog: " + string.Join(" | ", stuck), failure);
                 foreach (var form in Application.OpenForms.Cast<Form>().ToList())
                     form.Dispose();
                 done.Set();

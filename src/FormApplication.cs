@@ -25,6 +25,13 @@ namespace POSApplication
         /// </summary>
         public static event TreeStockProductDelegate TreeStockProductEvent;
 
+        /// <summary>
+        /// The tax rates a placeholder product carries when a code finds no product; nothing in
+        /// these files sets them.
+        /// </summary>
+        public static double m_SalesTaxRate = 0;
+        public static double m_IncomeTaxRate = 0;
+
         private WCFServiceClient<Product> m_ProductWCFServiceClient = null;
 
         internal MenuStrip menuStripMain;
@@ -129,6 +136,15 @@ namespace POSApplication
             toolStripStatusLabelMain.Text = status.Number > 0 ? string.Format("{0} {1}: {2:N2}", status.Number, status.Title, status.Value) : "Ready.";
         }
 
+        /// <summary>
+        /// Shows the sale's tax-office invoicing fields in the status bar.
+        /// </summary>
+        public void DisplayFBRInvoicing(SalesTransaction salesTransaction)
+        {
+            if (salesTransaction != null && !string.IsNullOrEmpty(salesTransaction.IntegrationNumber1))
+                toolStripStatusLabelMain.Text = string.Format("FBR {0}: {1} {2}", salesTransaction.IntegrationNumber1, salesTransaction.InvoiceType, salesTransaction.PaymentMode);
+        }
+
         private void OpenList(Form form)
         {
             ShowChild(form).WindowState = FormWindowState.Maximized;
@@ -166,6 +182,13 @@ namespace POSApplication
             });
             salesToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[]
             {
+                new ToolStripMenuItem("Sales &Register", null, (s, e) =>
+                {
+                    var register = new Sale.FormSaleRegister("Sales Register");
+                    register.ApplicationStatusEvent += Transaction_ApplicationStatusEvent;
+                    OpenList(register);
+                }),
+                new ToolStripMenuItem("Sales &List", null, (s, e) => OpenList(new Sale.FormSalesTransaction())),
                 new ToolStripMenuItem("&COD Sales", null, (s, e) => OpenList(new Sale.FormManageCOD()))
             });
             ordersToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("&Customer Order", null, (s, e) =>

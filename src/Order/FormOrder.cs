@@ -1407,6 +1407,7 @@ namespace POSApplication.Order
                     FormObject.Status = (String)status;
 
                     bindingSourceOrder.DataSource = FormObject;
+                    bindingSourceOrder.ResetBindings(false);
                 }
             }
         }
@@ -2263,7 +2264,9 @@ namespace POSApplication.Order
             // it. Keep that order in the designer, or this index removes on a different column.
             if (e.ColumnIndex == dataGridViewLineItems.Columns.Count - 2)
             {
-                dataGridViewLineItems.Rows.RemoveAt(e.RowIndex);
+                // Through the binding source, so the line leaves the list that is saved (Mono's bound
+                // grid drops only its own row).
+                bindingSourceOrderItem.RemoveAt(e.RowIndex);
             }
 
             // The total is recomputed after any cell content click, not only after a removal.

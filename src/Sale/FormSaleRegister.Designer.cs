@@ -243,6 +243,7 @@ namespace POSApplication.Sale
             this.textBoxProductCode.TabIndex = 1;
             this.toolTipForm.SetToolTip(this.textBoxProductCode, "Product Code, Find Product with (Ctrl + F, Ctrl + R, Ctrl + Down) and Shift Quantity with (Ctrl + Q), like 1 (Ctrl + Q), OR 0 1 9 (Open Pack)  (Ctrl + Q)");
             this.textBoxProductCode.DoubleClick += new System.EventHandler(this.textBoxProductCode_DoubleClick);
+            this.textBoxProductCode.Enter += new System.EventHandler(this.textBoxProductCode_Enter);
             this.textBoxProductCode.KeyUp += new System.Windows.Forms.KeyEventHandler(this.textBoxProductCode_KeyUp);
             // 
             // panelProduct

@@ -526,7 +526,7 @@ namespace POSApplication.Sale
             {
                 // Auto-export runs only after a create or update, never when a sale is just read
                 // back.
-                if (eventArgs.MethodType == MethodType.Create || eventArgs.MethodType == MethodType.UpdateByCondition)
+                if (eventArgs.MethodType == MethodType.Create || eventArgs.MethodType == MethodType.Update)
                 {
                     if (bool.Parse(ConfigurationManager.AppSettings["AutoExport"]))
                     {
@@ -1079,7 +1079,7 @@ namespace POSApplication.Sale
                         MethodType methodAction = (MethodType)argument;
                         // A sale read back by reference prints in a modal report window. A newly
                         // saved sale goes to the parent form's report display.
-                        if (methodAction == MethodType.ReadByKey)
+                        if (methodAction == MethodType.Read)
                         {
                             if (bool.Parse(ConfigurationManager.AppSettings["AutoPrint"]))
                             {
@@ -1087,7 +1087,7 @@ namespace POSApplication.Sale
                                 printingForm.ShowDialog(this);
                             }
                         }
-                        else if (methodAction == MethodType.Create || methodAction == MethodType.UpdateByCondition)
+                        else if (methodAction == MethodType.Create || methodAction == MethodType.Update)
                         {
                             if (bool.Parse(ConfigurationManager.AppSettings["AutoPrint"]))
                             {

@@ -84,10 +84,10 @@ namespace POSApplication.Sale
                 DisplayStatus(new ActionMessage { Message = string.Format("Error occured while saving or processing data. {0}", eventArgs.ExceptionMessage), MethodType = eventArgs.MethodType });
                 return;
             }
-            if (eventArgs.MethodType == MethodType.SEARCH)
+            if (eventArgs.MethodType == MethodType.MethodSearchObject)
             {
                 // Only the count query rebuilds the paging lists. UpdateGridView below acts on
-                // DELETE only, so other search results pass through it unchanged.
+                // Delete only, so other search results pass through it unchanged.
                 if (eventArgs.MethodInput.Target.Equals("GetSalesTransactionCount"))
                 {
                     GenerateLists(contentObject);
@@ -105,7 +105,7 @@ namespace POSApplication.Sale
                 return;
             }
 
-            if (eventArgs.MethodType == MethodType.DELETE)
+            if (eventArgs.MethodType == MethodType.Delete)
             {
                 // AutoExport is read on every delete, and bool.Parse throws if it is absent.
                 if (bool.Parse(ConfigurationManager.AppSettings["AutoExport"]))
@@ -379,7 +379,7 @@ namespace POSApplication.Sale
                 this.BeginInvoke(new ObjectParamDelegate(UpdateGridView), new Object[] { methodEventArgs });
                 return;
             }
-            if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.DELETE)
+            if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
             {
                 // Removes the row that is current when the callback runs. This relies on the
                 // selection staying on the deleted row until then.

@@ -36,7 +36,7 @@ namespace POSServer
             {
                 IRouter channel;
                 if (!m_Channels.TryGetValue(path, out channel) || ((IClientChannel)channel).State != CommunicationState.Opened && ((IClientChannel)channel).State != CommunicationState.Created)
-                    m_Channels[path] = channel = new ChannelFactory<IRouter>(Server.Binding(), address).CreateChannel();
+                    m_Channels[path] = channel = Open(address);
                 var forward = request.CreateBufferedCopy(int.MaxValue).CreateMessage();
                 forward.Headers.To = address.Uri;
                 try
@@ -49,6 +49,26 @@ namespace POSServer
                     m_Channels.Remove(path);
                     throw;
                 }
+            }
+        }
+
+        /// <summary>
+        /// Opens a channel to a service. Mono's net.tcp listener now and then leaves a new
+        /// connection unanswered: a channel that is not open after a while is dropped and another
+        /// one opened.
+        /// </summary>
+        private static IRouter Open(EndpointAddress address)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                var channel = new ChannelFactory<IRouter>(Server.Binding(), address).CreateChannel();
+                var open = ((IClientChannel)channel).BeginOpen(null, null);
+                if (open.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10)) || attempt == 3)
+                {
+                    ((IClientChannel)channel).EndOpen(open);
+                    return channel;
+                }
+                ((IClientChannel)channel).Abort();
             }
         }
     }

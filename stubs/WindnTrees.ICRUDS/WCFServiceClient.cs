@@ -31,7 +31,7 @@ namespace WindnTrees.ICRUDS
         /// </summary>
         protected virtual R Call<R>(Func<IWCFService<T>, R> call)
         {
-            var channel = FactoryService.CreateChannel();
+            var channel = OpenChannel(FactoryService);
             try
             {
                 var result = call(channel);
@@ -46,12 +46,34 @@ namespace WindnTrees.ICRUDS
         }
 
         /// <summary>
+        /// Opens a new channel. Mono's net.tcp listener now and then leaves a new connection
+        /// unanswered: a channel that is not open after a while is dropped and another one opened.
+        /// </summary>
+        protected static C OpenChannel<C>(ChannelFactory<C> factory)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                C channel;
+                // Mono's factory opens itself with its first channel and fails when two threads do so at once.
+                lock (factory)
+                    channel = factory.CreateChannel();
+                var open = ((IClientChannel)channel).BeginOpen(null, null);
+                if (open.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10)) || attempt == 3)
+                {
+                    ((IClientChannel)channel).EndOpen(open);
+                    return channel;
+                }
+                ((IClientChannel)channel).Abort();
+            }
+        }
+
+        /// <summary>
         /// The channel Begin/End pairs run on; a faulted one is replaced.
         /// </summary>
         protected IWCFServiceAsync<T> AsyncChannel()
         {
             if (m_AsyncChannel == null || ((IClientChannel)m_AsyncChannel).State == CommunicationState.Faulted)
-                m_AsyncChannel = FactoryServiceAsync.CreateChannel();
+                m_AsyncChannel = OpenChannel(FactoryServiceAsync);
             return m_AsyncChannel;
         }
 

@@ -85,6 +85,7 @@ namespace POSApplication.Tests
             WithCompanies(form =>
             {
                 Search(form, "Shop 7", 1);
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
                 Windows.Click(form, "buttonEdit");
                 var edit = Windows.Opened<FormCompany>();
                 Windows.Type(edit, "Address", "7 Canal Road");

@@ -22,18 +22,6 @@ namespace POSApplication.Tests
             Backend.Reset();
         }
 
-        private static void WithWindow<T>(string menu, string entry, Action<T> job) where T : Form
-        {
-            Ui.Run(() =>
-            {
-                using (var main = new FormApplication())
-                {
-                    main.Show();
-                    job(Windows.Open<T>(main, menu, entry));
-                }
-            });
-        }
-
         private static T Add<T>(Form list) where T : FormEntity
         {
             Windows.Click(list, "buttonNew");
@@ -56,7 +44,7 @@ namespace POSApplication.Tests
         public void CounterStationsListAddEditDelete()
         {
             Store.Items<CounterStation>().Add(new CounterStation { UID = Guid.NewGuid(), Title = "Desk A", Fee = 100 });
-            WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
+            Windows.WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
             {
                 Windows.Search(form, "dataGridViewCounterStation", "desk", 1);
                 var add = Add<List.CounterStation.FormCounterStation>(form);
@@ -78,7 +66,7 @@ namespace POSApplication.Tests
         public void ExpenseTypesListAddEditDelete()
         {
             Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = "Rent" });
-            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            Windows.WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
             {
                 Windows.Search(form, "dataGridViewExpenseTypes", "rent", 1);
                 var add = Add<List.ExpenseType.FormExpenseType>(form);
@@ -97,7 +85,7 @@ namespace POSApplication.Tests
         [Fact]
         public void ExpenseTypeWithAnEmptyTitleIsRefused()
         {
-            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            Windows.WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
             {
                 var add = Add<List.ExpenseType.FormExpenseType>(form);
                 var messages = Windows.Answer(DialogResult.OK, () => Windows.Click(add, "buttonSave"));
@@ -110,7 +98,7 @@ namespace POSApplication.Tests
         public void FailedSaveIsShownInTheListAndTheEditForm()
         {
             Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = "Rent" });
-            WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            Windows.WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
             {
                 Windows.Search(form, "dataGridViewExpenseTypes", "rent", 1);
                 var edit = EditFirst<List.ExpenseType.FormExpenseType>(form);

@@ -29,28 +29,9 @@ namespace POSApplication.Tests
             purchases.Delete(purchases.Create(new StockTransaction { RefName = "Sent back" }));
         }
 
-        private static void WithWindow<T>(string menu, string entry, Action<T> job) where T : Form
-        {
-            Ui.Run(() =>
-            {
-                using (var main = new FormApplication())
-                {
-                    main.Show();
-                    job(Windows.Open<T>(main, menu, entry));
-                }
-            });
-        }
-
         private static List<string> Names(DataGridView grid)
         {
             return grid.Rows.Cast<DataGridViewRow>().Select(r => ((StockTransaction)r.DataBoundItem).RefName).ToList();
-        }
-
-        private static string ReportText(FormReport report)
-        {
-            var viewer = Reflect.Field<ReportViewer>(report, "reportViewerControl");
-            Ui.PumpUntil(() => viewer.Text.Length > 0);
-            return viewer.Text;
         }
 
         private static void PrintAs(FormStockTransaction form, string choice)
@@ -65,7 +46,7 @@ namespace POSApplication.Tests
         [Fact]
         public void PurchasesListedByKeywordAndTheReturnedAndCreditBoxes()
         {
-            WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+            Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
             {
                 Assert.Equal(new[] { "Opening stock", "Supplier credit" }, Names(Windows.Search(form, "dataGridViewStockTransactions", "", 2)));
                 Assert.Equal(new[] { "Supplier credit" }, Names(Windows.Search(form, "dataGridViewStockTransactions", "supplier", 1)));
@@ -84,7 +65,7 @@ namespace POSApplication.Tests
         public void PurchaseReturnedAfterConfirmationAndExported()
         {
             using (new Settings().Set("AutoExport", "true").Set("ExportFolder", m_ExportFolder))
-                WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+                Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
                 {
                     Windows.Search(form, "dataGridViewStockTransactions", "supplier", 1);
                     var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonDelete"));
@@ -99,11 +80,11 @@ namespace POSApplication.Tests
         [Fact]
         public void PurchasesPagePrinted()
         {
-            WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+            Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
             {
                 Windows.Search(form, "dataGridViewStockTransactions", "", 2);
                 PrintAs(form, "radioButtonNormal");
-                var text = ReportText(Windows.Opened<FormReport>());
+                var text = Windows.ReportText(Windows.Opened<FormReport>());
                 Assert.StartsWith("POSApplication.Purchase.ReportStockTransactions.rdlc", text);
                 Assert.Contains("RefName=Supplier credit", text);
             });
@@ -112,11 +93,11 @@ namespace POSApplication.Tests
         [Fact]
         public void PurchasesPrintedWithItemsAndPayments()
         {
-            WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+            Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
             {
                 Windows.Search(form, "dataGridViewStockTransactions", "", 2);
                 PrintAs(form, "radioButtonDetail");
-                var text = ReportText(Windows.Opened<FormReport>());
+                var text = Windows.ReportText(Windows.Opened<FormReport>());
                 Assert.StartsWith("POSApplication.Purchase.ReportStockTransactionsAndItems.rdlc", text);
                 Assert.Contains("ProductName=Soap", text);
                 Assert.Contains("ProductName=Tea 200g", text);
@@ -126,7 +107,7 @@ namespace POSApplication.Tests
         [Fact]
         public void PurchaseEditHandsTheReferenceOn()
         {
-            WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+            Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
             {
                 var grid = Windows.Search(form, "dataGridViewStockTransactions", "supplier", 1);
                 ActionEventArgument action = null;
@@ -141,7 +122,7 @@ namespace POSApplication.Tests
         public void ExportChosenItemsForADateRange()
         {
             using (new Settings().Set("ExportFolder", m_ExportFolder))
-                WithWindow<FormExport>("File", "Export", form =>
+                Windows.WithWindow<FormExport>("File", "Export", form =>
                 {
                     Reflect.Field<CheckBox>(form, "checkBoxProducts").Checked = true;
                     Reflect.Field<CheckBox>(form, "checkBoxStock").Checked = true;
@@ -158,7 +139,7 @@ namespace POSApplication.Tests
         public void ExportWithoutASubscriptionIsRefused()
         {
             using (new Settings().Set("Subscription", ""))
-                WithWindow<FormExport>("File", "Export", form =>
+                Windows.WithWindow<FormExport>("File", "Export", form =>
                 {
                     Reflect.Field<CheckBox>(form, "checkBoxProducts").Checked = true;
                     var messages = Windows.Answer(DialogResult.OK, () => Windows.Click(form, "buttonExport"));
@@ -170,7 +151,7 @@ namespace POSApplication.Tests
         [Fact]
         public void ExportAddressReviewedInSettingsAndWindowClosed()
         {
-            WithWindow<FormExport>("File", "Export", form =>
+            Windows.WithWindow<FormExport>("File", "Export", form =>
             {
                 string shown = null;
                 Windows.WhileModal(() => Windows.Click(form, "buttonSettings"), settings =>

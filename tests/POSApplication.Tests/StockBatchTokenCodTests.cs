@@ -37,25 +37,6 @@ namespace POSApplication.Tests
             Store.Items<CODSale>().Add(new CODSale { UID = Guid.NewGuid(), Consignee = "Bilal", Reference = "12", Amount = 750, City = "Lahore" });
         }
 
-        private static void WithWindow<T>(string menu, string entry, Action<T> job) where T : Form
-        {
-            Ui.Run(() =>
-            {
-                using (var main = new FormApplication())
-                {
-                    main.Show();
-                    job(Windows.Open<T>(main, menu, entry));
-                }
-            });
-        }
-
-        private static string ReportText(FormReport report)
-        {
-            var viewer = Reflect.Field<ReportViewer>(report, "reportViewerControl");
-            Ui.PumpUntil(() => viewer.Text.Length > 0);
-            return viewer.Text;
-        }
-
         private static Func<bool> Rows(Form form, string grid, int rows)
         {
             return () => Reflect.Field<DataGridView>(form, grid).Rows.Count == rows;
@@ -64,7 +45,7 @@ namespace POSApplication.Tests
         [Fact]
         public void StockBatchesListWithTheExpiredAndUnreportedFilters()
         {
-            WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
+            Windows.WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
             {
                 Assert.True(Ui.PumpUntil(Rows(form, "dataGridViewProductBatches", 1)));
                 Reflect.Field<CheckBox>(form, "checkBoxAlert").Checked = false;
@@ -77,7 +58,7 @@ namespace POSApplication.Tests
         [Fact]
         public void StockBatchAddedForAPickedProduct()
         {
-            WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
+            Windows.WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
             {
                 Windows.Click(form, "buttonNew");
                 var add = Windows.Opened<POSApplication.StockBatch.FormStockBatch>();
@@ -99,12 +80,12 @@ namespace POSApplication.Tests
         [Fact]
         public void StockBatchEditedDeletedAndPrinted()
         {
-            WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
+            Windows.WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
             {
                 Assert.True(Ui.PumpUntil(Rows(form, "dataGridViewProductBatches", 1)));
                 Windows.Click(form, "buttonReport");
-                Assert.Contains("BatchCode=B1", ReportText(Windows.Opened<FormReport>()));
-                Assert.Contains("ReportParameterExpiredStock: Expired", ReportText(Windows.Opened<FormReport>()));
+                Assert.Contains("BatchCode=B1", Windows.ReportText(Windows.Opened<FormReport>()));
+                Assert.Contains("ReportParameterExpiredStock: Expired", Windows.ReportText(Windows.Opened<FormReport>()));
 
                 Windows.Click(form, "buttonEdit");
                 var edit = Windows.Opened<POSApplication.StockBatch.FormStockBatch>();
@@ -127,7 +108,7 @@ namespace POSApplication.Tests
         [Fact]
         public void TokensOfOneOfficeForADay()
         {
-            WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
+            Windows.WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
             {
                 PickOffice(form);
                 var grid = Windows.Search(form, "dataGridViewStationToken", "", 1);
@@ -141,7 +122,7 @@ namespace POSApplication.Tests
         public void TokenIssuedAndPrinted(string orderAdvice, int orders)
         {
             using (new Settings().Set("OrderAdvice", orderAdvice))
-                WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
+                Windows.WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
                 {
                     PickOffice(form);
                     Windows.Click(form, "buttonNew");
@@ -152,7 +133,7 @@ namespace POSApplication.Tests
                     {
                         Windows.Click(add, "buttonSave");
                         Ui.PumpUntil(() => printed != null);
-                    }, report => { printed = ReportText((FormReport)report); report.Close(); });
+                    }, report => { printed = Windows.ReportText((FormReport)report); report.Close(); });
                     Assert.Contains("Attendant=Sara", printed);
                     Assert.Contains("TokenNo=2", printed);
                     Assert.Contains("StationTitle=Clinic", printed);
@@ -164,12 +145,12 @@ namespace POSApplication.Tests
         [Fact]
         public void TokenEditedReprintedAndDeletedAfterConfirmation()
         {
-            WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
+            Windows.WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
             {
                 PickOffice(form);
                 Windows.Search(form, "dataGridViewStationToken", "", 1);
                 string printed = null;
-                Windows.WhileModal(() => Windows.Click(form, "buttonReport"), report => { printed = ReportText((FormReport)report); report.Close(); });
+                Windows.WhileModal(() => Windows.Click(form, "buttonReport"), report => { printed = Windows.ReportText((FormReport)report); report.Close(); });
                 Assert.Contains("Attendant=Ali", printed);
 
                 Windows.Click(form, "buttonEdit");
@@ -187,12 +168,12 @@ namespace POSApplication.Tests
         [Fact]
         public void CodSalesListAddEditDeleteAndPrint()
         {
-            WithWindow<Sale.FormManageCOD>("Sales", "COD Sales", form =>
+            Windows.WithWindow<Sale.FormManageCOD>("Sales", "COD Sales", form =>
             {
                 Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
                 Windows.Search(form, "dataGridViewCODSale", "bilal", 1);
                 Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonReport"));
-                Assert.Contains("Consignee=Bilal", ReportText(Windows.Opened<FormReport>()));
+                Assert.Contains("Consignee=Bilal", Windows.ReportText(Windows.Opened<FormReport>()));
 
                 Windows.Click(form, "buttonNew");
                 var add = Windows.Opened<Sale.FormCOD>();
@@ -219,7 +200,7 @@ namespace POSApplication.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "pos-export-" + Guid.NewGuid().ToString("N"));
             using (new Settings().Set("AutoExport", "true").Set("ExportFolder", folder))
-                WithWindow<List.Company.FormManageCompanies>("Lists", "Companies", form =>
+                Windows.WithWindow<List.Company.FormManageCompanies>("Lists", "Companies", form =>
                 {
                     Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
                     Windows.Click(form, "buttonNew");

@@ -12,6 +12,31 @@ namespace POSApplication.Tests
     static class Windows
     {
         /// <summary>
+        /// Opens the window from the main window's menu and runs the job on it.
+        /// </summary>
+        public static void WithWindow<T>(string menu, string entry, Action<T> job) where T : Form
+        {
+            Ui.Run(() =>
+            {
+                using (var main = new FormApplication())
+                {
+                    main.Show();
+                    job(Open<T>(main, menu, entry));
+                }
+            });
+        }
+
+        /// <summary>
+        /// The text the report viewer shows once it has rendered.
+        /// </summary>
+        public static string ReportText(POSApplication.Controls.ParentForms.FormReport report)
+        {
+            var viewer = Reflect.Field<Microsoft.Reporting.WinForms.ReportViewer>(report, "reportViewerControl");
+            Ui.PumpUntil(() => viewer.Text.Length > 0);
+            return viewer.Text;
+        }
+
+        /// <summary>
         /// Clicks the menu entry of the main window and returns the window it opened.
         /// </summary>
         public static T Open<T>(FormApplication main, string menu, string entry) where T : Form

@@ -31,7 +31,7 @@ namespace WindnTrees.ICRUDS.Extension
             lock (m_Lock)
             {
                 if (m_Channel == null || ((IClientChannel)m_Channel).State == CommunicationState.Faulted)
-                    m_Channel = FactoryService.CreateChannel();
+                    m_Channel = OpenChannel(FactoryService);
                 channel = m_Channel;
             }
             return call(channel);

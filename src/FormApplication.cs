@@ -41,6 +41,7 @@ namespace POSApplication
         internal ToolStripMenuItem purchasesToolStripMenuItem;
         internal ToolStripMenuItem ordersToolStripMenuItem;
         internal ToolStripMenuItem windowToolStripMenuItem;
+        internal ToolStripTextBox toolStripTextBoxFind;
         internal StatusStrip statusStripMain;
         internal ToolStripStatusLabel toolStripStatusLabelMain;
         internal TabControl tabControlStock;
@@ -145,6 +146,26 @@ namespace POSApplication
                 toolStripStatusLabelMain.Text = string.Format("FBR {0}: {1} {2}", salesTransaction.IntegrationNumber1, salesTransaction.InvoiceType, salesTransaction.PaymentMode);
         }
 
+        /// <summary>
+        /// Opens the sale form, for a new sale or for the sale of the given reference number.
+        /// </summary>
+        private void OpenSale(EntityPersistanceState state, object referenceID)
+        {
+            var sale = new Sale.FormSale(state == EntityPersistanceState.Create ? "New Sale Form" : "Sale Form", state, referenceID);
+            sale.ApplicationStatusEvent += Transaction_ApplicationStatusEvent;
+            OpenList(sale);
+        }
+
+        /// <summary>
+        /// Hands the keyword to the active window's public Find, where it has one.
+        /// </summary>
+        private void toolStripTextBoxFind_KeyUp(object sender, KeyEventArgs e)
+        {
+            var find = e.KeyCode == Keys.Return && ActiveMdiChild != null ? ActiveMdiChild.GetType().GetMethod("Find") : null;
+            if (find != null)
+                find.Invoke(ActiveMdiChild, new object[] { toolStripTextBoxFind.Text });
+        }
+
         private void OpenList(Form form)
         {
             ShowChild(form).WindowState = FormWindowState.Maximized;
@@ -159,6 +180,7 @@ namespace POSApplication
             purchasesToolStripMenuItem = new ToolStripMenuItem("&Purchases");
             ordersToolStripMenuItem = new ToolStripMenuItem("&Orders");
             windowToolStripMenuItem = new ToolStripMenuItem("&Window");
+            toolStripTextBoxFind = new ToolStripTextBox { Name = "toolStripTextBoxFind", ToolTipText = "Find in the active window" };
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
             tabControlStock = new TabControl { Dock = DockStyle.Left, Width = 240 };
@@ -188,7 +210,13 @@ namespace POSApplication
                     register.ApplicationStatusEvent += Transaction_ApplicationStatusEvent;
                     OpenList(register);
                 }),
-                new ToolStripMenuItem("Sales &List", null, (s, e) => OpenList(new Sale.FormSalesTransaction())),
+                new ToolStripMenuItem("&New Sale", null, (s, e) => OpenSale(EntityPersistanceState.Create, null)),
+                new ToolStripMenuItem("Sales &List", null, (s, e) =>
+                {
+                    var sales = new Sale.FormSalesTransaction();
+                    sales.OnAction += (source, action) => OpenSale(EntityPersistanceState.Update, action.ActionArgument);
+                    OpenList(sales);
+                }),
                 new ToolStripMenuItem("&COD Sales", null, (s, e) => OpenList(new Sale.FormManageCOD()))
             });
             ordersToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("&Customer Order", null, (s, e) =>
@@ -198,7 +226,7 @@ namespace POSApplication
                 OpenList(order);
             }));
             purchasesToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("Purchases &List", null, (s, e) => OpenList(new Purchase.FormStockTransaction())));
-            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
+            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem, toolStripTextBoxFind });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
             statusStripMain.Items.Add(toolStripStatusLabelMain);
             tabPageStock.Controls.Add(treeViewStock);
@@ -206,6 +234,7 @@ namespace POSApplication
             tabControlStock.TabPages.Add(tabPageStock);
 
             textBoxStockKeyword.KeyUp += textBoxStockKeyword_KeyUp;
+            toolStripTextBoxFind.KeyUp += toolStripTextBoxFind_KeyUp;
             treeViewStock.NodeMouseDoubleClick += (s, e) => PickStockNode(e.Node);
             treeViewStock.KeyUp += (s, e) => { if (e.KeyCode == Keys.Return) PickStockNode(treeViewStock.SelectedNode); };
 

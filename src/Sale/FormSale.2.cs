@@ -140,7 +140,7 @@ namespace POSApplication.Sale
                 foreach (StockSold stocksold in sales.StockSolds)
                 {
                     //Calculate other tax
-                    Decimal OtherTax = (stocksold.SalesTax == null ? 0 : stocksold.SalesTax.Value) + (stocksold.OtherTax == null ? 0 : stocksold.OtherTax.Value);
+                    Decimal OtherTax = (stocksold.SalesTax == null ? 0 : stocksold.SalesTax.Value) + (stocksold.OtherTax == null ? 0 : (decimal)stocksold.OtherTax.Value);
 
                     // A combined item (open and pack quantity both set) is priced as one unit.
                     // With SalesPrice 50, SalesTax 5 and OtherTax 2, its Total is 1 * (50 + 7) =

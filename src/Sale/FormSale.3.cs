@@ -300,7 +300,7 @@ namespace POSApplication.Sale
                     {
                         var methodType = (MethodType)argument;
                         //Auto print after save before reset
-                        if (methodType == MethodType.Insert)
+                        if (methodType == MethodType.Create)
                         {
                             // bool.Parse throws when AutoPrint is missing, and the exception is
                             // reported through the catch below.
@@ -312,7 +312,7 @@ namespace POSApplication.Sale
                                 print.ShowDialog(this);
                             }
                         }
-                        else if (methodType == MethodType.Select || methodType == MethodType.Load)
+                        else if (methodType == MethodType.Read)
                         {
                             //Auto print after save before reset
                             if (bool.Parse(ConfigurationManager.AppSettings["AutoPrint"]))
@@ -930,7 +930,7 @@ namespace POSApplication.Sale
             }
             else
             {
-                Text = labelFormTitle.Text = EntityPersistanceState == EntityPersistanceStateType.New ? "New Sale Form" : "View Sale Form";
+                Text = labelFormTitle.Text = EntityPersistanceState == EntityPersistanceState.Create ? "New Sale Form" : "View Sale Form";
 
                 if (enable)
                 {

@@ -1,12 +1,7 @@
 using IDataAccess.Models;
 using IDataAccess.Models.AdapterType;
-using IDataAccess.Models.Constants;
-using IDataAccess.Models.TObject;
 using POSApplication.Controls;
 using POSApplication.Controls.ParentForms;
-using POSApplication.Inventory.Forms.Product;
-using POSApplication.Sales.Forms.QuotationOrderInvoice;
-using POSApplication.Sales.PrintReports;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -10,14 +10,11 @@ using System.ServiceModel;
 using WindnTrees.ICRUDS;
 using WindnTrees.ICRUDS.Extension;
 
-using POSApplication.Controls.Helper;
 
 using IDataAccess.Models.AdapterType;
 
 using POSApplication.Models;
 using POSApplication.List.Product;
-using POSApplication.Controls.Helper.SalesLegal;
-using POSApplication.Configurations;
 
 namespace POSApplication.Sale
 {
@@ -130,15 +127,13 @@ namespace POSApplication.Sale
 
         private WCFServiceClient<IDataAccess.Models.CODSale> m_CODSaleWCFServiceClient = null;
 
-        private WCFServiceClient<Order> m_OrderWCFServiceClient = null;
+        private WCFServiceClient<IDataAccess.Models.AdapterType.Order> m_OrderWCFServiceClient = null;
 
         private WCFServiceClient<SearchInput> m_ExportWCFServiceClient = null;
 
         private decimal m_DiscountAmount = default(decimal);
 
         private bool m_ResetDiscountAmount = true;
-
-        private IContainer components = null;
 
         public FormSale(string title, POSApplication.Controls.ParentForms.EntityPersistanceState entityPersistanceState = POSApplication.Controls.ParentForms.EntityPersistanceState.Create, object referenceID = null, string language = null) : base(title, entityPersistanceState, language)
         {
@@ -466,9 +461,9 @@ namespace POSApplication.Sale
 
         private void M_SalesTransactionWCFServiceClient_OnObject(object contentObject, MethodEventArgs eventArgs)
         {
-            // Only the response to a Delete call made with the "CancelSalesTransaction" target is
+            // Only the response to a MethodObject call made with the "CancelSalesTransaction" target is
             // handled here. Other object responses are ignored.
-            if (eventArgs.MethodType == MethodType.Delete)
+            if (eventArgs.MethodType == MethodType.MethodObject)
             {
                 if (eventArgs.MethodInput.Target.Equals("CancelSalesTransaction"))
                 {

@@ -21,6 +21,8 @@ namespace POSServer
 
         public static List<ServiceHost> Start(string ipAddress, string port)
         {
+            // Mono's net.tcp keeps a pool thread waiting on each listener and each open session.
+            System.Threading.ThreadPool.SetMinThreads(100, 100);
             var hosts = new List<ServiceHost>();
             var router = new Router();
             m_Port = int.Parse(port);

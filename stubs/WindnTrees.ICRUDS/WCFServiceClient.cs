@@ -64,6 +64,9 @@ namespace WindnTrees.ICRUDS
                     return channel;
                 }
                 ((IClientChannel)channel).Abort();
+                // Mono drops the factory with a channel aborted while it opens; the next try
+                // gets a factory of its own.
+                factory = new ChannelFactory<C>(factory.Endpoint.Binding, factory.Endpoint.Address);
             }
         }
 

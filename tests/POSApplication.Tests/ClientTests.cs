@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using IDataAccess.Models.AdapterType;
+using POSServer;
 using WindnTrees.ICRUDS;
 using Xunit;
 
@@ -25,7 +26,8 @@ namespace POSApplication.Tests
             Assert.Equal(MethodType.Read, byName.Item2.MethodType);
             Assert.False(byName.Item2.Exception);
             Assert.Equal("Cash", ((Company)byName.Item1).LegalName);
-            Assert.Equal("Cash", ((Company)Backend.Reply(client, c => c.ReadAsync("0000000000")).Item1).LegalName);
+            Store.Items<Company>().Add(new Company { UID = Guid.NewGuid(), LegalName = "Zia Stores", Cell = "03119876543" });
+            Assert.Equal("Zia Stores", ((Company)Backend.Reply(client, c => c.ReadAsync("03119876543")).Item1).LegalName);
             Assert.Null(Backend.Reply(client, c => c.ReadAsync("nobody")).Item1);
         }
 
@@ -91,7 +93,7 @@ namespace POSApplication.Tests
 
             var sale = (SalesTransaction)Backend.Reply(sales, c => c.CreateAsync(new SalesTransaction
             {
-                Company = new Company { LegalName = "Cash", Cell = "0000000000" },
+                Company = new Company { LegalName = "Cash", Cell = "Cash" },
                 StockSolds = new List<StockSold> { new StockSold { ProductID = before.UID, PlaceName = "Main", Quantity = 3, SalesPrice = 250 } },
                 SalesPayments = new List<SalesPayment> { new SalesPayment { Amount = 750 } }
             })).Item1;

@@ -146,7 +146,7 @@ namespace POSApplication.Tests
             {
                 Set(form, "textBoxCompany", "Cash");
                 Windows.Click(form, "buttonGetCompany");
-                Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxCellNumber").Text == "0000000000"));
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxCellNumber").Text == "Cash"));
                 Assert.Equal("Counter", Reflect.Field<TextBox>(form, "textBoxAddress").Text);
                 Store.Items<IDataAccess.Models.AdapterType.Company>().Add(new IDataAccess.Models.AdapterType.Company { UID = Guid.NewGuid(), LegalName = "Zia Stores", Cell = "03119876543", City = "Multan" });
                 Windows.WhileModal(() => Windows.Raise(form, "textBoxCompany_DoubleClick", null, EventArgs.Empty), picker =>

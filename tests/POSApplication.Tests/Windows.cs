@@ -134,7 +134,10 @@ namespace POSApplication.Tests
         /// </summary>
         public static void Raise(object form, string handler, params object[] arguments)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(form, arguments);
+            var type = form.GetType();
+            while (type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly) == null)
+                type = type.BaseType;
+            type.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly).Invoke(form, arguments);
         }
     }
 }

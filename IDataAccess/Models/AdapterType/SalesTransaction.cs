@@ -23,8 +23,8 @@ namespace IDataAccess.Models.AdapterType
         public DateTime TransactionTimeLocal { get; set; }
         public Guid BuyerID { get; set; }
         public Company Company { get; set; }
-        public List<StockSold> StockSolds { get; set; }
-        public List<SalesPayment> SalesPayments { get; set; }
+        public List<StockSold> StockSolds { get; set; } = new List<StockSold>();
+        public List<SalesPayment> SalesPayments { get; set; } = new List<SalesPayment>();
         public string IntegrationNumber1 { get; set; }
         public string IntegrationNumber2 { get; set; }
         public string IntegrationMessage { get; set; }

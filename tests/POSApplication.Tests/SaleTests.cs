@@ -329,6 +329,22 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void LegalCodeEntryTurnedOnAndOffInTheSettingsFile()
+        {
+            using (new Settings().Set("Tab.LegalCode", "false"))
+                WithSale(form =>
+                {
+                    var toggles = new List<bool>();
+                    form.TabInformationEvent += (source, tab) => toggles.Add(((TabOrderEventInformation)tab).TabValue);
+                    var keyword = Reflect.Field<TextBox>(form, "textBoxKeyword");
+                    Func<string> stored = () => System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["Tab.LegalCode"].Value;
+                    Windows.Raise(form, "textBoxKeyword_KeyUp", keyword, new KeyEventArgs(Keys.Control | Keys.L));
+                    Assert.Equal("True", stored());
+                    Assert.Equal(new[] { true }, toggles);
+                });
+        }
+
+        [Fact]
         public void SaleFormClosedAfterItsQuestion()
         {
             WithSale(form =>

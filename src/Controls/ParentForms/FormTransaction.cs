@@ -89,6 +89,18 @@ namespace POSApplication.Controls.ParentForms
             }
         }
 
+        /// <summary>
+        /// Stores a setting in the program's configuration file, since AppSettings itself is
+        /// read-only at run time, and asks for the section to be read again.
+        /// </summary>
+        private static void SaveSetting(string key, string value)
+        {
+            var configuration = ConfigurationManager.OpenMappedExeConfiguration(new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None);
+            configuration.AppSettings.Settings[key].Value = value;
+            configuration.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
+        }
+
         protected void ReportTabInformationEvent(string tabOrder, bool value)
         {
             if (TabInformationEvent != null)
@@ -636,10 +648,10 @@ namespace POSApplication.Controls.ParentForms
                     {
                         // If the setting is missing or not a boolean, or if storing it throws, the
                         // empty catch swallows the error and no tab event is raised. The event is
-                        // raised only after the new value is stored.
+                        // raised only after the new value is stored in the configuration file.
                         bool tabValue = !(Boolean.Parse(ConfigurationManager.AppSettings["Tab.LegalCode"]));
 
-                        ConfigurationManager.AppSettings["Tab.LegalCode"] = tabValue.ToString();
+                        SaveSetting("Tab.LegalCode", tabValue.ToString());
                         ReportTabInformationEvent("Tab.LegalCode", tabValue);
                     }
                     catch
@@ -654,7 +666,7 @@ namespace POSApplication.Controls.ParentForms
                     {
                         bool tabValue = !(Boolean.Parse(ConfigurationManager.AppSettings["Tab.BatchCode"]));
 
-                        ConfigurationManager.AppSettings["Tab.BatchCode"] = tabValue.ToString();
+                        SaveSetting("Tab.BatchCode", tabValue.ToString());
                         ReportTabInformationEvent("Tab.BatchCode", tabValue);
 
                     }

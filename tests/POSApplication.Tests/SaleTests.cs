@@ -112,6 +112,35 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void LinesAddedFromThePickerAndTheStockTree()
+        {
+            WithSale(form =>
+            {
+                bool picked = false;
+                Windows.WhileModal(() => { Windows.Click(form, "buttonSearch"); Ui.PumpUntil(() => picked); }, picker =>
+                {
+                    var products = Windows.Search(picker, "dataGridViewProducts", "sugar", 1);
+                    Windows.Raise(picker, "DataGridViewProducts_RowHeaderMouseDoubleClick", products, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                    picker.Close();
+                    picked = true;
+                });
+                Assert.Equal("1002", Reflect.Field<TextBox>(form, "textBoxProductCode").Text);
+                Windows.Click(form, "buttonAddLineItem");
+
+                var main = (FormApplication)form.MdiParent;
+                var keyword = Reflect.Field<TextBox>(main, "textBoxStockKeyword");
+                var tree = Reflect.Field<TreeView>(main, "treeViewStock");
+                keyword.Text = "tea";
+                Windows.Raise(main, "textBoxStockKeyword_KeyUp", keyword, new KeyEventArgs(Keys.Return));
+                Assert.True(Ui.PumpUntil(() => tree.Nodes.Count == 1));
+                Windows.Raise(main, "PickStockNode", tree.Nodes[0]);
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxProductCode").Text == "1001"));
+                Windows.Click(form, "buttonAddLineItem");
+                Assert.Equal(new[] { "Sugar 1kg", "Tea 200g" }, Lines(form).Rows.Cast<DataGridViewRow>().Select(r => ((StockSold)r.DataBoundItem).ProductName));
+            });
+        }
+
+        [Fact]
         public void LineTotalsCarryTheTaxesTheDiscountAndTheOpenPack()
         {
             var tea = Store.Items<Product>().Single(p => p.Code == "1001");

@@ -36,27 +36,20 @@ namespace POSApplication.Tests
             });
         }
 
-        private static void Set(Form form, string box, string text)
-        {
-            var control = Reflect.Field<TextBox>(form, box);
-            control.Text = text;
-            control.DataBindings.OfType<Binding>().ToList().ForEach(b => b.WriteValue());
-        }
-
         /// <summary>
         /// Fills the customer part as a user types it.
         /// </summary>
         private static void FillCustomer(FormOrder form, string title)
         {
-            Set(form, "textBoxTitle", title);
-            Set(form, "textBoxCompany", "Bilal Ahmed");
-            Set(form, "textBoxCellNumber", "03001234567");
-            Set(form, "textBoxEmail", "bilal@example.com");
-            Set(form, "textBoxAddress", "5 Mall Road");
-            Set(form, "textBoxCity", "Lahore");
-            Set(form, "textBoxCountry", "Pakistan");
-            Set(form, "textBoxPostalCode", "54000");
-            Set(form, "textBoxSecretWord", "secret");
+            Windows.Type(form, "textBoxTitle", title);
+            Windows.Type(form, "textBoxCompany", "Bilal Ahmed");
+            Windows.Type(form, "textBoxCellNumber", "03001234567");
+            Windows.Type(form, "textBoxEmail", "bilal@example.com");
+            Windows.Type(form, "textBoxAddress", "5 Mall Road");
+            Windows.Type(form, "textBoxCity", "Lahore");
+            Windows.Type(form, "textBoxCountry", "Pakistan");
+            Windows.Type(form, "textBoxPostalCode", "54000");
+            Windows.Type(form, "textBoxSecretWord", "secret");
             Reflect.Field<ComboBox>(form, "comboBoxOrderStatusType").SelectedIndex = 1;
         }
 
@@ -64,10 +57,10 @@ namespace POSApplication.Tests
         {
             var grid = Reflect.Field<DataGridView>(form, "dataGridViewLineItems");
             int rows = grid.Rows.Count;
-            Set(form, "textBoxKeyword", code);
+            Windows.Type(form, "textBoxKeyword", code);
             Windows.Click(form, "buttonSearch");
             Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxProductCode").Text == code), "product " + Windows.Status(form));
-            Set(form, "textBoxQuantity", quantity);
+            Windows.Type(form, "textBoxQuantity", quantity);
             Windows.Click(form, "buttonAddLineItem");
             Assert.True(Ui.PumpUntil(() => grid.Rows.Count == rows + 1));
         }
@@ -131,7 +124,7 @@ namespace POSApplication.Tests
             WithOrder(form =>
             {
                 Load(form, order.OrderNo.ToString());
-                Set(form, "textBoxTitle", "Weekly, two bags");
+                Windows.Type(form, "textBoxTitle", "Weekly, two bags");
                 var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonSave"));
                 Assert.Equal("Save current order with new changes?", asked.First());
                 Assert.True(Ui.PumpUntil(() => Store.Items<SavedOrder>().Single().Title == "Weekly, two bags"), string.Join(" | ", asked));
@@ -144,7 +137,7 @@ namespace POSApplication.Tests
         {
             WithOrder(form =>
             {
-                Set(form, "textBoxCompany", "Cash");
+                Windows.Type(form, "textBoxCompany", "Cash");
                 Windows.Click(form, "buttonGetCompany");
                 Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxCellNumber").Text == "Cash"));
                 Assert.Equal("Counter", Reflect.Field<TextBox>(form, "textBoxAddress").Text);
@@ -174,7 +167,7 @@ namespace POSApplication.Tests
                     picker.Close();
                 });
                 Assert.Equal("1003", Reflect.Field<TextBox>(form, "textBoxProductCode").Text);
-                Set(form, "textBoxQuantity", "4");
+                Windows.Type(form, "textBoxQuantity", "4");
                 Windows.Click(form, "buttonAddLineItem");
                 Assert.Equal(1, grid.Rows.Count);
 
@@ -187,7 +180,7 @@ namespace POSApplication.Tests
                 Assert.True(Ui.PumpUntil(() => tree.Nodes.Count == 1));
                 Windows.Raise(main, "PickStockNode", tree.Nodes[0]);
                 Assert.Equal("1001", Reflect.Field<TextBox>(form, "textBoxProductCode").Text);
-                Set(form, "textBoxQuantity", "1");
+                Windows.Type(form, "textBoxQuantity", "1");
                 Windows.Click(form, "buttonAddLineItem");
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Contains("570", Reflect.Field<Label>(form, "labelOrderTotal").Text);
@@ -203,12 +196,12 @@ namespace POSApplication.Tests
         {
             WithOrder(form =>
             {
-                Set(form, "textBoxName", "Rice 5kg");
-                Set(form, "textBoxProductCode", "2001");
-                Set(form, "textBoxPrice", "900");
-                Set(form, "textBoxCommission", "0");
-                Set(form, "textBoxIncomeTax", "0");
-                Set(form, "textBoxQuantity", "1");
+                Windows.Type(form, "textBoxName", "Rice 5kg");
+                Windows.Type(form, "textBoxProductCode", "2001");
+                Windows.Type(form, "textBoxPrice", "900");
+                Windows.Type(form, "textBoxCommission", "0");
+                Windows.Type(form, "textBoxIncomeTax", "0");
+                Windows.Type(form, "textBoxQuantity", "1");
                 Windows.Click(form, "buttonAddLineItem");
                 var product = Store.Items<IDataAccess.Models.AdapterType.Product>().Single(p => p.Code == "2001");
                 Assert.Equal("Rice 5kg", product.Name);
@@ -273,7 +266,7 @@ namespace POSApplication.Tests
                     Assert.Equal("Dr. Saima", Reflect.Field<TextBox>(form, "textBoxTitle").Text);
                     FillCustomer(form, "Dr. Saima");
                     Reflect.Field<ComboBox>(form, "comboBoxOrderStatusType").SelectedIndex = 1;
-                    Set(form, "textBoxKeyword", "1002");
+                    Windows.Type(form, "textBoxKeyword", "1002");
                     Windows.Click(form, "buttonSearch");
                     Assert.True(Ui.PumpUntil(() => Reflect.Field<DataGridView>(form, "dataGridViewLineItems").Rows.Count == 1), Windows.Status(form));
                     var order = SaveNew(form);
@@ -294,7 +287,7 @@ namespace POSApplication.Tests
             WithOrder(form =>
             {
                 FillCustomer(form, title);
-                Set(form, "textBoxCellNumber", cell);
+                Windows.Type(form, "textBoxCellNumber", cell);
                 AddLine(form, "1001", "1");
                 var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonSave"));
                 Assert.Equal(new[] { "Save new order?", "Save failed, order form has input errors." }, asked);

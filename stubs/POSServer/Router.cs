@@ -1,5 +1,6 @@
 // Stand-in for the back-end service (not part of the product): one port for every service.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -21,10 +22,11 @@ namespace POSServer
     public class Router : IRouter
     {
         public readonly Dictionary<string, EndpointAddress> Routes = new Dictionary<string, EndpointAddress>();
-        private readonly Dictionary<string, IRouter> m_Channels = new Dictionary<string, IRouter>();
+        private readonly ConcurrentDictionary<string, IRouter> m_Channels = new ConcurrentDictionary<string, IRouter>();
 
         /// <summary>
-        /// Each route keeps one channel to its service and passes one message at a time on it.
+        /// Each route keeps one channel to its service and passes one message at a time on it;
+        /// the routes share the table of channels, which calls to different paths change at once.
         /// </summary>
         public Message Process(Message request)
         {
@@ -46,7 +48,7 @@ namespace POSServer
                 catch (CommunicationException)
                 {
                     ((IClientChannel)channel).Abort();
-                    m_Channels.Remove(path);
+                    m_Channels.TryRemove(path, out channel);
                     throw;
                 }
             }

@@ -86,7 +86,7 @@ namespace POSApplication.Purchase
             if (eventArgs.MethodType == MethodType.MethodSearchObject) //Method = MethodSearchObject
             {
                 // Only the count reply for GetStockTransactionCount rebuilds the page lists. Other
-                // GetListCount targets fall through to the grid update alone.
+                // MethodSearchObject targets fall through to the grid update alone.
                 if (eventArgs.MethodInput.Target.Equals("GetStockTransactionCount"))
                 {
                     this.GenerateLists(contentObject);

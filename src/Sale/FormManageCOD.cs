@@ -70,7 +70,7 @@ namespace POSApplication.Sale
 			{
 				if (eventArgs.MethodType == MethodType.MethodSearchObject)
 				{
-					// Only "ListTotal" replies reach GenerateLists; other Other-type replies go
+					// Only "ListTotal" replies reach GenerateLists; other MethodSearchObject replies go
 					// straight to UpdateGridView.
 					if (eventArgs.MethodInput.Target.Equals("ListTotal"))
 					{

@@ -3,8 +3,9 @@
 namespace WindnTrees.ICRUDS
 {
     /// <summary>
-    /// Kind of call a reply answers. A reply is named after its call without "Async"; the other
-    /// names are kept for the callers that name them.
+    /// Kind of call a reply answers, named after its call without "Async". Authenticate and
+    /// Save name the targets of calls; Search and Method are the kinds the program gives its
+    /// own status messages.
     /// </summary>
     public enum MethodType
     {
@@ -21,21 +22,6 @@ namespace WindnTrees.ICRUDS
         Authenticate,
         Save,
         Search,
-        SEARCH,
-        SearchObject,
-        Custom,
-        Other,
-        Method,
-        ObjectCommand,
-        GetListCount,
-        DELETE,
-        MethodDelete,
-        MethodCreate,
-        Insert,
-        Select,
-        Load,
-        ReadByKey,
-        UpdateByCondition,
-        Edit
+        Method
     }
 }

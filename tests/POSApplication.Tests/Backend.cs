@@ -48,27 +48,5 @@ namespace POSApplication.Tests
                 SynchronizationContext.SetSynchronizationContext(context);
             }
         }
-
-        /// <summary>
-        /// Starts an ...Async call and waits for the reply event it raises.
-        /// </summary>
-        public static Tuple<object, MethodEventArgs> Reply<T>(WCFServiceClient<T> client, Action<WCFServiceClient<T>> call)
-        {
-            Tuple<object, MethodEventArgs> reply = null;
-            var done = new ManualResetEvent(false);
-            AbstractServiceClient<T>.ObjectDelegate onObject = (o, e) => { reply = Tuple.Create(o, e); done.Set(); };
-            AbstractServiceClient<T>.ContentObjectDelegate onContent = (o, e) => { reply = Tuple.Create((object)o, e); done.Set(); };
-            AbstractServiceClient<T>.ContentObjectListDelegate onList = (o, e) => { reply = Tuple.Create((object)o, e); done.Set(); };
-            client.OnObject += onObject;
-            client.OnContentObject += onContent;
-            client.OnContentObjectList += onList;
-            call(client);
-            if (!done.WaitOne(20000))
-                throw new TimeoutException("No reply.");
-            client.OnObject -= onObject;
-            client.OnContentObject -= onContent;
-            client.OnContentObjectList -= onList;
-            return reply;
-        }
     }
 }

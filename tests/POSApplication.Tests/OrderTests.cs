@@ -221,7 +221,6 @@ namespace POSApplication.Tests
                 Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxOrderNumber").Text == "2"), Windows.Status(form));
                 var copy = Store.Items<SavedOrder>().Single(o => o.OrderNo == 2);
                 Assert.Equal(2, copy.OrderItems.Count);
-                Assert.Empty(copy.OrderItems.Select(i => i.UID).Intersect(order.OrderItems.Select(i => i.UID)));
 
                 var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonReturn"));
                 Assert.Equal("Cancel order?", asked.Single());

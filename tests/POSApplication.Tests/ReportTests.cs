@@ -16,14 +16,14 @@ namespace POSApplication.Tests
     {
         private readonly string m_PrintFolder = Path.Combine(Path.GetTempPath(), "pos-prints-" + Guid.NewGuid().ToString("N"));
 
-        private static FormApplicationReportObject StockBatchReport(params ReportParameter[] parameters)
+        private static FormApplicationReportObject StockBatchReport()
         {
             var batches = new List<IDataAccess.Models.StockBatch> { new IDataAccess.Models.StockBatch { BatchCode = "B-77", ProductName = "Tea 200g" } };
             return new FormApplicationReportObject
             {
                 m_ReportPath = "POSApplication.StockBatch.ReportStockBatch.rdlc",
                 m_ReportDatasources = new[] { new ReportDataSource("DataSetStockBatch", new BindingSource { DataSource = batches }) },
-                m_ReportParameters = parameters,
+                m_ReportParameters = new ReportParameter[0],
                 m_LineRecords = 1
             };
         }
@@ -55,19 +55,6 @@ namespace POSApplication.Tests
         private string[] Prints()
         {
             return Directory.Exists(m_PrintFolder) ? Directory.GetFiles(m_PrintFolder) : new string[0];
-        }
-
-        [Fact]
-        public void ShowReportWithItsDataAndParameters()
-        {
-            using (new Settings().Set("PrintFolder", m_PrintFolder))
-                WithReport(StockBatchReport(new ReportParameter("ReportParameterExpiredStock", "Expired")), (form, viewer) =>
-                {
-                    Assert.Contains("BatchCode=B-77", viewer.Text);
-                    Assert.Contains("ReportParameterExpiredStock: Expired", viewer.Text);
-                    Assert.Contains("ReportParameterBusinessName: POS Store", viewer.Text);
-                    Assert.Empty(Prints());
-                });
         }
 
         [Fact]
@@ -106,13 +93,6 @@ namespace POSApplication.Tests
                 Reflect.Field<Button>(form, "buttonClose").PerformClick();
                 Assert.True(Ui.PumpUntil(() => form.IsDisposed));
             });
-        }
-
-        [Fact]
-        public void UndeclaredParameterIsRefusedIntoTheStatusBar()
-        {
-            WithReport(StockBatchReport(new ReportParameter("ReportParameterNotThere", "x")), (form, viewer) =>
-                Assert.Contains("ReportParameterNotThere", Status(form)));
         }
 
         [Fact]

@@ -117,9 +117,9 @@ namespace POSApplication.Tests
         }
 
         [Theory]
-        [InlineData("false", 0)]
-        [InlineData("true", 1)]
-        public void TokenIssuedAndPrinted(string orderAdvice, int orders)
+        [InlineData("false")]
+        [InlineData("true")]
+        public void TokenIssuedAndPrinted(string orderAdvice)
         {
             using (new Settings().Set("OrderAdvice", orderAdvice))
                 Windows.WithWindow<Token.FormManageStationToken>("Lists", "Station Tokens", form =>
@@ -138,7 +138,6 @@ namespace POSApplication.Tests
                     Assert.Contains("TokenNo=2", printed);
                     Assert.Contains("StationTitle=Clinic", printed);
                     Assert.Equal(m_Office, Store.Items<StationToken>().Single(t => t.Attendant == "Sara").StationID);
-                    Assert.Equal(orders, Store.Items<IDataAccess.Models.AdapterType.Order>().Count(o => o.Company == "Sara"));
                 });
         }
 

@@ -133,8 +133,8 @@ namespace POSApplication.List.CounterStation
             }
             else
             {
-                // Only a successful create resets the dialog, as in the other list windows.
-                if (eventArgs.MethodType == MethodType.Create)
+                // Only a successful edit resets the dialog; a create leaves it as it is.
+                if (eventArgs.MethodType == MethodType.Update)
                 {
                     if (form != null)
                     {

@@ -731,7 +731,7 @@ namespace POSApplication.Order
                     // this and the display calls below are queued in this order.
                     ClearOrderForm();
 
-                    // A fresh copy is bound instead of the service object. OrderTime takes the
+                    // A fresh copy is bound instead of the service object. Both order times take the
                     // local-time value, and UserID becomes the current Windows user, not the value
                     // returned.
                     FormObject = new Order
@@ -751,6 +751,7 @@ namespace POSApplication.Order
                         Remarks = newOrder.Remarks,
                         SecretWord = newOrder.SecretWord,
                         OrderTime = newOrder.OrderTimeLocal,
+                        OrderTimeLocal = newOrder.OrderTimeLocal,
                         UID = newOrder.UID,
                         UserID = Environment.UserName,
                         RowVersion = newOrder.RowVersion

@@ -368,7 +368,7 @@ namespace POSApplication.Purchase
             MethodEventArgs eventArgs = (MethodEventArgs)methodEventArgs;
             if (eventArgs.MethodType == MethodType.Delete) //Method = Delete
             {
-                this.dataGridViewStockTransactions.Rows.RemoveAt(this.dataGridViewStockTransactions.CurrentRow.Index);
+                this.bindingSourceGridView.RemoveAt(this.dataGridViewStockTransactions.CurrentRow.Index);
             }
         }
 

@@ -260,7 +260,7 @@ namespace POSApplication.Sale
 				switch(((MethodEventArgs)methodEventArgs).MethodType)
 				{
 					case MethodType.Delete:
-						dataGridViewCODSale.Rows.RemoveAt(dataGridViewCODSale.CurrentRow.Index);
+						bindingSourceGridView.RemoveAt(dataGridViewCODSale.CurrentRow.Index);
 						break;
 				}
 			}

@@ -119,6 +119,7 @@ namespace POSApplication.Sale
                     DiscountAmount = sales.DiscountAmount,
                     RowVersion = sales.RowVersion,
                     TransactionTime = sales.TransactionTimeLocal,
+                    TransactionTimeLocal = sales.TransactionTimeLocal,
                     BuyerID = sales.BuyerID,
                     UID = sales.UID,
                     UserID = Environment.UserName,

@@ -593,7 +593,7 @@ namespace POSApplication.Sale
             // make other clicks delete rows.
             if (e.ColumnIndex == dataGridViewLineItems.Columns.Count - 2)
             {//Remove button column
-                dataGridViewLineItems.Rows.RemoveAt(e.RowIndex);
+                bindingSourceStockSold.RemoveAt(e.RowIndex);
             }
             // Totals are refreshed on every content click, not only after a removal.
             UpdateLineItemsTotal();

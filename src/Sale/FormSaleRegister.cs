@@ -593,6 +593,7 @@ namespace POSApplication.Sale
                                  DiscountAmount = salesTransaction.DiscountAmount,
                                  RowVersion = salesTransaction.RowVersion,
                                  TransactionTime = salesTransaction.TransactionTimeLocal,
+                                 TransactionTimeLocal = salesTransaction.TransactionTimeLocal,
                                  BuyerID = salesTransaction.BuyerID,
                                  UID = salesTransaction.UID,
                                  UserID = Environment.UserName,

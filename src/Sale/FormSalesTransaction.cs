@@ -383,7 +383,7 @@ namespace POSApplication.Sale
             {
                 // Removes the row that is current when the callback runs. This relies on the
                 // selection staying on the deleted row until then.
-                dataGridViewSalesTransactions.Rows.RemoveAt(dataGridViewSalesTransactions.CurrentRow.Index);
+                bindingSourceGridView.RemoveAt(dataGridViewSalesTransactions.CurrentRow.Index);
             }
         }
 

@@ -253,7 +253,7 @@ namespace POSApplication.StockBatch
             // Only deletes change the grid here. The row removed is whichever one is current when
             // the reply arrives, so the selection must not move between DeleteAsync and the reply.
             if (((MethodEventArgs) methodEventArgs).MethodType == MethodType.Delete)
-                dataGridViewProductBatches.Rows.RemoveAt(dataGridViewProductBatches.CurrentRow.Index);
+                bindingSourceGridView.RemoveAt(dataGridViewProductBatches.CurrentRow.Index);
         }
 
         /// <summary>

@@ -282,7 +282,7 @@ namespace POSApplication.Token {
                 BeginInvoke(new ObjectParamDelegate(UpdateGridView), new object[] { methodEventArgs });
             } else {
                 if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete) {
-                    dataGridViewStationToken.Rows.RemoveAt(dataGridViewStationToken.CurrentRow.Index);
+                    bindingSourceGridView.RemoveAt(dataGridViewStationToken.CurrentRow.Index);
                 }
             }
         }

@@ -63,6 +63,22 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void DeletedCounterStationLeavesTheGridAndTheOthersStay()
+        {
+            foreach (var title in new[] { "Desk A", "Desk B", "Desk C" })
+                Store.Items<CounterStation>().Add(new CounterStation { UID = Guid.NewGuid(), Title = title });
+            Windows.WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
+            {
+                var grid = Windows.Search(form, "dataGridViewCounterStation", "desk", 3);
+                grid.CurrentCell = grid.Rows[1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Windows.Click(form, "buttonDelete");
+                Assert.True(Ui.PumpUntil(() => !Store.Items<CounterStation>().Any(s => s.Title == "Desk B")));
+                Assert.True(Ui.PumpUntil(() => ((BindingSource)grid.DataSource).Count == 2));
+                Assert.Equal(new[] { "Desk A", "Desk C" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CounterStation)r.DataBoundItem).Title));
+            });
+        }
+
+        [Fact]
         public void ExpenseTypesListAddEditDelete()
         {
             Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = "Rent" });

@@ -88,6 +88,24 @@ namespace POSApplication.Tests
             });
         }
 
+        [Fact]
+        public void RemovedLineLeavesTheTotalAndTheSavedSale()
+        {
+            WithSale(form =>
+            {
+                Buyer(form, "Cash");
+                AddLine(form, "1001", "2");
+                AddLine(form, "1002", "1");
+                var lines = Lines(form);
+                Windows.Raise(form, "dataGridViewLineItems_CellContentClick", lines, new DataGridViewCellEventArgs(lines.Columns.Count - 2, 1));
+                Assert.True(Ui.PumpUntil(() => lines.Rows.Count == 1));
+                Pay(form, "500");
+                var sale = Save(form);
+                Assert.Equal(new[] { "Tea 200g" }, sale.StockSolds.Select(l => l.ProductName));
+                Assert.Equal(500, sale.TotalSales);
+            });
+        }
+
         /// <summary>
         /// A saved sale of two Tea, paid in cash.
         /// </summary>

@@ -401,7 +401,7 @@ namespace POSApplication.List.Company
             {
                 if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
                 {
-                    dataGridViewCompany.Rows.RemoveAt(dataGridViewCompany.CurrentRow.Index);
+                    bindingSourceGridView.RemoveAt(dataGridViewCompany.CurrentRow.Index);
                 }
             }
         }

@@ -218,7 +218,7 @@ namespace POSApplication.List.CounterStation
                     // The row removed is whichever row is current when the Delete reply is
                     // handled, so the selection has to still be on the deleted entity at that
                     // moment.
-                    this.dataGridViewCounterStation.Rows.RemoveAt(this.dataGridViewCounterStation.CurrentRow.Index);
+                    this.bindingSourceGridView.RemoveAt(this.dataGridViewCounterStation.CurrentRow.Index);
                 }
             }
         }

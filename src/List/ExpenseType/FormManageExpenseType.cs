@@ -302,7 +302,7 @@ namespace POSApplication.List.ExpenseType
                 if (methodEventArgs.MethodType == WindnTrees.ICRUDS.MethodType.Delete)
                 {
                     // Assumes the current row is still the deleted one when the result arrives.
-                    dataGridViewExpenseTypes.Rows.RemoveAt(dataGridViewExpenseTypes.CurrentRow.Index);
+                    bindingSourceGridView.RemoveAt(dataGridViewExpenseTypes.CurrentRow.Index);
                 }
             }
         }

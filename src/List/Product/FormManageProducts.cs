@@ -568,7 +568,7 @@ namespace POSApplication.List.Product
             // still being the deleted row.
             if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
             {
-               dataGridViewProducts.Rows.RemoveAt(dataGridViewProducts.CurrentRow.Index);
+               bindingSourceGridView.RemoveAt(dataGridViewProducts.CurrentRow.Index);
             }
          }
       }

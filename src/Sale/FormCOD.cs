@@ -21,7 +21,7 @@ namespace POSApplication.Sale
             AddField("Special Handling", new CheckBox(), "SpecialHandling", "Checked");
             AddField("Service Type", new TextBox(), "ServiceType");
             AddField("Address", new TextBox(), "Address");
-            comboBoxCity = AddField("City", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
+            comboBoxCity = AddLookup("City", "City");
             AddField("Mobile", new TextBox(), "Mobile");
             AddField("Email", new TextBox(), "Email");
             AddField("Remarks", new TextBox(), "Remarks");

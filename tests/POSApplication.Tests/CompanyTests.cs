@@ -80,18 +80,20 @@ namespace POSApplication.Tests
         }
 
         [Fact]
-        public void EditCompany()
+        public void EditCompanyKeepsItsCity()
         {
+            Store.Items<Company>().Single(c => c.LegalName == "Shop 7").City = "Karachi";
             WithCompanies(form =>
             {
                 Search(form, "Shop 7", 1);
                 Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
                 Windows.Click(form, "buttonEdit");
                 var edit = Windows.Opened<FormCompany>();
+                Assert.Equal("Karachi", Reflect.Field<ComboBox>(edit, "comboBoxCity").Text);
                 Windows.Type(edit, "Address", "7 Canal Road");
-                Reflect.Field<ComboBox>(edit, "comboBoxCity").SelectedIndex = 0;
                 Windows.Click(edit, "buttonSave");
                 Assert.True(Ui.PumpUntil(() => Store.Items<Company>().Single(c => c.LegalName == "Shop 7").Address == "7 Canal Road"));
+                Assert.Equal("Karachi", Store.Items<Company>().Single(c => c.LegalName == "Shop 7").City);
             });
         }
 

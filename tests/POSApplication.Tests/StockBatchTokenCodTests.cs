@@ -56,24 +56,28 @@ namespace POSApplication.Tests
         }
 
         [Fact]
-        public void StockBatchAddedForAPickedProduct()
+        public void TwoStockBatchesAddedInOneWindow()
         {
             Windows.WithWindow<POSApplication.StockBatch.FormManageStockBatch>("Lists", "Stock Batches", form =>
             {
                 Windows.Click(form, "buttonNew");
                 var add = Windows.Opened<POSApplication.StockBatch.FormStockBatch>();
-                Windows.WhileModal(() => Windows.Click(add, "buttonProduct"), picker =>
+                foreach (var product in new[] { "sugar", "tea" })
                 {
-                    var grid = Windows.Search(picker, "dataGridViewProducts", "sugar", 1);
-                    Windows.Raise(picker, "DataGridViewProducts_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-                    picker.Close();
-                });
-                Windows.Type(add, "BatchCode", "B9");
-                Windows.Click(add, "buttonSave");
-                Assert.True(Ui.PumpUntil(() => Store.Items<IDataAccess.Models.StockBatch>().Any(b => b.BatchCode == "B9")));
-                var batch = Store.Items<IDataAccess.Models.StockBatch>().Single(b => b.BatchCode == "B9");
+                    Windows.WhileModal(() => Windows.Click(add, "buttonProduct"), picker =>
+                    {
+                        var grid = Windows.Search(picker, "dataGridViewProducts", product, 1);
+                        Windows.Raise(picker, "DataGridViewProducts_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                        picker.Close();
+                    });
+                    Windows.Type(add, "BatchCode", "B9-" + product);
+                    Windows.Click(add, "buttonSave");
+                    Assert.True(Ui.PumpUntil(() => Windows.Status(add) == "Saved successfully."), Windows.Status(add));
+                }
+                var batch = Store.Items<IDataAccess.Models.StockBatch>().Single(b => b.BatchCode == "B9-sugar");
                 Assert.Equal("Sugar 1kg", batch.ProductName);
                 Assert.Equal("1002", batch.ProductCode);
+                Assert.Equal("Tea 200g", Store.Items<IDataAccess.Models.StockBatch>().Single(b => b.BatchCode == "B9-tea").ProductName);
             });
         }
 

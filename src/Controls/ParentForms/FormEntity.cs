@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using WindnTrees.ICRUDS;
 
@@ -26,6 +28,16 @@ namespace POSApplication.Controls.ParentForms
         protected ToolStripStatusLabel statusBarText;
         protected BindingSource bindingSourceEntity;
         protected ErrorProvider errorProviderEntity;
+
+        /// <summary>
+        /// The lists the list window fills, each with the entity's property that names its item.
+        /// </summary>
+        private readonly Dictionary<ComboBox, string> m_Lookups = new Dictionary<ComboBox, string>();
+
+        /// <summary>
+        /// A copy of the entity the window was shown with, before any edit.
+        /// </summary>
+        private object m_Blank;
 
         /// <summary>
         /// Persistance state of the entity.
@@ -64,14 +76,39 @@ namespace POSApplication.Controls.ParentForms
         }
 
         /// <summary>
-        /// Readies the form for the next entity after a save: a new one in create mode.
+        /// Readies the form for the next entity after a save: in create mode a new one, with the
+        /// values the list window gave the first (dates, station).
         /// </summary>
         public virtual void Reset()
         {
             if (InvokeRequired)
                 BeginInvoke(new NoParamDelegate(Reset));
-            else if (EntityPersistanceState == EntityPersistanceState.Create && bindingSourceEntity.Current != null)
-                bindingSourceEntity.DataSource = Activator.CreateInstance(bindingSourceEntity.Current.GetType());
+            else if (EntityPersistanceState == EntityPersistanceState.Create && m_Blank != null)
+                bindingSourceEntity.DataSource = Copy(m_Blank);
+        }
+
+        /// <summary>
+        /// Keeps a copy of the entity for Reset and shows the entity's own item in each list.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            object entity = bindingSourceEntity.Current;
+            if (entity == null)
+                return;
+            m_Blank = Copy(entity);
+            foreach (var lookup in m_Lookups)
+            {
+                var value = entity.GetType().GetProperty(lookup.Value).GetValue(entity, null) as string;
+                int index = value == null ? -1 : lookup.Key.FindStringExact(value);
+                if (index >= 0)
+                    lookup.Key.SelectedIndex = index;
+            }
+        }
+
+        private static object Copy(object entity)
+        {
+            return typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(entity, null);
         }
 
         /// <summary>
@@ -104,6 +141,17 @@ namespace POSApplication.Controls.ParentForms
             }
             tableLayoutPanelFields.Controls.Add(control, 1, row);
             return control;
+        }
+
+        /// <summary>
+        /// Adds a list the list window fills; the item shown is the one whose text is the value of
+        /// the entity's property.
+        /// </summary>
+        protected ComboBox AddLookup(string label, string property)
+        {
+            var comboBox = AddField(label, new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
+            m_Lookups[comboBox] = property;
+            return comboBox;
         }
 
         private void buttonSave_Click(object sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace POSApplication.List.Company
             AddField("STRN", new TextBox(), "STRN");
             AddField("Description", new TextBox(), "Description");
             AddField("Address", new TextBox(), "Address");
-            comboBoxCity = AddField("City", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
+            comboBoxCity = AddLookup("City", "City");
             AddField("State", new TextBox(), "State");
             AddField("Country", new TextBox(), "Country");
             AddField("Postal Code", new TextBox(), "PostalCode");

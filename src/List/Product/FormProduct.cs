@@ -34,9 +34,9 @@ namespace POSApplication.List.Product
             AddField("Sales Tax Rate", new TextBox(), "SalesTaxRate");
             AddField("Income Tax Rate", new TextBox(), "IncomeTaxRate");
             AddField("Further Tax", new TextBox(), "FurtherTax");
-            comboBoxCategory = AddField("Category", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
-            comboBoxManufacturer = AddField("Manufacturer", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
-            comboBoxColor = AddField("Color", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }, null);
+            comboBoxCategory = AddLookup("Category", "Category");
+            comboBoxManufacturer = AddLookup("Manufacturer", "Manufacturer");
+            comboBoxColor = AddLookup("Color", "Color");
             AddField("Published", new CheckBox(), "Published", "Checked");
             AddField("Top", new CheckBox(), "Top", "Checked");
             AddField("Favourite", new CheckBox(), "Favourite", "Checked");

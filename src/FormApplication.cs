@@ -180,7 +180,7 @@ namespace POSApplication
             purchasesToolStripMenuItem = new ToolStripMenuItem("&Purchases");
             ordersToolStripMenuItem = new ToolStripMenuItem("&Orders");
             windowToolStripMenuItem = new ToolStripMenuItem("&Window");
-            toolStripTextBoxFind = new ToolStripTextBox { Name = "toolStripTextBoxFind", ToolTipText = "Find in the active window" };
+            toolStripTextBoxFind = new ToolStripTextBox { Name = "toolStripTextBoxFind", ToolTipText = "Find in the active window", AutoSize = false, Width = 150 };
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
             tabControlStock = new TabControl { Dock = DockStyle.Left, Width = 240 };
@@ -226,9 +226,9 @@ namespace POSApplication
                 OpenList(order);
             }));
             purchasesToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("Purchases &List", null, (s, e) => OpenList(new Purchase.FormStockTransaction())));
-            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem, toolStripTextBoxFind });
+            menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
-            statusStripMain.Items.Add(toolStripStatusLabelMain);
+            statusStripMain.Items.AddRange(new ToolStripItem[] { toolStripStatusLabelMain, toolStripTextBoxFind });
             tabPageStock.Controls.Add(treeViewStock);
             tabPageStock.Controls.Add(textBoxStockKeyword);
             tabControlStock.TabPages.Add(tabPageStock);

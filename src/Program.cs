@@ -13,6 +13,9 @@ namespace POSApplication
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As the .NET Framework host does, an error in an event handler is shown and the
+            // program goes on (Mono would end it).
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, Controls.StandardMessages.DefaultMsgBoxCaption);
             Application.Run(new FormApplication());
         }
     }

@@ -279,8 +279,12 @@ namespace POSApplication.Tests
             {
                 var main = (FormApplication)form.MdiParent;
                 var find = Reflect.Field<ToolStripTextBox>(main, "toolStripTextBoxFind");
-                find.Text = sale.RefNumber.ToString();
-                Windows.Raise(main, "toolStripTextBoxFind_KeyUp", find, new KeyEventArgs(Keys.Return));
+                // Mono draws the box and lets a click reach it only in the status bar, and only
+                // with a width of its own.
+                Assert.Same(Reflect.Field<StatusStrip>(main, "statusStripMain"), find.Owner);
+                Assert.True(find.Width >= 100);
+                find.TextBox.Text = sale.RefNumber.ToString();
+                Windows.Raise(find.TextBox, "OnKeyUp", new KeyEventArgs(Keys.Return));
                 Assert.True(Ui.PumpUntil(() => Lines(form).Rows.Count == 1), Windows.Status(form));
                 Assert.Equal(sale.RefNumber.ToString(), Reflect.Field<TextBox>(form, "textBoxRefNumber").Text);
             });

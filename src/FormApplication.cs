@@ -44,6 +44,7 @@ namespace POSApplication
         internal ToolStripTextBox toolStripTextBoxFind;
         internal StatusStrip statusStripMain;
         internal ToolStripStatusLabel toolStripStatusLabelMain;
+        internal ToolStripStatusLabel toolStripStatusLabelFBR;
         internal TabControl tabControlStock;
         internal TabPage tabPageStock;
         internal TextBox textBoxStockKeyword;
@@ -138,12 +139,12 @@ namespace POSApplication
         }
 
         /// <summary>
-        /// Shows the sale's tax-office invoicing fields in the status bar.
+        /// Shows the sale's tax-office invoicing fields in their own place in the status bar.
         /// </summary>
         public void DisplayFBRInvoicing(SalesTransaction salesTransaction)
         {
             if (salesTransaction != null && !string.IsNullOrEmpty(salesTransaction.IntegrationNumber1))
-                toolStripStatusLabelMain.Text = string.Format("FBR {0}: {1} {2}", salesTransaction.IntegrationNumber1, salesTransaction.InvoiceType, salesTransaction.PaymentMode);
+                toolStripStatusLabelFBR.Text = string.Format("FBR {0}: {1} {2}", salesTransaction.IntegrationNumber1, salesTransaction.InvoiceType, salesTransaction.PaymentMode);
         }
 
         /// <summary>
@@ -183,6 +184,7 @@ namespace POSApplication
             toolStripTextBoxFind = new ToolStripTextBox { Name = "toolStripTextBoxFind", ToolTipText = "Find in the active window", AutoSize = false, Width = 150 };
             statusStripMain = new StatusStrip();
             toolStripStatusLabelMain = new ToolStripStatusLabel("Ready.");
+            toolStripStatusLabelFBR = new ToolStripStatusLabel();
             tabControlStock = new TabControl { Dock = DockStyle.Left, Width = 240 };
             tabPageStock = new TabPage("Stock");
             textBoxStockKeyword = new TextBox { Dock = DockStyle.Top, Name = "textBoxStockKeyword" };
@@ -228,7 +230,7 @@ namespace POSApplication
             purchasesToolStripMenuItem.DropDownItems.Add(new ToolStripMenuItem("Purchases &List", null, (s, e) => OpenList(new Purchase.FormStockTransaction())));
             menuStripMain.Items.AddRange(new ToolStripItem[] { fileToolStripMenuItem, listsToolStripMenuItem, salesToolStripMenuItem, ordersToolStripMenuItem, purchasesToolStripMenuItem, windowToolStripMenuItem });
             menuStripMain.MdiWindowListItem = windowToolStripMenuItem;
-            statusStripMain.Items.AddRange(new ToolStripItem[] { toolStripStatusLabelMain, toolStripTextBoxFind });
+            statusStripMain.Items.AddRange(new ToolStripItem[] { toolStripStatusLabelMain, toolStripStatusLabelFBR, toolStripTextBoxFind });
             tabPageStock.Controls.Add(treeViewStock);
             tabPageStock.Controls.Add(textBoxStockKeyword);
             tabControlStock.TabPages.Add(tabPageStock);

@@ -126,7 +126,9 @@ namespace POSApplication.Sale
                     IntegrationNumber1 = sales.IntegrationNumber1,
                     IntegrationNumber2 = sales.IntegrationNumber2,
                     IntegrationMessage = sales.IntegrationMessage,
-                    IntegrationError = sales.IntegrationError
+                    IntegrationError = sales.IntegrationError,
+                    InvoiceType = sales.InvoiceType,
+                    PaymentMode = sales.PaymentMode
                 };
 
                 // The legal name is copied only when the service returned the company with the

@@ -106,6 +106,22 @@ namespace POSApplication.Tests
             });
         }
 
+        [Fact]
+        public void SavedSaleShowsItsInvoicingFieldsBesideItsStatus()
+        {
+            using (new Settings().Set("FBRActive", "true").Set("FBRIntegrationCode", "POS-778"))
+                WithSale(form =>
+                {
+                    Buyer(form, "Cash");
+                    AddLine(form, "1001", "2");
+                    Pay(form, "500");
+                    Save(form);
+                    var main = (FormApplication)form.MdiParent;
+                    Assert.True(Ui.PumpUntil(() => Reflect.Field<ToolStripStatusLabel>(main, "toolStripStatusLabelMain").Text == "1 Cash: 500.00"));
+                    Assert.Equal("FBR POS-778: New Cash", Reflect.Field<ToolStripStatusLabel>(main, "toolStripStatusLabelFBR").Text);
+                });
+        }
+
         /// <summary>
         /// A saved sale of two Tea, paid in cash.
         /// </summary>

@@ -396,7 +396,7 @@ namespace POSApplication.Tests
         }
 
         [Fact]
-        public void LegalCodeEntryTurnedOnAndOffInTheSettingsFile()
+        public void LegalCodeEntryTurnedOnAndOffInTheSettingsAndTheRunningProgram()
         {
             using (new Settings().Set("Tab.LegalCode", "false"))
                 WithSale(form =>
@@ -407,7 +407,11 @@ namespace POSApplication.Tests
                     Func<string> stored = () => System.Configuration.ConfigurationManager.OpenMappedExeConfiguration(new System.Configuration.ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, System.Configuration.ConfigurationUserLevel.None).AppSettings.Settings["Tab.LegalCode"].Value;
                     Windows.Raise(form, "textBoxKeyword_KeyUp", keyword, new KeyEventArgs(Keys.Control | Keys.L));
                     Assert.Equal("True", stored());
-                    Assert.Equal(new[] { true }, toggles);
+                    Assert.Equal("True", System.Configuration.ConfigurationManager.AppSettings["Tab.LegalCode"]);
+                    Windows.Raise(form, "textBoxKeyword_KeyUp", keyword, new KeyEventArgs(Keys.Control | Keys.L));
+                    Assert.Equal("False", stored());
+                    Assert.Equal("False", System.Configuration.ConfigurationManager.AppSettings["Tab.LegalCode"]);
+                    Assert.Equal(new[] { true, false }, toggles);
                 });
         }
 

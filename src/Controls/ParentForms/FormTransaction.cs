@@ -91,7 +91,8 @@ namespace POSApplication.Controls.ParentForms
 
         /// <summary>
         /// Stores a setting in the program's configuration file, since AppSettings itself is
-        /// read-only at run time, and asks for the section to be read again.
+        /// read-only at run time, and has the section read again: Mono's RefreshSection reads
+        /// nothing again, so the configuration it keeps is dropped as well.
         /// </summary>
         private static void SaveSetting(string key, string value)
         {
@@ -99,6 +100,8 @@ namespace POSApplication.Controls.ParentForms
             configuration.AppSettings.Settings[key].Value = value;
             configuration.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
+            var system = typeof(ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
+            system?.GetType().GetField("cfg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(system, null);
         }
 
         protected void ReportTabInformationEvent(string tabOrder, bool value)
@@ -989,6 +992,8 @@ namespace POSApplication.Controls.ParentForms
             // 
             resources.ApplyResources(this.textBoxRefNumber, "textBoxRefNumber");
             this.textBoxRefNumber.ContextMenuStrip = this.contextMenuStripOrderImport;
+            // Mono gives each text box an edit menu of its own, which would hide the strip above.
+            this.textBoxRefNumber.ContextMenu = null;
             this.textBoxRefNumber.Name = "textBoxRefNumber";
             this.textBoxRefNumber.ReadOnly = true;
             this.toolTipTransaction.SetToolTip(this.textBoxRefNumber, resources.GetString("textBoxRefNumber.ToolTip"));

@@ -36,7 +36,7 @@ namespace POSServer
             Host(hosts, root, "order/ordertype", new EntityService<OrderType>());
             Host(hosts, root, "order/orderstatustype", new EntityService<OrderStatusType>());
             Host(hosts, root, "token/stationtoken", new StationTokenService());
-            Host(hosts, root, "mnp/codsale", new EntityService<CODSale>());
+            Host(hosts, root, "mnp/codsale", new CODSaleService());
             Host(hosts, root, "lists/place", new EntityService<Place>());
             Host(hosts, root, "lists/city", new EntityService<City>());
             Host(hosts, root, "lists/category", new EntityService<Category>());

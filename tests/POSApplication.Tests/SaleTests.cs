@@ -374,6 +374,7 @@ namespace POSApplication.Tests
                 var cod = Store.Items<IDataAccess.Models.CODSale>().Single();
                 Assert.Equal(sale.RefNumber.ToString(), cod.Reference);
                 Assert.Equal(1, cod.Pieces);
+                Assert.Equal(DateTime.Today, cod.CODTimeLocal.Date);
             });
         }
 

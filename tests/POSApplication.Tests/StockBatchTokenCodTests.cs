@@ -174,10 +174,6 @@ namespace POSApplication.Tests
             Windows.WithWindow<Sale.FormManageCOD>("Sales", "COD Sales", form =>
             {
                 Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
-                Windows.Search(form, "dataGridViewCODSale", "bilal", 1);
-                Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonReport"));
-                Assert.Contains("Consignee=Bilal", Windows.ReportText(Windows.Opened<FormReport>()));
-
                 Windows.Click(form, "buttonNew");
                 var add = Windows.Opened<Sale.FormCOD>();
                 Windows.Type(add, "Consignee", "Hina");
@@ -185,6 +181,13 @@ namespace POSApplication.Tests
                 Reflect.Field<ComboBox>(add, "comboBoxCity").SelectedIndex = 2;
                 Windows.Click(add, "buttonSave");
                 Assert.True(Ui.PumpUntil(() => Store.Items<CODSale>().Any(c => c.Consignee == "Hina" && c.City == "Islamabad" && c.Amount == 1200)));
+                var grid = Windows.Search(form, "dataGridViewCODSale", "hina", 1);
+                var time = (DateTime)grid.Rows[0].Cells["cODTimeDataGridViewTextBoxColumn"].Value;
+                Assert.Equal(DateTime.Today, time.Date);
+                Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonReport"));
+                Assert.Contains("CODTimeLocal=" + time, Windows.ReportText(Windows.Opened<FormReport>()));
+
+                Windows.Search(form, "dataGridViewCODSale", "bilal", 1);
 
                 Windows.Click(form, "buttonEdit");
                 var edit = Windows.Opened<Sale.FormCOD>();

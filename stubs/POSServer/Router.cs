@@ -27,6 +27,9 @@ namespace POSServer
         /// <summary>
         /// Each route keeps one channel to its service and passes one message at a time on it;
         /// the routes share the table of channels, which calls to different paths change at once.
+        /// A service closes a session idle past its receive timeout and Mono leaves the channel in
+        /// state Opened, so a call on it fails: that channel is dropped and the message passed
+        /// once more on a new one.
         /// </summary>
         public Message Process(Message request)
         {
@@ -34,22 +37,25 @@ namespace POSServer
             EndpointAddress address;
             if (!Routes.TryGetValue(path, out address))
                 throw new FaultException("No service at " + path);
+            var buffer = request.CreateBufferedCopy(int.MaxValue);
             lock (Routes[path])
             {
-                IRouter channel;
-                if (!m_Channels.TryGetValue(path, out channel) || ((IClientChannel)channel).State != CommunicationState.Opened && ((IClientChannel)channel).State != CommunicationState.Created)
-                    m_Channels[path] = channel = Open(address);
-                var forward = request.CreateBufferedCopy(int.MaxValue).CreateMessage();
-                forward.Headers.To = address.Uri;
-                try
+                for (int attempt = 1; ; attempt++)
                 {
-                    return channel.Process(forward).CreateBufferedCopy(int.MaxValue).CreateMessage();
-                }
-                catch (CommunicationException)
-                {
-                    ((IClientChannel)channel).Abort();
-                    m_Channels.TryRemove(path, out channel);
-                    throw;
+                    IRouter channel;
+                    if (!m_Channels.TryGetValue(path, out channel) || ((IClientChannel)channel).State != CommunicationState.Opened && ((IClientChannel)channel).State != CommunicationState.Created)
+                        m_Channels[path] = channel = Open(address);
+                    var forward = buffer.CreateMessage();
+                    forward.Headers.To = address.Uri;
+                    try
+                    {
+                        return channel.Process(forward).CreateBufferedCopy(int.MaxValue).CreateMessage();
+                    }
+                    catch (Exception) when (attempt == 1)
+                    {
+                        ((IClientChannel)channel).Abort();
+                        m_Channels.TryRemove(path, out channel);
+                    }
                 }
             }
         }

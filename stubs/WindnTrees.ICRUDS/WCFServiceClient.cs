@@ -2,6 +2,7 @@
 // only the members the program calls, written from its callers.
 using System;
 using System.ServiceModel;
+using System.Threading.Tasks;
 
 namespace WindnTrees.ICRUDS
 {
@@ -12,6 +13,7 @@ namespace WindnTrees.ICRUDS
     public class WCFServiceClient<T> : AbstractServiceClient<T>
     {
         private IWCFServiceAsync<T> m_AsyncChannel;
+        private readonly object m_Keep = new object();
 
         public ChannelFactory<IWCFService<T>> FactoryService { get; protected set; }
         public ChannelFactory<IWCFServiceAsync<T>> FactoryServiceAsync { get; protected set; }
@@ -31,16 +33,22 @@ namespace WindnTrees.ICRUDS
         /// </summary>
         protected virtual R Call<R>(Func<IWCFService<T>, R> call)
         {
-            var channel = OpenChannel(FactoryService);
+            var channel = OpenChannel(FactoryService, factory => FactoryService = factory);
             try
             {
                 var result = call(channel);
                 ((IClientChannel)channel).Close();
                 return result;
             }
+            catch (FaultException)
+            {
+                // The service answered: the channel is sound.
+                ((IClientChannel)channel).Close();
+                throw;
+            }
             catch
             {
-                ((IClientChannel)channel).Abort();
+                Abort(channel, FactoryService, factory => FactoryService = factory);
                 throw;
             }
         }
@@ -49,7 +57,7 @@ namespace WindnTrees.ICRUDS
         /// Opens a new channel. Mono's net.tcp listener now and then leaves a new connection
         /// unanswered: a channel that is not open after a while is dropped and another one opened.
         /// </summary>
-        protected static C OpenChannel<C>(ChannelFactory<C> factory)
+        protected static C OpenChannel<C>(ChannelFactory<C> factory, Action<ChannelFactory<C>> keep)
         {
             for (int attempt = 1; ; attempt++)
             {
@@ -63,21 +71,63 @@ namespace WindnTrees.ICRUDS
                     ((IClientChannel)channel).EndOpen(open);
                     return channel;
                 }
-                ((IClientChannel)channel).Abort();
-                // Mono drops the factory with a channel aborted while it opens; the next try
-                // gets a factory of its own.
-                factory = new ChannelFactory<C>(factory.Endpoint.Binding, factory.Endpoint.Address);
+                Abort(channel, factory, renewed => keep(factory = renewed));
             }
         }
 
         /// <summary>
-        /// The channel Begin/End pairs run on; a faulted one is replaced.
+        /// Aborts a channel. Mono disposes the factory with a channel aborted, so keep hands the
+        /// client a new factory for its later calls.
         /// </summary>
-        protected IWCFServiceAsync<T> AsyncChannel()
+        protected static void Abort<C>(C channel, ChannelFactory<C> factory, Action<ChannelFactory<C>> keep)
         {
-            if (m_AsyncChannel == null || ((IClientChannel)m_AsyncChannel).State == CommunicationState.Faulted)
-                m_AsyncChannel = OpenChannel(FactoryServiceAsync);
-            return m_AsyncChannel;
+            ((IClientChannel)channel).Abort();
+            keep(new ChannelFactory<C>(factory.Endpoint.Binding, factory.Endpoint.Address));
+        }
+
+        /// <summary>
+        /// Makes a call on a channel the client keeps, opening one when there is none. A service
+        /// closes a session idle past its receive timeout and Mono leaves the channel in state
+        /// Opened, so a call on it fails: that channel is dropped and the call made once more on
+        /// a new one.
+        /// </summary>
+        protected R CallKept<C, R>(ref C kept, Func<ChannelFactory<C>> factory, Action<ChannelFactory<C>> keep, Func<C, R> call) where C : class
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                C channel;
+                lock (m_Keep)
+                {
+                    if (kept == null || ((IClientChannel)kept).State != CommunicationState.Opened)
+                        kept = OpenChannel(factory(), keep);
+                    channel = kept;
+                }
+                try
+                {
+                    return call(channel);
+                }
+                catch (Exception ex) when (attempt == 1 && !(ex is FaultException))
+                {
+                    Abort(channel, factory(), keep);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs a call of a Begin/End pair off the caller's thread, on the channel Begin/End
+        /// pairs keep; End gives its result or throws its failure.
+        /// </summary>
+        private IAsyncResult Begin<R>(Func<IWCFServiceAsync<T>, R> call, AsyncCallback callback, object state)
+        {
+            var task = Task.Factory.StartNew(s => CallKept(ref m_AsyncChannel, () => FactoryServiceAsync, factory => FactoryServiceAsync = factory, call), state);
+            if (callback != null)
+                task.ContinueWith(done => callback(done));
+            return task;
+        }
+
+        private static R End<R>(IAsyncResult result)
+        {
+            return ((Task<R>)result).GetAwaiter().GetResult();
         }
 
         public void ReadAsync(object key)
@@ -142,32 +192,32 @@ namespace WindnTrees.ICRUDS
 
         public IAsyncResult BeginMethodSearchObject(SearchInput input, string target, AsyncCallback callback = null, object state = null)
         {
-            return AsyncChannel().BeginMethodSearchObject(input, target, callback, state);
+            return Begin(c => c.EndMethodSearchObject(c.BeginMethodSearchObject(input, target, null, null)), callback, state);
         }
 
         public object EndMethodSearchObject(IAsyncResult result)
         {
-            return AsyncChannel().EndMethodSearchObject(result);
+            return End<object>(result);
         }
 
         public IAsyncResult BeginRead(string key, AsyncCallback callback, object state)
         {
-            return AsyncChannel().BeginRead(key, callback, state);
+            return Begin(c => c.EndRead(c.BeginRead(key, null, null)), callback, state);
         }
 
         public T EndRead(IAsyncResult result)
         {
-            return AsyncChannel().EndRead(result);
+            return End<T>(result);
         }
 
         public IAsyncResult BeginUpdate(T entity, AsyncCallback callback, object state)
         {
-            return AsyncChannel().BeginUpdate(entity, callback, state);
+            return Begin(c => c.EndUpdate(c.BeginUpdate(entity, null, null)), callback, state);
         }
 
         public T EndUpdate(IAsyncResult result)
         {
-            return AsyncChannel().EndUpdate(result);
+            return End<T>(result);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Threading;
@@ -13,16 +14,13 @@ namespace POSApplication.Tests
     /// </summary>
     static class Backend
     {
-        private static bool m_Started;
+        private static List<System.ServiceModel.ServiceHost> m_Hosts;
         private static bool m_WarmedUp;
 
         public static void Reset()
         {
-            if (!m_Started)
-            {
-                Server.Start(ConfigurationManager.AppSettings["IPAddress"], ConfigurationManager.AppSettings["TCPPort"]);
-                m_Started = true;
-            }
+            if (m_Hosts == null)
+                Start();
             Store.Seed(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.xml"));
             if (!m_WarmedUp)
             {
@@ -30,6 +28,22 @@ namespace POSApplication.Tests
                 Client<IDataAccess.Models.City>("lists/city").MethodSearchObject(new SearchInput(), "ListTotal");
                 m_WarmedUp = true;
             }
+        }
+
+        private static void Start()
+        {
+            m_Hosts = Server.Start(ConfigurationManager.AppSettings["IPAddress"], ConfigurationManager.AppSettings["TCPPort"]);
+        }
+
+        /// <summary>
+        /// Closes every service and opens it again, keeping the store: each open session is
+        /// closed by the service, as a session idle past the service's receive timeout is.
+        /// </summary>
+        public static void CloseSessions()
+        {
+            foreach (var host in m_Hosts)
+                host.Close();
+            Start();
         }
 
         /// <summary>

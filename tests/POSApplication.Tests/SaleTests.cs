@@ -379,6 +379,26 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void SecondSaleSavedAndExportedAfterTheBackEndClosedTheSessions()
+        {
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pos-export-" + Guid.NewGuid().ToString("N"));
+            using (new Settings().Set("AutoExport", "true").Set("ExportFolder", folder).Set("DataSecurity", "true"))
+                WithSale(form =>
+                {
+                    string file = System.IO.Path.Combine(folder, "default.txt");
+                    for (int sales = 1; sales <= 2; sales++)
+                    {
+                        Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonNew"));
+                        Buyer(form, "Cash");
+                        AddLine(form, "1001", "1");
+                        Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonSave"));
+                        Assert.True(Ui.PumpUntil(() => System.IO.File.Exists(file) && System.IO.File.ReadAllLines(file).Count(l => l.StartsWith("Sales\t")) == sales), Windows.Status(form));
+                        Backend.CloseSessions();
+                    }
+                });
+        }
+
+        [Fact]
         public void SavedAndCancelledSalesAreExportedWhenAutoExportIsOn()
         {
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pos-export-" + Guid.NewGuid().ToString("N"));

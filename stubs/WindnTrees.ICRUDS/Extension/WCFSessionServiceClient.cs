@@ -12,7 +12,6 @@ namespace WindnTrees.ICRUDS.Extension
     public class WCFSessionServiceClient<T> : WCFServiceClient<T>
     {
         private IWCFService<T> m_Channel;
-        private readonly object m_Lock = new object();
 
         public WCFSessionServiceClient(ChannelFactory<IWCFService<T>> factoryService, ChannelFactory<IWCFServiceAsync<T>> factoryServiceAsync = null, string name = "")
             : base(factoryService, name)
@@ -27,14 +26,7 @@ namespace WindnTrees.ICRUDS.Extension
 
         protected override R Call<R>(Func<IWCFService<T>, R> call)
         {
-            IWCFService<T> channel;
-            lock (m_Lock)
-            {
-                if (m_Channel == null || ((IClientChannel)m_Channel).State == CommunicationState.Faulted)
-                    m_Channel = OpenChannel(FactoryService);
-                channel = m_Channel;
-            }
-            return call(channel);
+            return CallKept(ref m_Channel, () => FactoryService, factory => FactoryService = factory, call);
         }
     }
 }

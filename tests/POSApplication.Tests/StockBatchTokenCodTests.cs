@@ -185,7 +185,7 @@ namespace POSApplication.Tests
                 var time = (DateTime)grid.Rows[0].Cells["cODTimeDataGridViewTextBoxColumn"].Value;
                 Assert.Equal(DateTime.Today, time.Date);
                 Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonReport"));
-                Assert.Contains("CODTimeLocal=" + time, Windows.ReportText(Windows.Opened<FormReport>()));
+                Assert.Contains("CODTimeLocal=" + time + "; Consignee=Hina", Windows.ReportText(Windows.Opened<FormReport>()));
 
                 Windows.Search(form, "dataGridViewCODSale", "bilal", 1);
 

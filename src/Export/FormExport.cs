@@ -30,7 +30,7 @@ namespace POSApplication.Export
             {
                 if (Boolean.Parse(ConfigurationManager.AppSettings["DataSecurity"]))
                 {
-                    m_ExportWCFServiceClient = new WCFSessionServiceClient<SearchInput>(
+                    WCFSessionServiceClient<SearchInput> sessionClient = new WCFSessionServiceClient<SearchInput>(
                         ChannelsAndBindings<SearchInput>.GetTCPSessionChannelAsyncFactory(
                         ChannelsAndBindingsUtil.GetServiceAddress("export/data", false)), null, "");
 
@@ -41,12 +41,14 @@ namespace POSApplication.Export
                             // The Authenticate call runs synchronously, since
                             // EndMethodSearchObject blocks until it finishes. It sends the Windows
                             // user name and happens before OnMessage is attached, so its messages
-                            // never reach the status bar.
+                            // never reach the status bar. The field is set only once it succeeded,
+                            // so a failed attempt is made again on the next use.
                             SearchInput input4 = new SearchInput() { key = Environment.UserName };
-                            IAsyncResult res = m_ExportWCFServiceClient.BeginMethodSearchObject(input4, "Authenticate", null, null);
-                            m_ExportWCFServiceClient.EndMethodSearchObject(res);
+                            IAsyncResult res = sessionClient.BeginMethodSearchObject(input4, "Authenticate", null, null);
+                            sessionClient.EndMethodSearchObject(res);
                         }
                     }
+                    m_ExportWCFServiceClient = sessionClient;
                 }
                 else
                     m_ExportWCFServiceClient = new WCFServiceClient<SearchInput>(
@@ -235,6 +237,9 @@ namespace POSApplication.Export
 
                 try
                 {
+                    // The button stays off until this export ends, so it cannot start again and
+                    // the form is not closed under the pending call.
+                    buttonExport.Enabled = false;
                     labelProcessing.Visible = true;
 
                     // Begin plus polling keeps the dialog painting: DoEvents pumps window messages
@@ -262,6 +267,7 @@ namespace POSApplication.Export
                 }
                 finally
                 {
+                    buttonExport.Enabled = true;
                 }
             }
             else
@@ -292,6 +298,14 @@ namespace POSApplication.Export
 
         private void FormExport_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Closing waits for a running export; a form that never exported has no client to close.
+            if (!buttonExport.Enabled)
+            {
+                e.Cancel = true;
+                return;
+            }
+            if (m_ExportWCFServiceClient == null)
+                return;
             // The same DataSecurity setting that chose the client type decides which type closes
             // the channel factory.
             if (Boolean.Parse(ConfigurationManager.AppSettings["DataSecurity"]))

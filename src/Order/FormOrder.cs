@@ -532,7 +532,7 @@ namespace POSApplication.Order
             {
                 try
                 {
-                    int.Parse(textBoxQuantity.Text);
+                    short.Parse(textBoxQuantity.Text);
 
                     errorProviderProduct.SetError(textBoxQuantity, "");
                 }
@@ -927,7 +927,7 @@ namespace POSApplication.Order
                         }
                     }
 
-                    // The placeholder texts are caught by ConfirmOrder before saving. Title,
+                    // The placeholder texts are caught by ConfirmOrder before saving. Company, title,
                     // address, city, country and postal code reject their own placeholder, and
                     // "Email" and "Cell" fail their patterns.
                     FormObject = new Order
@@ -1492,7 +1492,7 @@ namespace POSApplication.Order
 
         private void ConfirmOrderCompany()
         {
-            if (String.IsNullOrEmpty(this.textBoxCompany.Text) || this.textBoxCompany.Text.Equals("Customer", StringComparison.OrdinalIgnoreCase))
+            if (String.IsNullOrEmpty(this.textBoxCompany.Text) || this.textBoxCompany.Text.Equals("Customer", StringComparison.OrdinalIgnoreCase) || this.textBoxCompany.Text.Equals("Company", StringComparison.OrdinalIgnoreCase))
             {
                 errorProviderOrder.SetError(this.textBoxCompany, "Enter company or customer name here.");
             }
@@ -1732,10 +1732,16 @@ namespace POSApplication.Order
                     string orderType = (string)this.comboBoxOrderType.SelectedValue;
                     string orderStatus = (string)this.comboBoxOrderStatusType.SelectedValue;
 
+                    // A loaded order keeps its identity, number and times, so it is still saved as
+                    // an update of that order.
                     FormObject = new Order
                     {
-                        UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
-                        OrderNo = 0,
+                        UID = FormObject == null ? Guid.Parse("00000000-0000-0000-0000-000000000000") : FormObject.UID,
+                        OrderNo = FormObject == null ? 0 : FormObject.OrderNo,
+                        Token = FormObject?.Token,
+                        OrderTime = FormObject == null ? default(DateTime) : FormObject.OrderTime,
+                        OrderTimeLocal = FormObject == null ? default(DateTime) : FormObject.OrderTimeLocal,
+                        RowVersion = FormObject?.RowVersion,
                         Title = orderTitle,
                         OrderType = orderType,
                         Status = orderStatus,
@@ -2148,13 +2154,13 @@ namespace POSApplication.Order
                 try
                 {
                     int.Parse(textBoxCommission.Text);
+
+                    errorProviderProduct.SetError(this.textBoxCommission, "");
                 }
                 catch
                 {
                     errorProviderProduct.SetError(this.textBoxCommission, "Enter commission percentage value between 0 and 100.");
                 }
-
-                errorProviderProduct.SetError(this.textBoxCommission, "");
             }
         }
 
@@ -2228,11 +2234,16 @@ namespace POSApplication.Order
                                 MessageBox.Show("Failed to add new product.", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK);
 
                                 SetStatus(x.Message);
+
+                                // No line is added for a product that was not saved.
+                                return;
                             }
                         }
                         else
                         {
                             MessageBox.Show("Product details are incorrect. Make sure to input quantity, price, commission and income tax values.", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK);
+
+                            return;
                         }
                     }
                 }

@@ -32,6 +32,8 @@ namespace POSApplication.Purchase
         private bool ReportTransactionsWithItems = false;
 
         private WCFServiceClient<StockTransaction> m_StockTransactionWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private StockTransaction m_DeletedStockTransaction = null;
 
         /// <summary>
         /// Creates the client on first use and then reuses it. bool.Parse throws if the
@@ -128,6 +130,7 @@ namespace POSApplication.Purchase
                     }
                     catch (Exception ex)
                     {
+                        HideProcessing();
                         SetStatus(string.Format("Service is not available or busy. {0}", ex.Message));
                     }
                 }
@@ -240,7 +243,9 @@ namespace POSApplication.Purchase
             }
             else if (ReportTransactionsWithItems)
             {
-                // An empty detailed result only shows a zero count and opens no report.
+                // An empty detailed result only shows a zero count and opens no report; the flag is
+                // cleared so later page and size changes issue requests again.
+                ReportTransactionsWithItems = false;
                 DisplayRecordsCountAndResetNavigation(0);
             }
         }
@@ -259,6 +264,7 @@ namespace POSApplication.Purchase
             {
                 StockTransactionWCFServiceClient().FactoryService.Close();
             }
+            m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
         }
 
         private WCFServiceClient<SearchInput> m_ExportWCFServiceClient = null;
@@ -351,12 +357,12 @@ namespace POSApplication.Purchase
             ShowProcessing();
             // The cast holds because the grid is bound to bindingSourceGridView, which carries
             // StockTransaction items.
-            StockTransactionWCFServiceClient().DeleteAsync((StockTransaction)this.dataGridViewStockTransactions.CurrentRow.DataBoundItem);
+            StockTransactionWCFServiceClient().DeleteAsync(m_DeletedStockTransaction = (StockTransaction)this.dataGridViewStockTransactions.CurrentRow.DataBoundItem);
         }
 
         /// <summary>
-        /// Removes the current row when a delete completes. This relies on the selection not having
-        /// moved since the delete was sent.
+        /// Removes the deleted transaction's row when a delete completes, wherever the selection
+        /// is now.
         /// </summary>
         private void UpdateGridView(object methodEventArgs)
         {
@@ -368,7 +374,7 @@ namespace POSApplication.Purchase
             MethodEventArgs eventArgs = (MethodEventArgs)methodEventArgs;
             if (eventArgs.MethodType == MethodType.Delete) //Method = Delete
             {
-                this.bindingSourceGridView.RemoveAt(this.dataGridViewStockTransactions.CurrentRow.Index);
+                this.bindingSourceGridView.Remove(m_DeletedStockTransaction);
             }
         }
 

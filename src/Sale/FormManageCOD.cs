@@ -21,6 +21,8 @@ namespace POSApplication.Sale
 		#region members declaration
 		FormCOD form = null;
 		WCFServiceClient<CODSale> m_CODSaleWCFServiceClient = null;
+		// The record sent for deletion, removed from the grid when its reply arrives.
+		CODSale m_DeletedCODSale = null;
 		/// <summary>
 		/// One list shared by every editor's city combo box; it is filled by the city list reply.
 		/// </summary>
@@ -138,6 +140,7 @@ namespace POSApplication.Sale
 			}
 			else
 				CODSaleWCFServiceClient().FactoryService.Close();
+			m_CityWCFServiceClient?.FactoryService.Close();
 		}
 		#endregion
 
@@ -233,7 +236,7 @@ namespace POSApplication.Sale
 			if(MessageBox.Show("Are you sure to delete this record?", "Confirm Deletion", MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
 			{
 				ShowProcessing();			
-				CODSaleWCFServiceClient().DeleteAsync((CODSale)dataGridViewCODSale.CurrentRow.DataBoundItem);
+				CODSaleWCFServiceClient().DeleteAsync(m_DeletedCODSale = (CODSale)dataGridViewCODSale.CurrentRow.DataBoundItem);
 			}
 		}
 
@@ -260,7 +263,7 @@ namespace POSApplication.Sale
 				switch(((MethodEventArgs)methodEventArgs).MethodType)
 				{
 					case MethodType.Delete:
-						bindingSourceGridView.RemoveAt(dataGridViewCODSale.CurrentRow.Index);
+						bindingSourceGridView.Remove(m_DeletedCODSale);
 						break;
 				}
 			}
@@ -275,18 +278,22 @@ namespace POSApplication.Sale
 			((Form)sender).FormClosing -= Form_FormClosing;
 		}
 
+		/// <summary>
+		/// The city comes from the editor that saves, and stays empty when none is chosen.
+		/// </summary>
 		private void Form_OnSave(object entity, EntityPersistanceEventArgument eventArgument)
 		{
+			FormCOD savingForm = Application.OpenForms.OfType<FormCOD>().First(f => f.BindingSource.Current == entity);
 			if (eventArgument.EntityPersistanceState == EntityPersistanceState.Create)
 			{
-				((CODSale)entity).City = ((City)form.comboBoxCity.SelectedValue).Name;
+				((CODSale)entity).City = (savingForm.comboBoxCity.SelectedValue as City)?.Name;
 				((CODSale)entity).UserID = Environment.UserName;
 				ShowProcessing();
 				CODSaleWCFServiceClient().CreateAsync((CODSale)entity);
 			}
 			else if (eventArgument.EntityPersistanceState == EntityPersistanceState.Update)
 			{
-				((CODSale)entity).City = ((City)form.comboBoxCity.SelectedValue).Name;
+				((CODSale)entity).City = (savingForm.comboBoxCity.SelectedValue as City)?.Name;
 				((CODSale)entity).UserID = Environment.UserName;
 				ShowProcessing();
 				CODSaleWCFServiceClient().UpdateAsync((CODSale)entity);
@@ -366,10 +373,12 @@ namespace POSApplication.Sale
 
 		private void buttonReport_Click(object sender, EventArgs e)
 		{
-			// Only Yes selects a single record; No and Cancel both fall through to the all-sales
-			// report.
-			if (MessageBox.Show(this, "Click, Yes to display selected COD report? No to display COD report of all sales.",
-				StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
+			// Yes selects a single record, No the all-sales report, and Cancel shows none.
+			DialogResult answer = MessageBox.Show(this, "Click, Yes to display selected COD report? No to display COD report of all sales.",
+				StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.YesNoCancel);
+			if (answer == DialogResult.Cancel)
+				return;
+			if (answer == DialogResult.Yes)
 			{
 				// On Yes with no current row, bindingSourceReport keeps whatever it held before
 				// and the report still opens.

@@ -72,6 +72,7 @@ namespace POSApplication.Sale
                         }
                         catch (Exception ex)
                         {
+                            HideProcessing();
                             SetStatus(String.Format("Service is not available or busy. {0}", ex.Message));
                         }
                     }
@@ -495,7 +496,7 @@ namespace POSApplication.Sale
                     if (FormApplication.m_AuthorizedClient != null)
                     {
                         if (FormApplication.m_AuthorizedClient.Override == null ? false : FormApplication.m_AuthorizedClient.Override.Value)
-                            CompanyWCFServiceClient().MethodSearchObject(new SearchInput() { key = Environment.UserName }, MethodType.Authenticate.ToString());
+                            companyWCFServiceClient.EndMethodSearchObject(companyWCFServiceClient.BeginMethodSearchObject(new SearchInput() { key = Environment.UserName }, MethodType.Authenticate.ToString()));
                     }
                 }
                 else
@@ -514,6 +515,7 @@ namespace POSApplication.Sale
                 }
 
                 Company company = companyWCFServiceClient.EndRead(companyResult);
+                companyWCFServiceClient.FactoryServiceAsync.Close();
 
                 // With no matching company, a buyer is made from the order itself, with the
                 // address formed as "Address, City, Country".
@@ -561,7 +563,7 @@ namespace POSApplication.Sale
                     if (FormApplication.m_AuthorizedClient != null)
                     {
                         if (FormApplication.m_AuthorizedClient.Override == null ? false : FormApplication.m_AuthorizedClient.Override.Value)
-                            ProductWCFServiceClient().MethodSearchObject(new SearchInput() { key = Environment.UserName }, MethodType.Authenticate.ToString());
+                            productWCFServiceClient.EndMethodSearchObject(productWCFServiceClient.BeginMethodSearchObject(new SearchInput() { key = Environment.UserName }, MethodType.Authenticate.ToString()));
                     }
                 }
                 else
@@ -582,6 +584,9 @@ namespace POSApplication.Sale
                     }
 
                     Product product = productWCFServiceClient.EndRead(result);
+                    // An item whose product no longer exists is left out of the sale.
+                    if (product == null)
+                        continue;
 
                     var discount = product.Discount == null ? 0 : product.Discount.Value;
                     var salesPrice = (product.SalesPrice == null ? 0 : product.SalesPrice.Value);
@@ -621,6 +626,8 @@ namespace POSApplication.Sale
                 }
                 
 
+                productWCFServiceClient.FactoryServiceAsync.Close();
+
                 // The format "0" shows the summed discount rounded to a whole number.
                 textBoxDiscountAmount.Text = discountAmount.ToString("0");
                 
@@ -642,10 +649,11 @@ namespace POSApplication.Sale
             else
             {
                 //Process new
-                EntityPersistanceState = POSApplication.Controls.ParentForms.EntityPersistanceState.Create;
-
                 if (MessageBox.Show("Are you sure to start a new sales transaction?", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.YesNoCancel) == DialogResult.Yes)
                 {
+                    // Only a confirmed new sale leaves the loaded one; No keeps it as it is.
+                    EntityPersistanceState = POSApplication.Controls.ParentForms.EntityPersistanceState.Create;
+
                     bindingSourcePayment.Clear();
                     bindingSourceCompany.Clear();
                     bindingSourceEntity.Clear();

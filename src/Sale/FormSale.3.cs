@@ -253,6 +253,7 @@ namespace POSApplication.Sale
                 // The bitmap is encoded as PNG bytes because the report binds the image as a byte
                 // array.
                 imagebitmap.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Png);
+                imagebitmap.Dispose();
 
                 var imageBindingSource = new BindingSource();
 

@@ -431,6 +431,7 @@ namespace POSApplication.Sale
                                     }
                                     catch (Exception _exception)
                                     {
+                                        HideProcessing();
                                         SetStatus(string.Format("Service is not available or busy. {0}", _exception.Message));
                                     }
                                 }
@@ -550,10 +551,9 @@ namespace POSApplication.Sale
             else
             {
                 try
-                { Int32.Parse(textBoxCommission.Text); }
+                { Int32.Parse(textBoxCommission.Text); errorProviderProduct.SetError(textBoxCommission, ""); }
                 catch
                 { errorProviderProduct.SetError(textBoxCommission, "Enter commission percentage value between 0 and 100."); }
-                errorProviderProduct.SetError(textBoxCommission, "");
             }
         }
 
@@ -874,7 +874,7 @@ namespace POSApplication.Sale
                                 {
                                     if (FormApplication.m_AuthorizedClient.Override == true)
                                     {
-                                        ProductWCFServiceClient().MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
+                                        _uPCStockWCFClient.EndMethodSearchObject(_uPCStockWCFClient.BeginMethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate"));
                                     }
                                 }
                             }
@@ -910,6 +910,7 @@ namespace POSApplication.Sale
                             {
                                 MessageBox.Show(this, "An error occured while updating product details.", "Product Saving Failed", MessageBoxButtons.OK, MessageBoxIcon.None);
                             }
+                            _uPCStockWCFClient.FactoryServiceAsync.Close();
                         }
 
 

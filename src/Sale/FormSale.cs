@@ -508,13 +508,12 @@ namespace POSApplication.Sale
                                     // and shown as a status message, so the cancellation itself
                                     // still stands.
                                     int result = (int)ExportWCFServiceClient().EndMethodSearchObject(resultString);
-                                    // HideProcessing is reached only on success. After an
-                                    // exception, only the status text changes.
                                     HideProcessing();
                                     SetStatus(string.Format("Export Complete. {0} records were exported.", result));
                                 }
                                 catch (Exception exception)
                                 {
+                                    HideProcessing();
                                     SetStatus(string.Format("Service is not available or busy. {0}", exception.Message));
                                 }
                             }

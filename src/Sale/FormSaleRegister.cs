@@ -570,7 +570,9 @@ namespace POSApplication.Sale
                 if (EntityPersistanceState == EntityPersistanceState.Create)
                 {
                     EntityPersistanceState = EntityPersistanceState.Update;
-                    SetStatus("Saved successfully.");
+                    // A sale looked up by its reference was read, not saved.
+                    if (eventArgs.MethodType == MethodType.Create)
+                        SetStatus("Saved successfully.");
                 }
                 // Passing true disables Save and Discount, so a saved or loaded sale cannot be
                 // saved or discounted again until New.
@@ -867,7 +869,7 @@ namespace POSApplication.Sale
                                                Expense = 0,
                                                SalesTax = stockSold.SalesTax,
                                                IncomeTax = stockSold.IncomeTax,
-                                               TotalDiscount = stockSold.Quantity * stockSold.TotalDiscount,
+                                               TotalDiscount = stockSold.TotalDiscount,
                                                StockTime = stockSold.StockTime,
                                                UnitPrice = stockSold.UnitPrice,
                                                Description = stockSold.Description,
@@ -913,9 +915,9 @@ namespace POSApplication.Sale
                     this.FormObject.Active = true;
                     this.FormObject.Company = (IDA.Company)bindingSourceCompany.DataSource;
                     this.FormObject.StockSolds = localStockSoldList;
-                    // The sale is marked Credit when the net of grid totals less discounts exceeds
-                    // the recorded payments.
-                    this.FormObject.Credit = (netTotal - discountTotal) > GetPaymentsTotal(FormObject);
+                    // The sale is marked Credit when the net of grid totals, less discounts while the
+                    // toggle is on, exceeds the recorded payments.
+                    this.FormObject.Credit = (netTotal - (m_Discounted == true ? discountTotal : 0)) > GetPaymentsTotal(FormObject);
                     this.FormObject.PaymentMode = ConfigurationManager.AppSettings["FBRPaymentMode"];
                     this.FormObject.InvoiceType = ConfigurationManager.AppSettings["FBRInvoiceType"];
                     // The QR code printed on the receipt uses IntegrationNumber1 when it is set,
@@ -1044,6 +1046,7 @@ namespace POSApplication.Sale
                     // report.
                     var barcodeMemoryStream = new MemoryStream();
                     barcodeImage.Save(barcodeMemoryStream, ImageFormat.Png);
+                    barcodeImage.Dispose();
                     var barcodeBindingSource = new BindingSource();
                     barcodeBindingSource.DataSource = new BarCode() { Image = barcodeMemoryStream.GetBuffer() };
                     bindingSourceEntity.DataSource = FormObject;
@@ -1930,6 +1933,11 @@ namespace POSApplication.Sale
                         managementForm.ShowDialog();
                         managementForm.OnSelect -= FormNewCreditCompany_OnSelect;
                     }
+                }
+                else
+                {
+                    // Paid in full: saved as it is.
+                    Add();
                 }
             }
             else

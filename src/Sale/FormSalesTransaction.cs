@@ -24,6 +24,8 @@ namespace POSApplication.Sale
         private bool ReportTransactionsWithItems = false;
 
         private WCFServiceClient<SalesTransaction> m_SalesTransactionWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private SalesTransaction m_DeletedSalesTransaction = null;
 
         private WCFServiceClient<SearchInput> m_ExportWCFServiceClient = null;
 
@@ -144,8 +146,9 @@ namespace POSApplication.Sale
                     }
                     catch (Exception ex)
                     {
-                        // A failed export is reported only in the status bar. UpdateGridView still
+                        // A failed export is reported in the status bar. UpdateGridView still
                         // runs afterwards, so the deleted row is removed either way.
+                        HideProcessing();
                         SetStatus(string.Format("Service is not available or busy. {0}", ex.Message));
                     }
                 }
@@ -158,10 +161,11 @@ namespace POSApplication.Sale
             HideProcessing();
             if (contentObjectList == null)
             {
-                // With no result in detail mode, the record count is reset to zero. The flag stays
-                // set in this case.
+                // With no result in detail mode, the record count is reset to zero, and the flag is
+                // cleared so later page and size changes issue requests again.
                 if (ReportTransactionsWithItems)
                 {
+                    ReportTransactionsWithItems = false;
                     DisplayRecordsCountAndResetNavigation(0);
                 }
                 return;
@@ -282,6 +286,7 @@ namespace POSApplication.Sale
             {
                 SalesTransactionWCFServiceClient().FactoryService.Close();
             }
+            m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
         }
 
         private WCFServiceClient<SearchInput> ExportWCFServiceClient()
@@ -367,7 +372,7 @@ namespace POSApplication.Sale
             ShowProcessing();
             // The grid is bound to SalesTransaction objects through bindingSourceGridView, so
             // DataBoundItem can be cast directly.
-            SalesTransactionWCFServiceClient().DeleteAsync((SalesTransaction)dataGridViewSalesTransactions.CurrentRow.DataBoundItem);
+            SalesTransactionWCFServiceClient().DeleteAsync(m_DeletedSalesTransaction = (SalesTransaction)dataGridViewSalesTransactions.CurrentRow.DataBoundItem);
         }
 
         private void UpdateGridView(Object methodEventArgs)
@@ -381,9 +386,8 @@ namespace POSApplication.Sale
             }
             if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
             {
-                // Removes the row that is current when the callback runs. This relies on the
-                // selection staying on the deleted row until then.
-                bindingSourceGridView.RemoveAt(dataGridViewSalesTransactions.CurrentRow.Index);
+                // Removes the sale the delete was sent for, wherever the selection is now.
+                bindingSourceGridView.Remove(m_DeletedSalesTransaction);
             }
         }
 
@@ -521,6 +525,7 @@ namespace POSApplication.Sale
                     "ListTransactionsWithSalesAndPayments");
                 }
             }
+            reportSelector.Dispose();
         }
 
         private void FormSalesTransaction_Load(object sender, EventArgs e)

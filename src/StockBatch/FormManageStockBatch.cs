@@ -23,6 +23,8 @@ namespace POSApplication.StockBatch
         private List<IDataAccess.Models.StockBatch> categories = new List<IDataAccess.Models.StockBatch>();
 
         private WCFServiceClient<IDataAccess.Models.StockBatch> m_StockBatchWCFServiceClient;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private IDataAccess.Models.StockBatch m_DeletedStockBatch = null;
 
         private DataGridView dataGridViewProductBatches;
 
@@ -211,7 +213,7 @@ namespace POSApplication.StockBatch
             ShowProcessing();
 
             // The matching grid row is removed later in UpdateGridView, not here.
-            StockBatchWCFServiceClient().DeleteAsync((IDataAccess.Models.StockBatch) dataGridViewProductBatches.CurrentRow.DataBoundItem);
+            StockBatchWCFServiceClient().DeleteAsync(m_DeletedStockBatch = (IDataAccess.Models.StockBatch)dataGridViewProductBatches.CurrentRow.DataBoundItem);
         }
 
         protected override void List(object argument = null)
@@ -250,10 +252,10 @@ namespace POSApplication.StockBatch
                 return;
             }
 
-            // Only deletes change the grid here. The row removed is whichever one is current when
-            // the reply arrives, so the selection must not move between DeleteAsync and the reply.
+            // Only deletes change the grid here. The row removed is the batch the delete was sent
+            // for, wherever the selection is when the reply arrives.
             if (((MethodEventArgs) methodEventArgs).MethodType == MethodType.Delete)
-                bindingSourceGridView.RemoveAt(dataGridViewProductBatches.CurrentRow.Index);
+                bindingSourceGridView.Remove(m_DeletedStockBatch);
         }
 
         /// <summary>

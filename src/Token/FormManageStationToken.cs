@@ -16,6 +16,8 @@ namespace POSApplication.Token {
         FormStationToken form = null;
 
         private WCFServiceClient<StationToken> m_StationTokenWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private StationToken m_DeletedStationToken = null;
         /// <summary>
         /// The client is created once, on first use. DataSecurity picks the session channel or the
         /// plain TCP channel, and every later call and the closing code share this single instance.
@@ -242,9 +244,9 @@ namespace POSApplication.Token {
                 if (dataGridViewStationToken.CurrentRow != null) {
                     if (dataGridViewStationToken.CurrentRow.Index >= 0) {
                         ShowProcessing();
-                        // The grid row is not removed here. UpdateGridView removes whatever row is
-                        // current when the Delete reply arrives.
-                        StationTokenWCFServiceClient().DeleteAsync((StationToken)dataGridViewStationToken.CurrentRow.DataBoundItem);
+                        // The grid row is not removed here. UpdateGridView removes this token's row
+                        // when the Delete reply arrives.
+                        StationTokenWCFServiceClient().DeleteAsync(m_DeletedStationToken = (StationToken)dataGridViewStationToken.CurrentRow.DataBoundItem);
                     }
                 }
             }
@@ -282,7 +284,7 @@ namespace POSApplication.Token {
                 BeginInvoke(new ObjectParamDelegate(UpdateGridView), new object[] { methodEventArgs });
             } else {
                 if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete) {
-                    bindingSourceGridView.RemoveAt(dataGridViewStationToken.CurrentRow.Index);
+                    bindingSourceGridView.Remove(m_DeletedStationToken);
                 }
             }
         }

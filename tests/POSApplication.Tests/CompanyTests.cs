@@ -80,6 +80,25 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void CompanyAddedWhileAnotherIsEditedKeepsItsOwnCity()
+        {
+            WithCompanies(form =>
+            {
+                Search(form, "Shop 3", 1);
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
+                Windows.Click(form, "buttonNew");
+                var add = Windows.Opened<FormCompany>();
+                Windows.Type(add, "LegalName", "Acme Traders");
+                Reflect.Field<ComboBox>(add, "comboBoxCity").SelectedIndex = 1;
+                Windows.Click(form, "buttonEdit");
+                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<FormCompany>().Count() == 2 && Application.OpenForms.OfType<FormCompany>().All(f => f.Visible)));
+                Windows.Click(add, "buttonSave");
+                Assert.True(Ui.PumpUntil(() => Store.Items<Company>().Any(c => c.LegalName == "Acme Traders")));
+                Assert.Equal("Karachi", Store.Items<Company>().Single(c => c.LegalName == "Acme Traders").City);
+            });
+        }
+
+        [Fact]
         public void EditCompanyKeepsItsCity()
         {
             Store.Items<Company>().Single(c => c.LegalName == "Shop 7").City = "Karachi";

@@ -51,6 +51,7 @@ namespace POSApplication.Tests
                 Windows.Type(add, "Title", "Desk B");
                 Windows.Type(add, "Fee", "250");
                 Save(add, () => Store.Items<CounterStation>().Any(s => s.Title == "Desk B" && s.Fee == 250));
+                Assert.True(Ui.PumpUntil(() => Windows.Control<TextBox>(add, "Title").Text == ""), "the add dialog is ready for the next station");
 
                 Windows.Search(form, "dataGridViewCounterStation", "Desk A", 1);
                 var edit = EditFirst<List.CounterStation.FormCounterStation>(form);
@@ -70,8 +71,9 @@ namespace POSApplication.Tests
             Windows.WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
             {
                 var grid = Windows.Search(form, "dataGridViewCounterStation", "desk", 3);
-                grid.CurrentCell = grid.Rows[1].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                Select(grid, 1);
                 Windows.Click(form, "buttonDelete");
+                Select(grid, 0);
                 Assert.True(Ui.PumpUntil(() => !Store.Items<CounterStation>().Any(s => s.Title == "Desk B")));
                 Assert.True(Ui.PumpUntil(() => ((BindingSource)grid.DataSource).Count == 2));
                 Assert.Equal(new[] { "Desk A", "Desk C" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CounterStation)r.DataBoundItem).Title));
@@ -95,6 +97,31 @@ namespace POSApplication.Tests
 
                 Windows.Click(form, "buttonDelete");
                 Assert.True(Ui.PumpUntil(() => !Store.Items<ExpenseType>().Any(t => t.Name == "Rent")));
+            });
+        }
+
+        /// <summary>
+        /// Moves the grid's selection to the row, as a click on it does.
+        /// </summary>
+        internal static void Select(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+        }
+
+        [Fact]
+        public void DeletedExpenseTypeLeavesTheGridWhereverTheSelectionMoved()
+        {
+            foreach (var name in new[] { "Rent", "Power", "Fuel" })
+                Store.Items<ExpenseType>().Add(new ExpenseType { UID = Guid.NewGuid(), Name = name });
+            Windows.WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
+            {
+                var grid = Windows.Search(form, "dataGridViewExpenseTypes", "", 3);
+                Select(grid, 1);
+                Windows.Click(form, "buttonDelete");
+                Select(grid, 2);
+                Assert.True(Ui.PumpUntil(() => ((BindingSource)grid.DataSource).Count == 2));
+                Assert.Equal(new[] { "Rent", "Fuel" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ExpenseType)r.DataBoundItem).Name));
+                Assert.Equal(new[] { "Rent", "Fuel" }, Store.Items<ExpenseType>().Select(t => t.Name));
             });
         }
 

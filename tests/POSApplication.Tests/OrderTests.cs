@@ -124,11 +124,17 @@ namespace POSApplication.Tests
             WithOrder(form =>
             {
                 Load(form, order.OrderNo.ToString());
+                Store.Items<IDataAccess.Models.AdapterType.Company>().Add(new IDataAccess.Models.AdapterType.Company { UID = Guid.NewGuid(), LegalName = "Zia Stores", Cell = "03119876543", Address = "2 Fort Road", City = "Multan", Country = "Pakistan", PostalCode = "60000" });
+                Windows.Type(form, "textBoxCompany", "Zia Stores");
+                Windows.Click(form, "buttonGetCompany");
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<TextBox>(form, "textBoxCellNumber").Text == "03119876543"));
                 Windows.Type(form, "textBoxTitle", "Weekly, two bags");
                 var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonSave"));
                 Assert.Equal("Save current order with new changes?", asked.First());
                 Assert.True(Ui.PumpUntil(() => Store.Items<SavedOrder>().Single().Title == "Weekly, two bags"), string.Join(" | ", asked));
                 Assert.Equal(2, Store.Items<SavedOrder>().Single().OrderItems.Count);
+                Assert.Equal("Zia Stores", Store.Items<SavedOrder>().Single().Company);
+                Assert.Equal(order.OrderTimeLocal.Date, Store.Items<SavedOrder>().Single().OrderTime.Date);
             });
         }
 
@@ -207,6 +213,24 @@ namespace POSApplication.Tests
                 Assert.Equal("Rice 5kg", product.Name);
                 var line = (OrderItem)Reflect.Field<DataGridView>(form, "dataGridViewLineItems").Rows[0].DataBoundItem;
                 Assert.Equal(product.UID, line.ItemID);
+            });
+        }
+
+        [Fact]
+        public void ProductWithACommissionThatIsNoNumberIsNotAdded()
+        {
+            WithOrder(form =>
+            {
+                Windows.Type(form, "textBoxName", "Rice 5kg");
+                Windows.Type(form, "textBoxProductCode", "2001");
+                Windows.Type(form, "textBoxPrice", "900");
+                Reflect.Field<TextBox>(form, "textBoxCommission").Text = "ten";
+                Windows.Type(form, "textBoxIncomeTax", "0");
+                Windows.Type(form, "textBoxQuantity", "1");
+                var asked = Windows.Answer(DialogResult.OK, () => Windows.Click(form, "buttonAddLineItem"));
+                Assert.Equal(new[] { "Product details are incorrect. Make sure to input quantity, price, commission and income tax values." }, asked);
+                Assert.Equal(0, Reflect.Field<DataGridView>(form, "dataGridViewLineItems").Rows.Count);
+                Assert.DoesNotContain(Store.Items<IDataAccess.Models.AdapterType.Product>(), p => p.Code == "2001");
             });
         }
 

@@ -75,6 +75,23 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void ProductSavedWhileTheCategoryListIsEmpty()
+        {
+            Store.Items<Category>().Clear();
+            Windows.WithWindow<FormManageProducts>("Lists", "Products", form =>
+            {
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<List<IDataAccess.Models.Color>>(form, "colors").Count > 0 && Reflect.Field<List<Manufacturer>>(form, "manufacturers").Count > 0));
+                Windows.Click(form, "buttonNew");
+                var add = Windows.Opened<FormProduct>();
+                Windows.Type(add, "Name", "Rice 5kg");
+                Windows.Type(add, "Code", "1004");
+                Windows.Click(add, "buttonSave");
+                Assert.True(Ui.PumpUntil(() => Store.Items<Product>().Any(p => p.Code == "1004")), Windows.Status(add));
+                Assert.Null(Store.Items<Product>().Single(p => p.Code == "1004").Category);
+            });
+        }
+
+        [Fact]
         public void EditProductNameAfterTheWarning()
         {
             WithProducts(form =>
@@ -111,7 +128,11 @@ namespace POSApplication.Tests
                     object picked = null;
                     picker.OnSelect += product => picked = product;
                     picker.Show();
-                    var grid = Search(picker, "tea", 1);
+                    var grid = Search(picker, "no such product", 0);
+                    Windows.Raise(picker, "DataGridViewProducts_KeyDown", grid, new KeyEventArgs(Keys.Enter));
+                    Windows.Raise(picker, "DataGridViewProducts_KeyUp", grid, new KeyEventArgs(Keys.Enter));
+                    Assert.Null(picked);
+                    grid = Search(picker, "tea", 1);
                     Windows.Raise(picker, "DataGridViewProducts_RowHeaderMouseDoubleClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
                     Assert.Equal("1001", ((Product)picked).Code);
                 }
@@ -143,6 +164,24 @@ namespace POSApplication.Tests
                 var viewer = Reflect.Field<ReportViewer>(report, "reportViewerControl");
                 Assert.True(Ui.PumpUntil(() => viewer.Text.Contains("[DataSetProductBarcode]")), viewer.Text);
                 Assert.Equal(labels, viewer.Text.Split('\n').Count(line => line.StartsWith("Image=[")));
+            });
+        }
+
+        [Fact]
+        public void BarcodesThatCannotBePrintedAreReported()
+        {
+            Store.Items<Product>().Add(new Product { UID = Guid.NewGuid(), Name = "Loose Candy", Code = "" });
+            WithProducts(form =>
+            {
+                // All listed, before any search: an empty report.
+                Windows.Answer(DialogResult.No, () => Windows.Click(form, "buttonReport"));
+                var viewer = Reflect.Field<ReportViewer>(Windows.Opened<FormReport>(), "reportViewerControl");
+                Assert.True(Ui.PumpUntil(() => viewer.Text.Contains("[DataSetProductBarcode]")), viewer.Text);
+                Assert.DoesNotContain("Image=[", viewer.Text);
+
+                Search(form, "candy", 1);
+                var messages = Windows.Answer(DialogResult.No, () => Windows.Click(form, "buttonReport"));
+                Assert.Equal("Error occured while loading form.", messages[1]);
             });
         }
     }

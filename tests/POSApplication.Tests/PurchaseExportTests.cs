@@ -67,13 +67,18 @@ namespace POSApplication.Tests
             using (new Settings().Set("AutoExport", "true").Set("ExportFolder", m_ExportFolder))
                 Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
                 {
-                    Windows.Search(form, "dataGridViewStockTransactions", "supplier", 1);
-                    var asked = Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonDelete"));
+                    var grid = Windows.Search(form, "dataGridViewStockTransactions", "", 2);
+                    ListWindowTests.Select(grid, 1);
+                    var asked = Windows.Answer(DialogResult.Yes, () =>
+                    {
+                        Windows.Click(form, "buttonDelete");
+                        ListWindowTests.Select(grid, 0);
+                    });
                     Assert.Equal(new[] { "Are you sure to delete this record?" }, asked);
                     Assert.True(Ui.PumpUntil(() => Windows.Status(form).StartsWith("Export Complete.")), Windows.Status(form));
                     Assert.False(Store.Items<StockTransaction>().Single(t => t.RefName == "Supplier credit").Active);
                     Assert.Contains("StockReturn\tUID=", File.ReadAllText(Path.Combine(m_ExportFolder, "default.txt")));
-                    Assert.Equal(0, Reflect.Field<DataGridView>(form, "dataGridViewStockTransactions").Rows.Count);
+                    Assert.Equal(new[] { "Opening stock" }, Names(grid));
                 });
         }
 
@@ -126,7 +131,12 @@ namespace POSApplication.Tests
                 {
                     Reflect.Field<CheckBox>(form, "checkBoxProducts").Checked = true;
                     Reflect.Field<CheckBox>(form, "checkBoxStock").Checked = true;
-                    var messages = Windows.Answer(DialogResult.OK, () => Windows.Click(form, "buttonExport"));
+                    // A second click while the export runs starts none.
+                    var messages = Windows.Answer(DialogResult.OK, () =>
+                    {
+                        form.BeginInvoke(new Action(() => Windows.Click(form, "buttonExport")));
+                        Windows.Click(form, "buttonExport");
+                    });
                     Assert.Equal(new[] { "6 records exported successfully." }, messages);
                     Assert.Equal("Export Complete. 6 records were exported.", Windows.Status(form));
                     var exported = File.ReadAllLines(Path.Combine(m_ExportFolder, "default.txt"));

@@ -83,6 +83,20 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void SalePaidInFullThroughThePaidAmountSaved()
+        {
+            WithRegister(form =>
+            {
+                Scan(form, "1001", "2");
+                TypePaidAmount(form, "500");
+                Windows.Click(form, "buttonSave");
+                var sale = Saved();
+                Assert.Equal(500, sale.TotalPayments);
+                Assert.False(sale.Credit);
+            });
+        }
+
+        [Fact]
         public void QuantityAboveTheStockIsRefused()
         {
             using (new Settings().Set("IgnoreAvailableQuantity", "false"))
@@ -101,10 +115,12 @@ namespace POSApplication.Tests
         public void PartPaymentSavedAsACreditSaleToAChosenCustomer()
         {
             Store.Items<Company>().Add(new Company { UID = Guid.NewGuid(), LegalName = "Zia Stores", Cell = "03119876543", City = "Multan" });
+            // A discount the cashier did not apply does not make a short payment whole.
+            Store.Items<Product>().Single(p => p.Code == "1001").Discount = 10;
             WithRegister(form =>
             {
                 Scan(form, "1001", "2");
-                TypePaidAmount(form, "200");
+                TypePaidAmount(form, "490");
                 Windows.WhileModal(() => Windows.Click(form, "buttonSave"), picker =>
                 {
                     var grid = Windows.Search(picker, "dataGridViewCompany", "Zia", 1);
@@ -115,7 +131,7 @@ namespace POSApplication.Tests
                 Assert.True(sale.Credit);
                 Assert.Equal("Zia Stores", sale.LegalName);
                 Assert.Equal("03119876543", sale.RefName);
-                Assert.Equal(200, sale.TotalPayments);
+                Assert.Equal(490, sale.TotalPayments);
             });
         }
 

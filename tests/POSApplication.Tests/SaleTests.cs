@@ -236,6 +236,11 @@ namespace POSApplication.Tests
                 Windows.Type(form, "textBoxName", "Rice 5kg");
                 Windows.Type(form, "textBoxProductCode", "2001");
                 Windows.Type(form, "textBoxPrice", "900");
+                Reflect.Field<TextBox>(form, "textBoxCommission").Text = "ten";
+                Reflect.Field<TextBox>(form, "textBoxQuantity").Text = "1";
+                Windows.Answer(DialogResult.OK, () => Windows.Click(form, "buttonAddLineItem"));
+                Assert.Equal(0, Lines(form).Rows.Count);
+                Assert.DoesNotContain(Store.Items<Product>(), p => p.Code == "2001");
                 Windows.Type(form, "textBoxCommission", "0");
                 Reflect.Field<TextBox>(form, "textBoxQuantity").Text = "1";
                 Windows.Click(form, "buttonAddLineItem");
@@ -271,6 +276,9 @@ namespace POSApplication.Tests
             {
                 Open(form, sale.RefNumber);
                 Assert.Equal("Tea 200g", ((StockSold)Lines(form).Rows[0].DataBoundItem).ProductName);
+                // No to a new sale keeps the opened one as it is.
+                Windows.Answer(DialogResult.No, () => Windows.Click(form, "buttonNew"));
+                Assert.Equal(EntityPersistanceState.Update, typeof(FormTransaction).GetProperty("EntityPersistanceState", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
 
                 Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonCopy"));
                 Assert.True(Ui.PumpUntil(() => Store.Items<SalesTransaction>().Count == 2), Windows.Status(form));
@@ -343,7 +351,12 @@ namespace POSApplication.Tests
             var order = new OrderService().Create(new IDataAccess.Models.AdapterType.Order
             {
                 Title = "Weekly", Company = "Bilal Ahmed", Cell = "03001234567", Address = "5 Mall Road", City = "Lahore", Country = "Pakistan", Status = "Pending", OrderType = "Delivery",
-                OrderItems = new List<OrderItem> { new OrderItem { ItemID = tea.UID, ItemCode = "1001", ItemName = "Tea 200g", Quantity = 3, Cost = 250, Discount = 0 } }
+                OrderItems = new List<OrderItem>
+                {
+                    new OrderItem { ItemID = tea.UID, ItemCode = "1001", ItemName = "Tea 200g", Quantity = 3, Cost = 250, Discount = 0 },
+                    // A product removed since the order was taken is left out of the sale.
+                    new OrderItem { ItemID = Guid.NewGuid(), ItemCode = "9999", ItemName = "Withdrawn", Quantity = 1, Cost = 10, Discount = 0 }
+                }
             });
             WithSale(form =>
             {

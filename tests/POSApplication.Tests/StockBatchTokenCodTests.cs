@@ -97,8 +97,14 @@ namespace POSApplication.Tests
                 Windows.Click(edit, "buttonSave");
                 Assert.True(Ui.PumpUntil(() => Store.Items<IDataAccess.Models.StockBatch>().Single(b => b.BatchCode == "B1").BatchAlertMessage == "Sell first"));
 
+                Reflect.Field<CheckBox>(form, "checkBoxAlert").Checked = false;
+                var grid = Windows.Search(form, "dataGridViewProductBatches", "", 2);
+                ListWindowTests.Select(grid, 0);
                 Windows.Click(form, "buttonDelete");
+                ListWindowTests.Select(grid, 1);
                 Assert.True(Ui.PumpUntil(() => !Store.Items<IDataAccess.Models.StockBatch>().Any(b => b.BatchCode == "B1")));
+                Assert.True(Ui.PumpUntil(() => grid.Rows.Count == 1));
+                Assert.Equal("B2", ((IDataAccess.Models.StockBatch)grid.Rows[0].DataBoundItem).BatchCode);
             });
         }
 
@@ -198,6 +204,40 @@ namespace POSApplication.Tests
 
                 Windows.Answer(DialogResult.Yes, () => Windows.Click(form, "buttonDelete"));
                 Assert.True(Ui.PumpUntil(() => !Store.Items<CODSale>().Any(c => c.Consignee == "Bilal")));
+            });
+        }
+
+        [Fact]
+        public void CodSaleTakesTheCityOfItsOwnEditor()
+        {
+            Windows.WithWindow<Sale.FormManageCOD>("Sales", "COD Sales", form =>
+            {
+                Assert.True(Ui.PumpUntil(() => Reflect.Field<List<City>>(form, "cities").Count > 0));
+                Windows.Click(form, "buttonNew");
+                var add = Windows.Opened<Sale.FormCOD>();
+                Windows.Type(add, "Consignee", "Hina");
+                Reflect.Field<ComboBox>(add, "comboBoxCity").SelectedIndex = 2;
+                Windows.Search(form, "dataGridViewCODSale", "bilal", 1);
+                Windows.Click(form, "buttonEdit");
+                Assert.True(Ui.PumpUntil(() => Application.OpenForms.OfType<Sale.FormCOD>().Count(f => f.Visible) == 2));
+                Windows.Click(add, "buttonSave");
+                Assert.True(Ui.PumpUntil(() => Store.Items<CODSale>().Any(c => c.Consignee == "Hina")));
+                Assert.Equal("Islamabad", Store.Items<CODSale>().Single(c => c.Consignee == "Hina").City);
+            });
+        }
+
+        [Fact]
+        public void CodSaleSavedBeforeAnyCityIsListed()
+        {
+            Store.Items<City>().Clear();
+            Windows.WithWindow<Sale.FormManageCOD>("Sales", "COD Sales", form =>
+            {
+                Windows.Click(form, "buttonNew");
+                var add = Windows.Opened<Sale.FormCOD>();
+                Windows.Type(add, "Consignee", "Hina");
+                Windows.Click(add, "buttonSave");
+                Assert.True(Ui.PumpUntil(() => Store.Items<CODSale>().Any(c => c.Consignee == "Hina")), Windows.Status(form));
+                Assert.Null(Store.Items<CODSale>().Single(c => c.Consignee == "Hina").City);
             });
         }
 

@@ -532,11 +532,13 @@ namespace POSApplication.Controls.ParentForms
                     catch (Exception Ex)
                     {
                         SetStatus(Ex.Message);
-                        // After a failed print, the report is re-rendered at most once per form.
+                        // After a failed print, the report is re-rendered at most once per form,
+                        // and that render prints again.
                         if (!m_Retried)
                         {
-                            reportViewerControl.RefreshReport();
                             m_Retried = true;
+                            m_FirstPageFrequency = 0;
+                            reportViewerControl.RefreshReport();
                         }
                     }
                 }

@@ -44,6 +44,8 @@ namespace POSApplication.List.Company
         private bool SelectionForm = false;
 
         private WCFServiceClient<IDataAccess.Models.AdapterType.Company> m_CompanyWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private IDataAccess.Models.AdapterType.Company m_DeletedCompany = null;
         #endregion
         #region Additional Variables
         private List<City> cities = new List<City>();
@@ -215,6 +217,7 @@ namespace POSApplication.List.Company
                         }
                         catch (Exception ex)
                         {
+                            this.HideProcessing();
                             this.SetStatus($"Service is not available or busy. {ex.Message}");
                         }
                     }
@@ -237,6 +240,8 @@ namespace POSApplication.List.Company
             }
             else
                 CompanyWCFServiceClient().FactoryService.Close();
+            m_CityWCFServiceClient?.FactoryService.Close();
+            m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
         }
 
         protected override void UpdateList(List<object> contentObjectList)
@@ -285,6 +290,7 @@ namespace POSApplication.List.Company
         /// </summary>
         private void M_CityWCFServiceClient_OnContentObjectList(List<City> contentObjectList, MethodEventArgs eventArgs)
         {
+            this.HideProcessing();
             if (contentObjectList != null)
             {
                 foreach (var item in contentObjectList)
@@ -376,7 +382,7 @@ namespace POSApplication.List.Company
                 return;
 
             this.ShowProcessing();
-            CompanyWCFServiceClient().DeleteAsync((IDataAccess.Models.AdapterType.Company)dataGridViewCompany.CurrentRow.DataBoundItem);
+            CompanyWCFServiceClient().DeleteAsync(m_DeletedCompany = (IDataAccess.Models.AdapterType.Company)dataGridViewCompany.CurrentRow.DataBoundItem);
         }
 
         /// <summary>
@@ -390,8 +396,8 @@ namespace POSApplication.List.Company
         }
 
         /// <summary>
-        /// Only deletes change the grid here. The row that is current when the reply is handled is
-        /// removed, and the list is not reloaded.
+        /// Only deletes change the grid here. The deleted company's row is removed, and the list
+        /// is not reloaded.
         /// </summary>
         private void UpdateGridView(object methodEventArgs)
         {
@@ -401,7 +407,7 @@ namespace POSApplication.List.Company
             {
                 if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
                 {
-                    bindingSourceGridView.RemoveAt(dataGridViewCompany.CurrentRow.Index);
+                    bindingSourceGridView.Remove(m_DeletedCompany);
                 }
             }
         }
@@ -417,21 +423,23 @@ namespace POSApplication.List.Company
 
         /// <summary>
         /// The form's combo box has no ValueMember, so SelectedValue is the City item itself. Only
-        /// its Name is stored on the company. UserID is overwritten with the local Windows user on
-        /// both create and update.
+        /// its Name is stored on the company, taken from the form that saves it; with no city
+        /// chosen it stays empty. UserID is overwritten with the local Windows user on both create
+        /// and update.
         /// </summary>
         private void Form_OnSave(object entity, EntityPersistanceEventArgument eventArgument)
         {
+            FormCompany savingForm = Application.OpenForms.OfType<FormCompany>().First(f => f.BindingSource.Current == entity);
             if (eventArgument.EntityPersistanceState == EntityPersistanceState.Create)
             {
-                ((IDataAccess.Models.AdapterType.Company)entity).City = ((City)form.comboBoxCity.SelectedValue).Name;
+                ((IDataAccess.Models.AdapterType.Company)entity).City = (savingForm.comboBoxCity.SelectedValue as City)?.Name;
                 ((IDataAccess.Models.AdapterType.Company)entity).UserID = Environment.UserName;
                 this.ShowProcessing();
                 CompanyWCFServiceClient().CreateAsync((IDataAccess.Models.AdapterType.Company)entity);
             }
             else if (eventArgument.EntityPersistanceState == EntityPersistanceState.Update)
             {
-                ((IDataAccess.Models.AdapterType.Company)entity).City = ((City)form.comboBoxCity.SelectedValue).Name;
+                ((IDataAccess.Models.AdapterType.Company)entity).City = (savingForm.comboBoxCity.SelectedValue as City)?.Name;
                 ((IDataAccess.Models.AdapterType.Company)entity).UserID = Environment.UserName;
                 this.ShowProcessing();
                 CompanyWCFServiceClient().UpdateAsync((IDataAccess.Models.AdapterType.Company)entity);

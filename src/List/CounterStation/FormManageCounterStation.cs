@@ -24,6 +24,8 @@ namespace POSApplication.List.CounterStation
         }
 
         WCFServiceClient<IDataAccess.Models.CounterStation> m_CounterStationWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        IDataAccess.Models.CounterStation m_DeletedCounterStation = null;
         /// <summary>
         /// Builds the client once per form and reuses it. bool.Parse throws if the "DataSecurity"
         /// setting is missing or not "true" or "false".
@@ -133,8 +135,9 @@ namespace POSApplication.List.CounterStation
             }
             else
             {
-                // Only a successful edit resets the dialog; a create leaves it as it is.
-                if (eventArgs.MethodType == MethodType.Update)
+                // Only a successful create resets the dialog for the next entry; an edit leaves it
+                // as it is.
+                if (eventArgs.MethodType == MethodType.Create)
                 {
                     if (form != null)
                     {
@@ -192,7 +195,7 @@ namespace POSApplication.List.CounterStation
                 if (dataGridViewCounterStation.CurrentRow.Index >= 0)
                 {
                     this.ShowProcessing();
-                    CounterStationWCFServiceClient().DeleteAsync((IDataAccess.Models.CounterStation)dataGridViewCounterStation.CurrentRow.DataBoundItem);
+                    CounterStationWCFServiceClient().DeleteAsync(m_DeletedCounterStation = (IDataAccess.Models.CounterStation)dataGridViewCounterStation.CurrentRow.DataBoundItem);
                 }
             }
         }
@@ -215,10 +218,9 @@ namespace POSApplication.List.CounterStation
             {
                 if (((WindnTrees.ICRUDS.MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
                 {
-                    // The row removed is whichever row is current when the Delete reply is
-                    // handled, so the selection has to still be on the deleted entity at that
-                    // moment.
-                    this.bindingSourceGridView.RemoveAt(this.dataGridViewCounterStation.CurrentRow.Index);
+                    // The row removed is the entity the delete was sent for, wherever the
+                    // selection is now.
+                    this.bindingSourceGridView.Remove(m_DeletedCounterStation);
                 }
             }
         }

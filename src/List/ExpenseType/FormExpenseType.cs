@@ -42,11 +42,12 @@ namespace POSApplication.List.ExpenseType
         }
 
         /// <summary>
-        /// Reads only the error that textBoxTitle_Validating sets. If the title was never
-        /// validated, no error exists, GetError returns an empty string, and this returns true.
+        /// Validates the title first, so an empty title is refused even when its box never lost
+        /// focus, then reads the error that textBoxTitle_Validating sets.
         /// </summary>
         private bool ValidateForm()
         {
+            textBoxTitle_Validating(this.textBoxTitle, new System.ComponentModel.CancelEventArgs());
             if (string.IsNullOrEmpty(this.errorProviderEntity.GetError(this.textBoxTitle)))
             {
                 return true;

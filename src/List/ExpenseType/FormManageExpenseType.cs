@@ -15,6 +15,8 @@ namespace POSApplication.List.ExpenseType
         private FormExpenseType form = null;
 
         private WindnTrees.ICRUDS.WCFServiceClient<IDataAccess.Models.AdapterType.ExpenseType> m_ExpenseTypeWCFServiceClient = null;
+        // The record sent for deletion, removed from the grid when its reply arrives.
+        private IDataAccess.Models.AdapterType.ExpenseType m_DeletedExpenseType = null;
         private WindnTrees.ICRUDS.WCFServiceClient<WindnTrees.ICRUDS.SearchInput> m_ExportWCFServiceClient = null;
 
         /// <summary>
@@ -161,8 +163,9 @@ namespace POSApplication.List.ExpenseType
                     }
                     catch (System.Exception exception)
                     {
-                        // Export failures only set the status text. The create reset and grid
-                        // update below still run.
+                        // Export failures only set the status text and hide the processing bar.
+                        // The create reset and grid update below still run.
+                        HideProcessing();
                         SetStatus(string.Format("Service is not available or busy. {0}", exception.Message));
                     }
                 }
@@ -196,6 +199,7 @@ namespace POSApplication.List.ExpenseType
             {
                 ExpenseTypeWCFServiceClient().FactoryService.Close();
             }
+            m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
         }
 
         /// <summary>
@@ -276,7 +280,7 @@ namespace POSApplication.List.ExpenseType
 
                     // The row is removed only when the delete result reaches UpdateGridView, not
                     // here.
-                    ExpenseTypeWCFServiceClient().DeleteAsync((IDataAccess.Models.AdapterType.ExpenseType)dataGridViewExpenseTypes.CurrentRow.DataBoundItem);
+                    ExpenseTypeWCFServiceClient().DeleteAsync(m_DeletedExpenseType = (IDataAccess.Models.AdapterType.ExpenseType)dataGridViewExpenseTypes.CurrentRow.DataBoundItem);
                 }
             }
         }
@@ -301,8 +305,8 @@ namespace POSApplication.List.ExpenseType
             {
                 if (methodEventArgs.MethodType == WindnTrees.ICRUDS.MethodType.Delete)
                 {
-                    // Assumes the current row is still the deleted one when the result arrives.
-                    bindingSourceGridView.RemoveAt(dataGridViewExpenseTypes.CurrentRow.Index);
+                    // Removes the deleted entity, wherever the selection is now.
+                    bindingSourceGridView.Remove(m_DeletedExpenseType);
                 }
             }
         }

@@ -201,6 +201,8 @@ namespace POSApplication.List.Product
       #endregion
       #region WCF Call Setup
       private WCFServiceClient<Product> m_ProductWCFServiceClient = null;
+      // The record sent for deletion, removed from the grid when its reply arrives.
+      private Product m_DeletedProduct = null;
       /// <summary>
       /// Besides messages and lists, the product client also reports single objects and command
       /// results, each to its own handler.
@@ -373,6 +375,7 @@ namespace POSApplication.List.Product
                   }
                   catch (Exception ex)
                   {
+                     this.HideProcessing();
                      SetStatus(String.Format("Service is not available or busy. {0}", ex.Message));
                   }
                }
@@ -399,6 +402,10 @@ namespace POSApplication.List.Product
             ((WCFSessionServiceClient<Product>)ProductWCFServiceClient()).FactoryService.Close();
          else
             ProductWCFServiceClient().FactoryService.Close();
+         m_CategoryWCFServiceClient?.FactoryService.Close();
+         m_ManufacturerWCFServiceClient?.FactoryService.Close();
+         m_ColorWCFServiceClient?.FactoryService.Close();
+         m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
       }
 
       #endregion PRODUCT
@@ -535,7 +542,7 @@ namespace POSApplication.List.Product
                this.ShowProcessing();
                // The row stays in the grid until the service confirms the delete; UpdateGridView
                // removes it then.
-               ProductWCFServiceClient().DeleteAsync((Product)dataGridViewProducts.CurrentRow.DataBoundItem);
+               ProductWCFServiceClient().DeleteAsync(m_DeletedProduct = (Product)dataGridViewProducts.CurrentRow.DataBoundItem);
             }
          }
       }
@@ -564,11 +571,10 @@ namespace POSApplication.List.Product
          }
          else
          {
-            // Removes whichever row is current when the reply arrives, so this relies on that
-            // still being the deleted row.
+            // Removes the product the delete was sent for, wherever the selection is now.
             if (((MethodEventArgs)methodEventArgs).MethodType == MethodType.Delete)
             {
-               bindingSourceGridView.RemoveAt(dataGridViewProducts.CurrentRow.Index);
+               bindingSourceGridView.Remove(m_DeletedProduct);
             }
          }
       }
@@ -586,14 +592,15 @@ namespace POSApplication.List.Product
       /// <summary>
       /// Copies the names of the selected category, manufacturer and colour into the product,
       /// stamps the Windows user name, derives the taxes, then creates or updates through the
-      /// service. With no ValueMember set, SelectedValue is the bound item itself, so each of the
-      /// three combos needs a selection here.
+      /// service. With no ValueMember set, SelectedValue is the bound item itself; the names come
+      /// from the form that saves, and a list with no selection leaves its name empty.
       /// </summary>
       void Form_OnSave(object entity, EntityPersistanceEventArgument eventArgument)
       {
-         ((Product)entity).Category = ((Category)form.comboBoxCategory.SelectedValue).Name;
-         ((Product)entity).Manufacturer = ((Manufacturer)form.comboBoxManufacturer.SelectedValue).Name;
-         ((Product)entity).Color = ((Color)form.comboBoxColor.SelectedValue).Name;
+         FormProduct savingForm = Application.OpenForms.OfType<FormProduct>().First(f => f.BindingSource.Current == entity);
+         ((Product)entity).Category = (savingForm.comboBoxCategory.SelectedValue as Category)?.Name;
+         ((Product)entity).Manufacturer = (savingForm.comboBoxManufacturer.SelectedValue as Manufacturer)?.Name;
+         ((Product)entity).Color = (savingForm.comboBoxColor.SelectedValue as Color)?.Name;
          ((Product)entity).UserID = Environment.UserName;
          //set calculated field
          if (((Product)entity).SalesTaxRate.HasValue)
@@ -632,6 +639,8 @@ namespace POSApplication.List.Product
                {
                   ProductWCFServiceClient().UpdateAsync((Product)entity);
                }
+               else
+                  this.HideProcessing();
             }
          }
       }
@@ -716,7 +725,9 @@ namespace POSApplication.List.Product
       {
          // The grid moves to the next row while it handles Enter, so the row is recorded on key
          // down and the key-up handler picks the row where Enter was pressed, not the one the grid
-         // moved to.
+         // moved to. An empty list has no row to record.
+         if (dataGridViewProducts.CurrentRow == null)
+            return;
          m_DataGridKeyDownRowIndex = dataGridViewProducts.CurrentRow.Index;
       }
       private void DataGridViewProducts_KeyUp(object sender, KeyEventArgs e)
@@ -760,46 +771,51 @@ namespace POSApplication.List.Product
          // Product list report connection to the data source
          int selection = 0;
          BindingSource bsBarcodeSource = new BindingSource();
-         if (MessageBox.Show("Do you want to print single product barcode? Click Yes, to print selected product barcode and click No to print all listed products barcode report.",StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
-         {
-            //--- Get the selected-product information and assigned to the bindingsource----
-            if (dataGridViewProducts.CurrentRow != null && dataGridViewProducts.CurrentRow.Index >= 0)
-            {
-               Product objProduct = (Product)dataGridViewProducts.CurrentRow.DataBoundItem;
-               Bitmap oImage = bw.Write(objProduct.Code);
-               MemoryStream ms = new MemoryStream();
-               oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-               bsBarcodeSource.DataSource = new BarCode { Image = ms.GetBuffer() };
-               selection = 1;
-            }
-
-
-         }
-         else
-         {
-            //get the data source of the list report 
-            List<object> productList = (List<Object>)bindingSourceGridView.DataSource;
-            // The grid's source must already be a List<object> set by UpdateList. Before the first
-            // search it still holds the designer's type, and the cast throws.
-            List<BarCode> barList = new List<BarCode>();
-            //--- Get the all the selected-products information and assigned to the bindingsource----
-            foreach (Product objProduct in productList)
-            {
-               // Each listed product needs a Code that Code 39 can encode, otherwise the writer
-               // throws outside the try below.
-               Bitmap oImage = bw.Write(objProduct.Code);
-               MemoryStream ms = new MemoryStream();
-               oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-               barList.Add(new BarCode { Image = ms.GetBuffer()}); 
-               bsBarcodeSource.DataSource = barList;
-            }
-            // The label count goes to the report form. It is 0 when Yes was chosen with no row
-            // selected.
-            selection = barList.Count;
-         }
-
+         // A code the writer cannot encode ends in the catch below, as a failed report does.
          try
          {
+            if (MessageBox.Show("Do you want to print single product barcode? Click Yes, to print selected product barcode and click No to print all listed products barcode report.",StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+               //--- Get the selected-product information and assigned to the bindingsource----
+               if (dataGridViewProducts.CurrentRow != null && dataGridViewProducts.CurrentRow.Index >= 0)
+               {
+                  Product objProduct = (Product)dataGridViewProducts.CurrentRow.DataBoundItem;
+                  using (Bitmap oImage = bw.Write(objProduct.Code))
+                  using (MemoryStream ms = new MemoryStream())
+                  {
+                     oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                     bsBarcodeSource.DataSource = new BarCode { Image = ms.GetBuffer() };
+                  }
+                  selection = 1;
+               }
+
+
+            }
+            else
+            {
+               //get the data source of the list report 
+               // Before the first search the grid's source is not yet a List<object> set by
+               // UpdateList, and there are no products to print.
+               List<object> productList = bindingSourceGridView.DataSource as List<object> ?? new List<object>();
+               List<BarCode> barList = new List<BarCode>();
+               //--- Get the all the selected-products information and assigned to the bindingsource----
+               foreach (Product objProduct in productList)
+               {
+                  // Each listed product needs a Code that Code 39 can encode, otherwise the writer
+                  // throws and no report is shown.
+                  using (Bitmap oImage = bw.Write(objProduct.Code))
+                  using (MemoryStream ms = new MemoryStream())
+                  {
+                     oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                     barList.Add(new BarCode { Image = ms.GetBuffer()}); 
+                  }
+                  bsBarcodeSource.DataSource = barList;
+               }
+               // The label count goes to the report form. It is 0 when Yes was chosen with no row
+               // selected.
+               selection = barList.Count;
+            }
+
             // The name must match the data set defined in ReportBarcode.rdlc.
             ReportDataSource[] reportSources = new ReportDataSource[] { new ReportDataSource("DataSetProductBarcode", bsBarcodeSource) };
 

@@ -303,9 +303,10 @@ namespace POSApplication.Sale
         }
 
         /// <summary>
-        /// Closes the COD client's channel factory. In DataSecurity mode the client is a session
-        /// client, so it is cast to reach that factory. Calling CODSaleWCFServiceClient() here
-        /// creates the client if it was never used.
+        /// Closes the COD client's channel factory, and the order and export clients' where they
+        /// were made. In DataSecurity mode the COD client is a session client, so it is cast to
+        /// reach that factory. Calling CODSaleWCFServiceClient() here creates the client if it was
+        /// never used.
         /// </summary>
         protected override void OnFormClosing()
         {
@@ -313,6 +314,8 @@ namespace POSApplication.Sale
                 ((WCFSessionServiceClient<CODSale>)CODSaleWCFServiceClient()).FactoryService.Close();
             else
                 CODSaleWCFServiceClient().FactoryService.Close();
+            m_OrderWCFServiceClient?.FactoryService.Close();
+            m_ExportWCFServiceClient?.FactoryServiceAsync.Close();
         }
 
         #region Order

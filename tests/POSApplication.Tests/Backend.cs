@@ -30,7 +30,7 @@ namespace POSApplication.Tests
             }
         }
 
-        private static void Start()
+        public static void Start()
         {
             m_Hosts = Server.Start(ConfigurationManager.AppSettings["IPAddress"], ConfigurationManager.AppSettings["TCPPort"]);
         }
@@ -41,9 +41,18 @@ namespace POSApplication.Tests
         /// </summary>
         public static void CloseSessions()
         {
+            Stop();
+            Start();
+        }
+
+        /// <summary>
+        /// Closes every service, as a back end that is down; Start or the next Reset opens them.
+        /// </summary>
+        public static void Stop()
+        {
             foreach (var host in m_Hosts)
                 host.Close();
-            Start();
+            m_Hosts = null;
         }
 
         /// <summary>

@@ -217,7 +217,7 @@ namespace POSApplication.Tests
         }
 
         [Fact]
-        public void ProductWithACommissionThatIsNoNumberIsNotAdded()
+        public void ProductWithACommissionThatIsNoNumberOrThatIsNotSavedIsNotAdded()
         {
             WithOrder(form =>
             {
@@ -231,6 +231,20 @@ namespace POSApplication.Tests
                 Assert.Equal(new[] { "Product details are incorrect. Make sure to input quantity, price, commission and income tax values." }, asked);
                 Assert.Equal(0, Reflect.Field<DataGridView>(form, "dataGridViewLineItems").Rows.Count);
                 Assert.DoesNotContain(Store.Items<IDataAccess.Models.AdapterType.Product>(), p => p.Code == "2001");
+
+                // A product the service could not save adds no line either.
+                Windows.Type(form, "textBoxCommission", "0");
+                Backend.Stop();
+                try
+                {
+                    asked = Windows.Answer(DialogResult.OK, () => Windows.Click(form, "buttonAddLineItem"));
+                }
+                finally
+                {
+                    Backend.Start();
+                }
+                Assert.Equal(new[] { "Failed to add new product." }, asked);
+                Assert.Equal(0, Reflect.Field<DataGridView>(form, "dataGridViewLineItems").Rows.Count);
             });
         }
 

@@ -110,6 +110,30 @@ namespace POSApplication.Tests
         }
 
         [Fact]
+        public void PagingGoesOnAfterADetailedReportThatFailed()
+        {
+            Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
+            {
+                var grid = Windows.Search(form, "dataGridViewStockTransactions", "", 2);
+                Backend.Stop();
+                try
+                {
+                    PrintAs(form, "radioButtonDetail");
+                    Assert.True(Ui.PumpUntil(() => Windows.Status(form) == "Total Records = 0"), Windows.Status(form));
+                }
+                finally
+                {
+                    Backend.Start();
+                }
+                Reflect.Field<TextBox>(form, "textBoxKeyword").Text = "supplier";
+                var sizes = Reflect.Field<ComboBox>(form, "comboBoxListSize");
+                sizes.SelectedIndex = 1;
+                Windows.Raise(form, "comboBoxListSize_SelectionChangeCommitted", sizes, EventArgs.Empty);
+                Assert.True(Ui.PumpUntil(() => grid.Rows.Count == 1), Windows.Status(form));
+            });
+        }
+
+        [Fact]
         public void PurchaseEditHandsTheReferenceOn()
         {
             Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>

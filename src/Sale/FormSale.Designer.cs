@@ -13,6 +13,11 @@ namespace POSApplication.Sale
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The static stock event would keep calling the closed form.
+                FormApplication.TreeStockProductEvent -= FormApplication_TreeStockProductEvent;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

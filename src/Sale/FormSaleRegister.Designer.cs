@@ -6,6 +6,12 @@ namespace POSApplication.Sale
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The static stock event and the status timer would keep calling the closed form.
+                FormApplication.TreeStockProductEvent -= FormApplication_TreeStockProductEvent;
+                StopServerTimer();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -28,6 +28,11 @@ namespace POSApplication.Controls.ParentForms
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The status timer would keep calling the closed form.
+                StopServerTimer();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

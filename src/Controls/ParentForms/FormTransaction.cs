@@ -822,6 +822,12 @@ namespace POSApplication.Controls.ParentForms
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The status timer would keep calling the closed form, and the logo keeps its file open.
+                StopServerTimer();
+                pictureBoxLogo.Image?.Dispose();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -101,6 +101,7 @@ namespace POSApplication.List.Product
       /// </summary>
       private void M_CategoryWCFServiceClient_OnContentObjectList(List<Category> contentObjectList, MethodEventArgs eventArgs)
       {
+         this.HideProcessing();
          if (contentObjectList != null)
          {
             foreach (Category item in contentObjectList)
@@ -142,6 +143,7 @@ namespace POSApplication.List.Product
 
       private void M_ManufacturerWCFServiceClient_OnContentObjectList(List<Manufacturer> contentObjectList, MethodEventArgs eventArgs)
       {
+         this.HideProcessing();
          if (contentObjectList != null)
          {
             foreach (Manufacturer item in contentObjectList)
@@ -183,6 +185,7 @@ namespace POSApplication.List.Product
 
       private void M_ColorWCFServiceClient_OnContentObjectList(List<Color> contentObjectList, MethodEventArgs eventArgs)
       {
+         this.HideProcessing();
          if (contentObjectList != null)
          {
             foreach (Color item in contentObjectList)

@@ -71,9 +71,9 @@ namespace POSApplication.Tests
             Windows.WithWindow<List.CounterStation.FormManageCounterStation>("Lists", "Counter Stations", form =>
             {
                 var grid = Windows.Search(form, "dataGridViewCounterStation", "desk", 3);
-                Select(grid, 1);
+                Windows.Select(grid, 1);
                 Windows.Click(form, "buttonDelete");
-                Select(grid, 0);
+                Windows.Select(grid, 0);
                 Assert.True(Ui.PumpUntil(() => !Store.Items<CounterStation>().Any(s => s.Title == "Desk B")));
                 Assert.True(Ui.PumpUntil(() => ((BindingSource)grid.DataSource).Count == 2));
                 Assert.Equal(new[] { "Desk A", "Desk C" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((CounterStation)r.DataBoundItem).Title));
@@ -100,14 +100,6 @@ namespace POSApplication.Tests
             });
         }
 
-        /// <summary>
-        /// Moves the grid's selection to the row, as a click on it does.
-        /// </summary>
-        internal static void Select(DataGridView grid, int row)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
-        }
-
         [Fact]
         public void DeletedExpenseTypeLeavesTheGridWhereverTheSelectionMoved()
         {
@@ -116,9 +108,9 @@ namespace POSApplication.Tests
             Windows.WithWindow<List.ExpenseType.FormManageExpenseType>("Lists", "Expense Types", form =>
             {
                 var grid = Windows.Search(form, "dataGridViewExpenseTypes", "", 3);
-                Select(grid, 1);
+                Windows.Select(grid, 1);
                 Windows.Click(form, "buttonDelete");
-                Select(grid, 2);
+                Windows.Select(grid, 2);
                 Assert.True(Ui.PumpUntil(() => ((BindingSource)grid.DataSource).Count == 2));
                 Assert.Equal(new[] { "Rent", "Fuel" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ExpenseType)r.DataBoundItem).Name));
                 Assert.Equal(new[] { "Rent", "Fuel" }, Store.Items<ExpenseType>().Select(t => t.Name));

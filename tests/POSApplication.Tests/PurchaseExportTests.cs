@@ -68,11 +68,11 @@ namespace POSApplication.Tests
                 Windows.WithWindow<FormStockTransaction>("Purchases", "Purchases List", form =>
                 {
                     var grid = Windows.Search(form, "dataGridViewStockTransactions", "", 2);
-                    ListWindowTests.Select(grid, 1);
+                    Windows.Select(grid, 1);
                     var asked = Windows.Answer(DialogResult.Yes, () =>
                     {
                         Windows.Click(form, "buttonDelete");
-                        ListWindowTests.Select(grid, 0);
+                        Windows.Select(grid, 0);
                     });
                     Assert.Equal(new[] { "Are you sure to delete this record?" }, asked);
                     Assert.True(Ui.PumpUntil(() => Windows.Status(form).StartsWith("Export Complete.")), Windows.Status(form));

@@ -99,9 +99,9 @@ namespace POSApplication.Tests
 
                 Reflect.Field<CheckBox>(form, "checkBoxAlert").Checked = false;
                 var grid = Windows.Search(form, "dataGridViewProductBatches", "", 2);
-                ListWindowTests.Select(grid, 0);
+                Windows.Select(grid, 0);
                 Windows.Click(form, "buttonDelete");
-                ListWindowTests.Select(grid, 1);
+                Windows.Select(grid, 1);
                 Assert.True(Ui.PumpUntil(() => !Store.Items<IDataAccess.Models.StockBatch>().Any(b => b.BatchCode == "B1")));
                 Assert.True(Ui.PumpUntil(() => grid.Rows.Count == 1));
                 Assert.Equal("B2", ((IDataAccess.Models.StockBatch)grid.Rows[0].DataBoundItem).BatchCode);

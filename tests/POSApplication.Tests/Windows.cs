@@ -104,6 +104,14 @@ namespace POSApplication.Tests
             return view;
         }
 
+        /// <summary>
+        /// Moves the grid's selection to the row, as a click on it does.
+        /// </summary>
+        public static void Select(DataGridView grid, int row)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+        }
+
         public static void Click(Form form, string button)
         {
             Reflect.Field<Button>(form, button).PerformClick();

@@ -43,9 +43,9 @@ namespace POSApplication.Export
                             // user name and happens before OnMessage is attached, so its messages
                             // never reach the status bar. The field is set only once it succeeded,
                             // so a failed attempt is made again on the next use.
-                            SearchInput input4 = new SearchInput() { key = Environment.UserName };
-                            IAsyncResult res = sessionClient.BeginMethodSearchObject(input4, "Authenticate", null, null);
-                            sessionClient.EndMethodSearchObject(res);
+                            SearchInput input = new SearchInput() { key = Environment.UserName };
+                            IAsyncResult result = sessionClient.BeginMethodSearchObject(input, "Authenticate", null, null);
+                            sessionClient.EndMethodSearchObject(result);
                         }
                     }
                     m_ExportWCFServiceClient = sessionClient;
@@ -227,7 +227,7 @@ namespace POSApplication.Export
             {
                 // The subscription key goes in key, and the picker values set the time range
                 // without any check that start is before end.
-                SearchInput input3 = new SearchInput()
+                SearchInput input = new SearchInput()
                 {
                     starttime = dateTimePickerStartTime.Value,
                     endtime = dateTimePickerEndTime.Value,
@@ -245,7 +245,7 @@ namespace POSApplication.Export
                     // Begin plus polling keeps the dialog painting: DoEvents pumps window messages
                     // every 10 ms until the call completes. Clicks are processed during the wait,
                     // so other handlers on this form can run before EndMethodSearchObject returns.
-                    IAsyncResult result = ExportWCFServiceClient().BeginMethodSearchObject(input3, "Save", null, null);
+                    IAsyncResult result = ExportWCFServiceClient().BeginMethodSearchObject(input, "Save", null, null);
                     labelProcessing.Text = "Processing ...";
                     while (!result.IsCompleted)
                     {
@@ -255,7 +255,7 @@ namespace POSApplication.Export
                     // The service result is unboxed as int. Any other type throws here and is
                     // reported by the catch below, like a transport failure.
                     int count = (int)ExportWCFServiceClient().EndMethodSearchObject(result);
-                    labelProcessing.Text = String.Format("Export Complete.", count);
+                    labelProcessing.Text = "Export Complete.";
                     SetStatus(String.Format("Export Complete. {0} records were exported.", count));
                     DisplayMessageBox(String.Format("{0} records exported successfully.", count));
                 }

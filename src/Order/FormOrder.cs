@@ -33,7 +33,7 @@ namespace POSApplication.Order
 
         /// <summary>
         /// Status text other than "Ready." is put back to "Ready." once more than this many whole
-        /// seconds have passed since it was set. The one-second timer started in StartServerTimer
+        /// seconds have passed since it was set. The one-second timer started in StartStatusTimer
         /// does the check.
         /// </summary>
         protected const int m_RefreshingPeriodInSecs = 5;
@@ -151,9 +151,9 @@ namespace POSApplication.Order
 
         /// <summary>
         /// The timer object is reused, but every call adds another Elapsed handler. Call this once
-        /// per StopServerTimer, or the check runs more than once per tick.
+        /// per StopStatusTimer, or the check runs more than once per tick.
         /// </summary>
-        protected void StartServerTimer()
+        protected void StartStatusTimer()
         {
             try
             {
@@ -187,7 +187,7 @@ namespace POSApplication.Order
             }
         }
 
-        protected void StopServerTimer()
+        protected void StopStatusTimer()
         {
             try
             {
@@ -197,7 +197,7 @@ namespace POSApplication.Order
                     // target and method compare equal.
                     m_TmrStatusReporter.Elapsed -= new System.Timers.ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                     m_TmrStatusReporter.Stop();
-                    // Cleared so the next StartServerTimer builds a fresh timer.
+                    // Cleared so the next StartStatusTimer builds a fresh timer.
                     m_TmrStatusReporter = null;
                 }
             }
@@ -2517,7 +2517,7 @@ namespace POSApplication.Order
         private void FormOrder_Load(object sender, EventArgs e)
         {
             // Queued so the timer starts after Load finishes.
-            this.BeginInvoke(new NoParamDelegate(this.StartServerTimer));
+            this.BeginInvoke(new NoParamDelegate(this.StartStatusTimer));
 
             textBoxTitle.Focus();
 

@@ -85,7 +85,7 @@ namespace POSApplication.Purchase
                 DisplayStatus(new ActionMessage { Message = string.Format("Error occured while saving or processing data. {0}", eventArgs.ExceptionMessage), MethodType = eventArgs.MethodType });
                 return;
             }
-            if (eventArgs.MethodType == MethodType.MethodSearchObject) //Method = MethodSearchObject
+            if (eventArgs.MethodType == MethodType.MethodSearchObject)
             {
                 // Only the count reply for GetStockTransactionCount rebuilds the page lists. Other
                 // MethodSearchObject targets fall through to the grid update alone.
@@ -107,7 +107,7 @@ namespace POSApplication.Purchase
             }
             // After a delete, the deleted transaction's UID is optionally sent to the export
             // service as a StockReturn.
-            if (eventArgs.MethodType == MethodType.Delete) //Method = Delete
+            if (eventArgs.MethodType == MethodType.Delete)
             {
                 if (bool.Parse(ConfigurationManager.AppSettings["AutoExport"]))
                 {
@@ -124,9 +124,9 @@ namespace POSApplication.Purchase
                             Application.DoEvents();
                             Thread.Sleep(10);
                         }
-                        int i = (int)this.ExportWCFServiceClient().EndMethodSearchObject(result);
+                        int count = (int)this.ExportWCFServiceClient().EndMethodSearchObject(result);
                         HideProcessing();
-                        SetStatus(string.Format("Export Complete. {0} records were exported.", i));
+                        SetStatus(string.Format("Export Complete. {0} records were exported.", count));
                     }
                     catch (Exception ex)
                     {
@@ -159,9 +159,8 @@ namespace POSApplication.Purchase
                         // again.
                         ReportTransactionsWithItems = false;
                         List<StocksReport> stocksReports = new List<StocksReport>();
-                        foreach (StockTransaction transaction in contentObjectList)
+                        foreach (StockTransaction stockTransaction in contentObjectList)
                         {
-                            StockTransaction stockTransaction = transaction;
                             StocksReport stockTransReport = new StocksReport()
                             {
                                 RefNumber = stockTransaction.RefNumber,
@@ -183,7 +182,6 @@ namespace POSApplication.Purchase
                             stockTransaction.StockPurchaseds.Sort(new StockPurchasedComparer());
                             foreach (StockPurchased stockPurchased in stockTransaction.StockPurchaseds)
                             {
-                                StockPurchased purchased = stockPurchased;
                                 StocksReport stocksReport = new StocksReport()
                                 {
                                     RefNumber = stockTransaction.RefNumber,
@@ -197,16 +195,15 @@ namespace POSApplication.Purchase
                                 // example, Quantity 3, UnitPrice 10.00 and SalesTax 1.50 give
                                 // TotalPurchase 34.50 and SalesTax 4.50. IncomeTax is kept in its
                                 // own field and is never added to TotalPurchase.
-                                stocksReport.TotalPurchase = purchased.Quantity * (purchased.UnitPrice + (!purchased.SalesTax.HasValue ? 0.00M : purchased.SalesTax.Value));
-                                stocksReport.SalesTax = purchased.Quantity * (!purchased.SalesTax.HasValue ? 0.00M : purchased.SalesTax.Value);
-                                stocksReport.IncomeTax = purchased.Quantity * (!purchased.IncomeTax.HasValue ? 0.00M : purchased.IncomeTax.Value);
+                                stocksReport.TotalPurchase = stockPurchased.Quantity * (stockPurchased.UnitPrice + (!stockPurchased.SalesTax.HasValue ? 0.00M : stockPurchased.SalesTax.Value));
+                                stocksReport.SalesTax = stockPurchased.Quantity * (!stockPurchased.SalesTax.HasValue ? 0.00M : stockPurchased.SalesTax.Value);
+                                stocksReport.IncomeTax = stockPurchased.Quantity * (!stockPurchased.IncomeTax.HasValue ? 0.00M : stockPurchased.IncomeTax.Value);
                                 stocksReport.Credit = stockTransaction.Credit;
                                 stocksReport.Active = stockTransaction.Active;
                                 stocksReport.DiscountAmount = 0.00M;
                                 stocksReport.DiscountTotal = 0.00M;
                                 stocksReport.PaymentAmount = 0.00M;
-                                StocksReport stockReport = stocksReport;
-                                stocksReports.Add(stockReport);
+                                stocksReports.Add(stocksReport);
                             }
                             // Once copied into report rows, the items and payments are removed
                             // from the transaction objects.
@@ -214,12 +211,11 @@ namespace POSApplication.Purchase
 
                             foreach (StockPayment stockPayment in stockTransaction.StockPayments)
                             {
-                                StockPayment payment = stockPayment;
                                 StocksReport stockReport = new StocksReport()
                                 {
                                     RefNumber = stockTransaction.RefNumber,
                                     RefNumberPayment = stockTransaction.RefNumber,
-                                    PaymentAmount = payment.Amount,
+                                    PaymentAmount = stockPayment.Amount,
                                     Credit = stockTransaction.Credit,
                                     Active = stockTransaction.Active,
                                     TotalPurchase = 0.00M,
@@ -341,8 +337,7 @@ namespace POSApplication.Purchase
 
             // Cells[1] is the RefNumber column, because the hidden UID column is at index 0.
             // Reordering the designer columns changes what is passed to Edit.
-            object obj = this.dataGridViewStockTransactions.CurrentRow.Cells[1].Value;
-            base.Edit(obj);
+            base.Edit(this.dataGridViewStockTransactions.CurrentRow.Cells[1].Value);
 
         }
 
@@ -372,7 +367,7 @@ namespace POSApplication.Purchase
                 return;
             }
             MethodEventArgs eventArgs = (MethodEventArgs)methodEventArgs;
-            if (eventArgs.MethodType == MethodType.Delete) //Method = Delete
+            if (eventArgs.MethodType == MethodType.Delete)
             {
                 this.bindingSourceGridView.Remove(m_DeletedStockTransaction);
             }

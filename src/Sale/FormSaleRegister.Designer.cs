@@ -10,7 +10,7 @@ namespace POSApplication.Sale
             {
                 // The static stock event and the status timer would keep calling the closed form.
                 FormApplication.TreeStockProductEvent -= FormApplication_TreeStockProductEvent;
-                StopServerTimer();
+                StopStatusTimer();
             }
             if (disposing && (components != null))
             {

@@ -110,7 +110,7 @@ namespace POSApplication.Sale
         /// <summary>
         /// This uses a one-second timer. Each call attaches another Elapsed handler.
         /// </summary>
-        protected void StartServerTimer()
+        protected void StartStatusTimer()
         {
             try
             {
@@ -144,7 +144,7 @@ namespace POSApplication.Sale
             }
         }
 
-        protected void StopServerTimer()
+        protected void StopStatusTimer()
         {
             try
             {
@@ -1651,7 +1651,7 @@ namespace POSApplication.Sale
         /// </summary>
         private void FormSaleRegister_Load(object sender, EventArgs e)
         {
-            StartServerTimer();
+            StartStatusTimer();
             bindingSourceEntity.DataSource = null;
             bindingSourceProduct.DataSource = null;
             bindingSourceCompany.DataSource = null;

@@ -20,8 +20,6 @@ namespace POSApplication.StockBatch
     {
         private FormStockBatch form;
 
-        private List<IDataAccess.Models.StockBatch> categories = new List<IDataAccess.Models.StockBatch>();
-
         private WCFServiceClient<IDataAccess.Models.StockBatch> m_StockBatchWCFServiceClient;
         // The record sent for deletion, removed from the grid when its reply arrives.
         private IDataAccess.Models.StockBatch m_DeletedStockBatch = null;
@@ -193,12 +191,12 @@ namespace POSApplication.StockBatch
 
             // The form is bound to the same object the grid row shows, so edits reach the row
             // before the service confirms them.
-            var v__stockIn = (IDataAccess.Models.StockBatch) dataGridViewProductBatches.CurrentRow.DataBoundItem;
+            var stockBatch = (IDataAccess.Models.StockBatch) dataGridViewProductBatches.CurrentRow.DataBoundItem;
 
             form = new FormStockBatch("Edit Batch", EntityPersistanceState.Update);
             form.OnSave += Form_OnSave;
             form.FormClosing += Form_FormClosing;
-            form.BindingSource.DataSource = v__stockIn;
+            form.BindingSource.DataSource = stockBatch;
             form.Show();
         }
 
@@ -218,23 +216,23 @@ namespace POSApplication.StockBatch
 
         protected override void List(object argument = null)
         {
-            var v_SearchFields = new List<SearchField>();
+            var searchFields = new List<SearchField>();
 
             // The same filter rules are built in List, FormManager_OnListChange and
             // FormManager_OnSizeChange. Keep all three in step with the field names and values the
             // service expects.
             if (checkBoxExpiredStock.Checked)
-                v_SearchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
+                searchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
 
             if (checkBoxAlert.Checked)
-                v_SearchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
+                searchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
 
             ShowProcessing();
 
             StockBatchWCFServiceClient().MethodSearchObjectAsync(
                 new SearchInput
                 {
-                    keys = v_SearchFields,
+                    keys = searchFields,
                     keyword = textBoxKeyword.Text,
                     page = ListNumber,
                     size = ListSize
@@ -284,20 +282,20 @@ namespace POSApplication.StockBatch
 
         protected override void FormManager_OnListChange(object listNumber)
         {
-            var v_SearchFields = new List<SearchField>();
+            var searchFields = new List<SearchField>();
 
             if (checkBoxExpiredStock.Checked)
-                v_SearchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
+                searchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
 
             if (checkBoxAlert.Checked)
-                v_SearchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
+                searchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
 
             ShowProcessing();
             // The page comes from the event argument rather than ListNumber, and ListAsync does
             // not regenerate the page lists.
             StockBatchWCFServiceClient().ListAsync(new SearchInput
             {
-                keys = v_SearchFields,
+                keys = searchFields,
                 keyword = textBoxKeyword.Text,
                 page = (int) listNumber,
                 size = ListSize
@@ -306,20 +304,20 @@ namespace POSApplication.StockBatch
 
         protected override void FormManager_OnSizeChange(object listSize)
         {
-            var v_SearchFields = new List<SearchField>();
+            var searchFields = new List<SearchField>();
 
             if (checkBoxExpiredStock.Checked)
-                v_SearchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
+                searchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
 
             if (checkBoxAlert.Checked)
-                v_SearchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
+                searchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
 
             ShowProcessing();
 
             StockBatchWCFServiceClient().MethodSearchObjectAsync(
                 new SearchInput
                 {
-                    keys = v_SearchFields,
+                    keys = searchFields,
                     keyword = textBoxKeyword.Text,
                     page = ListNumber,
                     size = ListSize
@@ -336,15 +334,15 @@ namespace POSApplication.StockBatch
 
             ShowProcessing();
 
-            var v_SearchFields = new List<SearchField>();
-            v_SearchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
-            v_SearchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
+            var searchFields = new List<SearchField>();
+            searchFields.Add(new SearchField { field = "ExpiredStock", value = "Yes" });
+            searchFields.Add(new SearchField { field = "ReportedStock", value = "No" });
 
             // The first load asks for page 1 through ListAsync, so GenerateLists is not called for
             // it.
             StockBatchWCFServiceClient().ListAsync(new SearchInput
             {
-                keys = v_SearchFields,
+                keys = searchFields,
                 keyword = textBoxKeyword.Text,
                 page = 1,
                 size = ListSize
@@ -366,60 +364,59 @@ namespace POSApplication.StockBatch
 
             try
             {
-                var v_BindingSource = new BindingSource();
+                var bindingSource = new BindingSource();
 
-                var v_CollectedItems = new List<IDataAccess.Models.StockBatch>();
+                var collectedItems = new List<IDataAccess.Models.StockBatch>();
 
                 // This expects the grid source to be a List<object> of the current page. Any other
                 // source throws and is reported by the catch below. Only the rows of the current
                 // page are printed.
-                foreach (var v_Item in (List<object>) bindingSourceGridView.DataSource)
+                foreach (IDataAccess.Models.StockBatch stockBatch in (List<object>) bindingSourceGridView.DataSource)
                 {
-                    var v_StockBatch = (IDataAccess.Models.StockBatch) v_Item;
                     // Each row is copied into a new StockBatch so the report gets a typed list of
                     // its own.
-                    var v_CollectedItem = new IDataAccess.Models.StockBatch
+                    var collectedItem = new IDataAccess.Models.StockBatch
                     {
-                        UID = v_StockBatch.UID,
-                        ProductID = v_StockBatch.ProductID,
-                        ProductName = v_StockBatch.ProductName,
-                        ProductCode = v_StockBatch.ProductCode,
-                        StockCode = v_StockBatch.StockCode,
-                        BatchCode = v_StockBatch.BatchCode,
-                        BatchStartDate = v_StockBatch.BatchStartDate,
-                        BatchEndDate = v_StockBatch.BatchEndDate,
-                        BatchAlertMessage = v_StockBatch.BatchAlertMessage,
-                        BatchAlertReported = v_StockBatch.BatchAlertReported,
-                        RowVersion = v_StockBatch.RowVersion
+                        UID = stockBatch.UID,
+                        ProductID = stockBatch.ProductID,
+                        ProductName = stockBatch.ProductName,
+                        ProductCode = stockBatch.ProductCode,
+                        StockCode = stockBatch.StockCode,
+                        BatchCode = stockBatch.BatchCode,
+                        BatchStartDate = stockBatch.BatchStartDate,
+                        BatchEndDate = stockBatch.BatchEndDate,
+                        BatchAlertMessage = stockBatch.BatchAlertMessage,
+                        BatchAlertReported = stockBatch.BatchAlertReported,
+                        RowVersion = stockBatch.RowVersion
                     };
-                    v_CollectedItems.Add(v_CollectedItem);
+                    collectedItems.Add(collectedItem);
                 }
 
-                v_BindingSource.DataSource = v_CollectedItems;
+                bindingSource.DataSource = collectedItems;
 
                 // The parameter follows the checkbox at print time, which may differ from the
                 // filter used when the page was listed.
-                var v_ReportParameters = new[]
+                var reportParameters = new[]
                 {
                     new ReportParameter("ReportParameterExpiredStock",
                         checkBoxExpiredStock.Checked ? "Expired" : "")
                 };
 
                 // The data source name must match the dataset name defined in the report.
-                var v_ReportDatasources = new[]
+                var reportDataSources = new[]
                 {
-                    new ReportDataSource("DataSetStockBatch", v_BindingSource)
+                    new ReportDataSource("DataSetStockBatch", bindingSource)
                 };
 
                 // The report is loaded by its embedded resource name, so this string must follow
                 // the namespace and file name of the .rdlc.
-                var v_PrintForm = new FormReport(null,
+                var printForm = new FormReport(null,
                     "POSApplication.StockBatch.ReportStockBatch.rdlc",
-                    v_ReportDatasources,
-                    v_ReportParameters);
+                    reportDataSources,
+                    reportParameters);
 
-                v_PrintForm.BringToFront();
-                v_PrintForm.Show(this);
+                printForm.BringToFront();
+                printForm.Show(this);
             }
             catch (Exception ex)
             {

@@ -230,7 +230,7 @@ namespace POSApplication.Token {
                 form.FormClosing += Form_FormClosing;
                 // The edit form takes its office from the token itself, not from the combo
                 // selection.
-                form.m_CounterStationID = Guid.Parse(entity.StationID.ToString());
+                form.m_CounterStationID = entity.StationID;
                 form.Show();
             }
         }
@@ -407,8 +407,7 @@ namespace POSApplication.Token {
                         bindingSource.DataSource = argument;
                     } else if (dataGridViewStationToken.RowCount > 0) {
                         if (dataGridViewStationToken.CurrentRow.Index >= 0) {
-                            object dataBoundItem = dataGridViewStationToken.CurrentRow.DataBoundItem;
-                            bindingSource.DataSource = dataBoundItem;
+                            bindingSource.DataSource = dataGridViewStationToken.CurrentRow.DataBoundItem;
                         }
                     }
                     

@@ -31,7 +31,7 @@ namespace POSApplication.Controls.ParentForms
             if (disposing)
             {
                 // The status timer would keep calling the closed form.
-                StopServerTimer();
+                StopStatusTimer();
             }
             if (disposing && (components != null))
             {

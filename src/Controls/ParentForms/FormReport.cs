@@ -66,7 +66,7 @@ namespace POSApplication.Controls.ParentForms
             InitializeComponent();
         }
         #region Status Stuff
-        protected void StartServerTimer()
+        protected void StartStatusTimer()
         {
             try
             {
@@ -74,9 +74,9 @@ namespace POSApplication.Controls.ParentForms
                 m_TmrStatusReporter.Elapsed += new System.Timers.ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                 m_TmrStatusReporter.Start();
             }
-            catch (Exception AllEx)
+            catch (Exception ex)
             {
-                MessageBox.Show(string.Format("{0} {1}", "Unable to start status reporter.", AllEx.Message),
+                MessageBox.Show(string.Format("{0} {1}", "Unable to start status reporter.", ex.Message),
                     StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -99,7 +99,7 @@ namespace POSApplication.Controls.ParentForms
                 }
             }
         }
-        protected void StopServerTimer()
+        protected void StopStatusTimer()
         {
             try
             {
@@ -109,13 +109,13 @@ namespace POSApplication.Controls.ParentForms
                     // and method.
                     m_TmrStatusReporter.Elapsed -= new System.Timers.ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                     m_TmrStatusReporter.Stop();
-                    // Clearing the field lets StartServerTimer create a fresh timer later.
+                    // Clearing the field lets StartStatusTimer create a fresh timer later.
                     m_TmrStatusReporter = null;
                 }
             }
-            catch (Exception AllEx)
+            catch (Exception ex)
             {
-                MessageBox.Show(string.Format("{0} {1}", "Unable to stop status reporter.", AllEx.Message),
+                MessageBox.Show(string.Format("{0} {1}", "Unable to stop status reporter.", ex.Message),
                     StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -194,15 +194,15 @@ namespace POSApplication.Controls.ParentForms
             DisplayLogo();
             labelBusinessName.Text = ConfigurationManager.AppSettings["BusinessName"];
             // This is queued so the timer starts only after Load has finished on the UI thread.
-            BeginInvoke(new NoParamDelegate(StartServerTimer));
-            DispalyReport();
+            BeginInvoke(new NoParamDelegate(StartStatusTimer));
+            DisplayReport();
             reportViewerControl.RefreshReport();
         }
-        private void DispalyReport()
+        private void DisplayReport()
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new NoParamDelegate(DispalyReport));
+                BeginInvoke(new NoParamDelegate(DisplayReport));
             }
             else
             {
@@ -288,9 +288,9 @@ namespace POSApplication.Controls.ParentForms
                             // footer 220 + line height 20 × 10 lines gives 570, which is 5.7
                             // inches. This key is parsed without a guard, so if Paper.FooterHeight
                             // is missing here, the whole report fails into the status bar.
-                            int headerHeight = int.Parse(ConfigurationManager.AppSettings["Paper.HeaderHeight"]);
-                            headerHeight = headerHeight + int.Parse(ConfigurationManager.AppSettings["Paper.TitleHeight"]);
-                            headerHeight = headerHeight + int.Parse(ConfigurationManager.AppSettings["Paper.FooterHeight"]);
+                            int paperHeight = int.Parse(ConfigurationManager.AppSettings["Paper.HeaderHeight"]);
+                            paperHeight = paperHeight + int.Parse(ConfigurationManager.AppSettings["Paper.TitleHeight"]);
+                            paperHeight = paperHeight + int.Parse(ConfigurationManager.AppSettings["Paper.FooterHeight"]);
                             if ((m_ReportPath.EndsWith("ReportPurchase.rdlc", StringComparison.OrdinalIgnoreCase))
                         || (m_ReportPath.EndsWith("ReportPurchase20.rdlc", StringComparison.OrdinalIgnoreCase))
                         || (m_ReportPath.EndsWith("ReportPurchaseExFooter.rdlc", StringComparison.OrdinalIgnoreCase))
@@ -303,28 +303,28 @@ namespace POSApplication.Controls.ParentForms
                             {
                                 // This lists every purchase and sales variant because the path may
                                 // already have been rewritten to a "20" or "ExFooter" name above.
-                                headerHeight = headerHeight + (int.Parse(ConfigurationManager.AppSettings["Paper.LineHeight"]) * m_LineRecords);
+                                paperHeight = paperHeight + (int.Parse(ConfigurationManager.AppSettings["Paper.LineHeight"]) * m_LineRecords);
                             }
                             else if (m_ReportPath.EndsWith("ReportBarcode.rdlc", StringComparison.OrdinalIgnoreCase))
                             {
                                 // Barcode sheets discard the header, title and footer sum. Their
                                 // height is BarCode.Height × m_LineRecords, for example 100 × 12 =
                                 // 1200.
-                                headerHeight = (int.Parse(ConfigurationManager.AppSettings["BarCode.Height"]) * m_LineRecords);
+                                paperHeight = (int.Parse(ConfigurationManager.AppSettings["BarCode.Height"]) * m_LineRecords);
                             }
                             if (m_ReportPath.EndsWith("Token.rdlc", StringComparison.OrdinalIgnoreCase))
                             {
                                 // Token slips always get a fixed height of 490, whatever the other
                                 // sums came to.
-                                headerHeight = 490;
+                                paperHeight = 490;
                             }
                             else if (m_ReportPath.EndsWith("Token20.rdlc", StringComparison.OrdinalIgnoreCase))
                             {
-                                headerHeight = 490;
+                                paperHeight = 490;
                             }
                             PaperSize customSize = new PaperSize(ConfigurationManager.AppSettings["Paper.Setting"],
                              int.Parse(ConfigurationManager.AppSettings["Paper.Width"]),
-                             headerHeight);
+                             paperHeight);
                             // The computed size always uses RawKind 119 and ignores Paper.RawKind,
                             // which is read only when PageSettings is on.
                             customSize.RawKind = 119;
@@ -413,37 +413,37 @@ namespace POSApplication.Controls.ParentForms
                         {
                             if (m_ReportParameters[i].Name.Equals("ReportParameterImageSource", StringComparison.Ordinal))
                             {
-                                var myjob = reportParameters.Where(l => l.Name == "ReportParameterImageSource").SingleOrDefault();
-                                if (myjob != null)
+                                var defaultParameter = reportParameters.Where(l => l.Name == "ReportParameterImageSource").SingleOrDefault();
+                                if (defaultParameter != null)
                                 {
-                                    reportParameters.Remove(myjob);
+                                    reportParameters.Remove(defaultParameter);
                                     reportParameters.Add(m_ReportParameters[i]);
                                 }
                             }
                             else if (m_ReportParameters[i].Name.Equals("ReportParameterBusinessName", StringComparison.Ordinal))
                             {
-                                var myjob = reportParameters.Where(l => l.Name == "ReportParameterBusinessName").SingleOrDefault();
-                                if (myjob != null)
+                                var defaultParameter = reportParameters.Where(l => l.Name == "ReportParameterBusinessName").SingleOrDefault();
+                                if (defaultParameter != null)
                                 {
-                                    reportParameters.Remove(myjob);
+                                    reportParameters.Remove(defaultParameter);
                                     reportParameters.Add(m_ReportParameters[i]);
                                 }
                             }
                             else if (m_ReportParameters[i].Name.Equals("ReportParameterBusinessAddress", StringComparison.Ordinal))
                             {
-                                var myjob = reportParameters.Where(l => l.Name == "ReportParameterBusinessAddress").SingleOrDefault();
-                                if (myjob != null)
+                                var defaultParameter = reportParameters.Where(l => l.Name == "ReportParameterBusinessAddress").SingleOrDefault();
+                                if (defaultParameter != null)
                                 {
-                                    reportParameters.Remove(myjob);
+                                    reportParameters.Remove(defaultParameter);
                                     reportParameters.Add(m_ReportParameters[i]);
                                 }
                             }
                             else if (m_ReportParameters[i].Name.Equals("ReportParameterMobile", StringComparison.Ordinal))
                             {
-                                var myjob = reportParameters.Where(l => l.Name == "ReportParameterMobile").SingleOrDefault();
-                                if (myjob != null)
+                                var defaultParameter = reportParameters.Where(l => l.Name == "ReportParameterMobile").SingleOrDefault();
+                                if (defaultParameter != null)
                                 {
-                                    reportParameters.Remove(myjob);
+                                    reportParameters.Remove(defaultParameter);
                                     reportParameters.Add(m_ReportParameters[i]);
                                 }
                             }
@@ -460,11 +460,11 @@ namespace POSApplication.Controls.ParentForms
                     reportViewerControl.LocalReport.Refresh();
                     reportViewerControl.RefreshReport();
                 }
-                catch (Exception Ex)
+                catch (Exception ex)
                 {
                     // Any failure leaves an empty viewer and its message in the status bar until
                     // the timer resets the status.
-                    SetStatus(Ex.Message);
+                    SetStatus(ex.Message);
                 }
             }
         }
@@ -507,12 +507,12 @@ namespace POSApplication.Controls.ParentForms
                     {
                         // Copies defaults to 1 and stays 1 if the value can't be parsed. It is
                         // only passed on when a printer name is configured.
-                        short ncopy = 1;
+                        short copies = 1;
                         if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["Paper.Copies"]))
                         {
                             try
                             {
-                                ncopy = short.Parse(ConfigurationManager.AppSettings["Paper.Copies"]);
+                                copies = short.Parse(ConfigurationManager.AppSettings["Paper.Copies"]);
                             }
                             catch { }
                         }
@@ -525,13 +525,13 @@ namespace POSApplication.Controls.ParentForms
                             reportViewerControl.PrintDialog(new PrinterSettings()
                             {
                                 PrinterName = ConfigurationManager.AppSettings["Paper.PrinterName"],
-                                Copies = ncopy
+                                Copies = copies
                             });
                         }
                     }
-                    catch (Exception Ex)
+                    catch (Exception ex)
                     {
-                        SetStatus(Ex.Message);
+                        SetStatus(ex.Message);
                         // After a failed print, the report is re-rendered at most once per form,
                         // and that render prints again.
                         if (!m_Retried)

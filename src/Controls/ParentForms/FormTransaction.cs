@@ -104,19 +104,19 @@ namespace POSApplication.Controls.ParentForms
             system?.GetType().GetField("cfg", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(system, null);
         }
 
-        protected void ReportTabInformationEvent(string tabOrder, bool value)
+        protected void ReportTabInformationEvent(string tabName, bool value)
         {
             if (TabInformationEvent != null)
             {
                 TabInformationEvent(this, new TabOrderEventInformation()
                 {
-                    TabName = tabOrder,
+                    TabName = tabName,
                     TabValue = value
                 });
             }
         }
 
-        protected void StartServerTimer()
+        protected void StartStatusTimer()
         {
             try
             {
@@ -124,7 +124,7 @@ namespace POSApplication.Controls.ParentForms
                     m_TmrStatusReporter = new System.Timers.Timer(1000);
 
                 // Every call adds another Elapsed handler to the existing timer, so each start
-                // should be paired with StopServerTimer.
+                // should be paired with StopStatusTimer.
                 m_TmrStatusReporter.Elapsed += new ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                 m_TmrStatusReporter.Start();
             }
@@ -154,7 +154,7 @@ namespace POSApplication.Controls.ParentForms
             }
         }
 
-        protected void StopServerTimer()
+        protected void StopStatusTimer()
         {
             try
             {
@@ -164,7 +164,7 @@ namespace POSApplication.Controls.ParentForms
                     // and method.
                     m_TmrStatusReporter.Elapsed -= new ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                     m_TmrStatusReporter.Stop();
-                    // Clearing the field makes the next StartServerTimer build a fresh timer.
+                    // Clearing the field makes the next StartStatusTimer build a fresh timer.
                     m_TmrStatusReporter = null;
                 }
             }
@@ -551,7 +551,7 @@ namespace POSApplication.Controls.ParentForms
         private void FormTransaction_Load(object sender, EventArgs e)
         {
             // Posted so the timer starts after Load has finished, on the UI thread.
-            BeginInvoke(new NoParamDelegate(StartServerTimer));            
+            BeginInvoke(new NoParamDelegate(StartStatusTimer));            
             textBoxCompany.Focus();
             // Selects the whole company text so the next typing or scan replaces it.
             textBoxCompany.SelectionStart = 0;
@@ -789,14 +789,13 @@ namespace POSApplication.Controls.ParentForms
             ((FormManageProducts)sender).FormClosing -= new FormClosingEventHandler(FormManageProducts_FormClosing);
         }
 
-        protected void FormManageProducts_OnSelect(object obj)
+        protected void FormManageProducts_OnSelect(object product)
         {
-            // obj must be a Product: another type fails the cast, and null fails at Code. The
+            // product must be a Product: another type fails the cast, and null fails at Code. The
             // keyword box is filled before the product controls. The raw product is passed, so
             // ResetProductControls receives a null origin.
-            Product stock = (Product)obj;
-            DisplayKeyword(stock.Code);
-            DisplayProductData(obj);
+            DisplayKeyword(((Product)product).Code);
+            DisplayProductData(product);
 
         }
 
@@ -825,7 +824,7 @@ namespace POSApplication.Controls.ParentForms
             if (disposing)
             {
                 // The status timer would keep calling the closed form, and the logo keeps its file open.
-                StopServerTimer();
+                StopStatusTimer();
                 pictureBoxLogo.Image?.Dispose();
             }
             if (disposing && (components != null))

@@ -191,7 +191,7 @@ namespace POSApplication.List.Company
                             // Only a newly created company triggers an export. The Subscription
                             // setting is the key, "Company" names the entity and the new UID is
                             // the source.
-                            var taskState = ExportWCFServiceClient().BeginMethodSearchObject(
+                            var result = ExportWCFServiceClient().BeginMethodSearchObject(
                                 new SearchInput
                                 {
                                     key = ConfigurationManager.AppSettings["Subscription"],
@@ -199,19 +199,19 @@ namespace POSApplication.List.Company
                                     source = contentObject.UID.ToString()
                                 },
                                 "Save", null, null);
-                            this.SetStatus($"Exporting ...");
+                            this.SetStatus("Exporting ...");
                             // The export is awaited on the UI thread. DoEvents keeps the window
                             // painting and processes user input during the wait, so other actions
                             // can start before the export finishes. The 10 ms sleep stops the loop
                             // from spinning a core.
-                            while (!taskState.IsCompleted)
+                            while (!result.IsCompleted)
                             {
                                 Application.DoEvents();
                                 Thread.Sleep(10);
                             }
                             // The export service's reply is cast to int and reported as the number
                             // of records exported.
-                            var count = (int)ExportWCFServiceClient().EndMethodSearchObject(taskState);
+                            var count = (int)ExportWCFServiceClient().EndMethodSearchObject(result);
                             this.HideProcessing();
                             this.SetStatus($"Export Complete. {count} records were exported.");
                         }
@@ -319,8 +319,8 @@ namespace POSApplication.List.Company
                     if (FormApplication.m_AuthorizedClient != null)
                         if (FormApplication.m_AuthorizedClient.Override.HasValue ? FormApplication.m_AuthorizedClient.Override.Value : false)
                         {
-                            var taskState = m_ExportWCFServiceClient.BeginMethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate", null, null);
-                            m_ExportWCFServiceClient.EndMethodSearchObject(taskState);
+                            var result = m_ExportWCFServiceClient.BeginMethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate", null, null);
+                            m_ExportWCFServiceClient.EndMethodSearchObject(result);
                         }
                 }
                 else

@@ -28,8 +28,6 @@ namespace POSApplication.List.ExpenseType
         {
             if(m_ExpenseTypeWCFServiceClient == null)
             {
-                bool? bLocal = null;
-
                 if (bool.Parse(System.Configuration.ConfigurationManager.AppSettings["DataSecurity"]))
                 {
                     m_ExpenseTypeWCFServiceClient = new WindnTrees.ICRUDS.Extension.WCFSessionServiceClient<IDataAccess.Models.AdapterType.ExpenseType>(ChannelsAndBindings<IDataAccess.Models.AdapterType.ExpenseType>.GetTCPSessionChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("lists/expensetype", false)));
@@ -46,7 +44,7 @@ namespace POSApplication.List.ExpenseType
                 }
                 else
                 {
-                    m_ExpenseTypeWCFServiceClient = new WindnTrees.ICRUDS.WCFServiceClient<IDataAccess.Models.AdapterType.ExpenseType>(ChannelsAndBindings<IDataAccess.Models.AdapterType.ExpenseType>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("lists/expensetype", false), bLocal));
+                    m_ExpenseTypeWCFServiceClient = new WindnTrees.ICRUDS.WCFServiceClient<IDataAccess.Models.AdapterType.ExpenseType>(ChannelsAndBindings<IDataAccess.Models.AdapterType.ExpenseType>.GetTCPChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("lists/expensetype", false), null));
                 }
 
                 m_ExpenseTypeWCFServiceClient.OnMessage += M_ExpenseTypeWCFServiceClient_OnMessage;
@@ -139,14 +137,14 @@ namespace POSApplication.List.ExpenseType
                     {
                         ShowProcessing();
 
-                        var m_MethodSearchObjectAsyncResult = ExportWCFServiceClient().BeginMethodSearchObject(new WindnTrees.ICRUDS.SearchInput() { key = System.Configuration.ConfigurationManager.AppSettings["Subscription"], keywords = new System.Collections.Generic.List<WindnTrees.ICRUDS.SearchField>() { new WindnTrees.ICRUDS.SearchField() { field = "ExpenseType" } }, source = contentObject.UID.ToString() }, "Save");
+                        var result = ExportWCFServiceClient().BeginMethodSearchObject(new WindnTrees.ICRUDS.SearchInput() { key = System.Configuration.ConfigurationManager.AppSettings["Subscription"], keywords = new System.Collections.Generic.List<WindnTrees.ICRUDS.SearchField>() { new WindnTrees.ICRUDS.SearchField() { field = "ExpenseType" } }, source = contentObject.UID.ToString() }, "Save");
 
                         SetStatus("Exporting ...");
 
                         // Waits for the export while pumping messages so the window keeps
                         // repainting. The 10 ms sleep stops the loop from spinning. Other UI
                         // events, including new saves, can run during this wait.
-                        while (!m_MethodSearchObjectAsyncResult.IsCompleted)
+                        while (!result.IsCompleted)
                         {
                             System.Windows.Forms.Application.DoEvents();
 
@@ -155,11 +153,11 @@ namespace POSApplication.List.ExpenseType
 
                         // The service is expected to return the exported record count as an int.
                         // Any other type makes the cast throw, which the catch below reports.
-                        var result = (int)ExportWCFServiceClient().EndMethodSearchObject(m_MethodSearchObjectAsyncResult);
+                        var count = (int)ExportWCFServiceClient().EndMethodSearchObject(result);
 
                         HideProcessing();
 
-                        SetStatus(string.Format("Export Complete. {0} records were exported.", result));
+                        SetStatus(string.Format("Export Complete. {0} records were exported.", count));
                     }
                     catch (System.Exception exception)
                     {
@@ -218,11 +216,11 @@ namespace POSApplication.List.ExpenseType
                     {
                         if (FormApplication.m_AuthorizedClient.Override ?? false)
                         {
-                            var m_MethodSearchObjectAsyncAuthentication = m_ExportWCFServiceClient.BeginMethodSearchObject(new WindnTrees.ICRUDS.SearchInput() { key = System.Environment.UserName }, "Authenticate");
+                            var result = m_ExportWCFServiceClient.BeginMethodSearchObject(new WindnTrees.ICRUDS.SearchInput() { key = System.Environment.UserName }, "Authenticate");
 
                             // Blocks until Authenticate returns, so the first export call runs on
                             // an authenticated session.
-                            m_ExportWCFServiceClient.EndMethodSearchObject(m_MethodSearchObjectAsyncAuthentication);
+                            m_ExportWCFServiceClient.EndMethodSearchObject(result);
                         }
                     }
                 }
@@ -260,10 +258,10 @@ namespace POSApplication.List.ExpenseType
             {
                 // The form is given the same object the grid row is bound to. Edits go into the
                 // listed object itself.
-                IDataAccess.Models.AdapterType.ExpenseType l_ExpenseType = (IDataAccess.Models.AdapterType.ExpenseType)dataGridViewExpenseTypes.CurrentRow.DataBoundItem;
+                IDataAccess.Models.AdapterType.ExpenseType expenseType = (IDataAccess.Models.AdapterType.ExpenseType)dataGridViewExpenseTypes.CurrentRow.DataBoundItem;
 
                 form = new FormExpenseType("Edit Expense Type", POSApplication.Controls.ParentForms.EntityPersistanceState.Update);
-                form.BindingSource.DataSource = l_ExpenseType;
+                form.BindingSource.DataSource = expenseType;
                 form.OnSave += Form_OnSave;
                 form.FormClosing += Form_FormClosing;
                 form.Show();

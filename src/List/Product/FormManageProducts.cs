@@ -518,7 +518,7 @@ namespace POSApplication.List.Product
             form = new FormProduct("Edit Product", EntityPersistanceState.Update);
             form.BindingSource.DataSource = product;
             // Barcode generation is offered only when the product has a code.
-            form.buttonGenerateBarCode.Enabled = String.IsNullOrEmpty(product.Code)? false: true;
+            form.buttonGenerateBarCode.Enabled = !String.IsNullOrEmpty(product.Code);
             //bindind image
             form.pictureBoxProduct.Image = product.Picture == null ? null : new Bitmap(new MemoryStream(product.Picture));
             form.OnSave += new DelegateSaveEntity(Form_OnSave);
@@ -769,11 +769,11 @@ namespace POSApplication.List.Product
       private void ButtonReport_Click(object sender, EventArgs e)
       {
          //---- Produce barcode ---
-         ZXing.BarcodeWriter bw = new ZXing.BarcodeWriter();
-         bw.Format = BarcodeFormat.CODE_39;
+         ZXing.BarcodeWriter barcodeWriter = new ZXing.BarcodeWriter();
+         barcodeWriter.Format = BarcodeFormat.CODE_39;
          // Product list report connection to the data source
-         int selection = 0;
-         BindingSource bsBarcodeSource = new BindingSource();
+         int labelCount = 0;
+         BindingSource barcodeSource = new BindingSource();
          // A code the writer cannot encode ends in the catch below, as a failed report does.
          try
          {
@@ -782,14 +782,14 @@ namespace POSApplication.List.Product
                //--- Get the selected-product information and assigned to the bindingsource----
                if (dataGridViewProducts.CurrentRow != null && dataGridViewProducts.CurrentRow.Index >= 0)
                {
-                  Product objProduct = (Product)dataGridViewProducts.CurrentRow.DataBoundItem;
-                  using (Bitmap oImage = bw.Write(objProduct.Code))
+                  Product product = (Product)dataGridViewProducts.CurrentRow.DataBoundItem;
+                  using (Bitmap image = barcodeWriter.Write(product.Code))
                   using (MemoryStream ms = new MemoryStream())
                   {
-                     oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                     bsBarcodeSource.DataSource = new BarCode { Image = ms.GetBuffer() };
+                     image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                     barcodeSource.DataSource = new BarCode { Image = ms.GetBuffer() };
                   }
-                  selection = 1;
+                  labelCount = 1;
                }
 
 
@@ -800,29 +800,29 @@ namespace POSApplication.List.Product
                // Before the first search the grid's source is not yet a List<object> set by
                // UpdateList, and there are no products to print.
                List<object> productList = bindingSourceGridView.DataSource as List<object> ?? new List<object>();
-               List<BarCode> barList = new List<BarCode>();
+               List<BarCode> barcodes = new List<BarCode>();
                //--- Get the all the selected-products information and assigned to the bindingsource----
-               foreach (Product objProduct in productList)
+               foreach (Product product in productList)
                {
                   // Each listed product needs a Code that Code 39 can encode, otherwise the writer
                   // throws and no report is shown.
-                  using (Bitmap oImage = bw.Write(objProduct.Code))
+                  using (Bitmap image = barcodeWriter.Write(product.Code))
                   using (MemoryStream ms = new MemoryStream())
                   {
-                     oImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                     barList.Add(new BarCode { Image = ms.GetBuffer()}); 
+                     image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+                     barcodes.Add(new BarCode { Image = ms.GetBuffer()}); 
                   }
-                  bsBarcodeSource.DataSource = barList;
+                  barcodeSource.DataSource = barcodes;
                }
                // The label count goes to the report form. It is 0 when Yes was chosen with no row
                // selected.
-               selection = barList.Count;
+               labelCount = barcodes.Count;
             }
 
             // The name must match the data set defined in ReportBarcode.rdlc.
-            ReportDataSource[] reportSources = new ReportDataSource[] { new ReportDataSource("DataSetProductBarcode", bsBarcodeSource) };
+            ReportDataSource[] reportSources = new ReportDataSource[] { new ReportDataSource("DataSetProductBarcode", barcodeSource) };
 
-            FormReport formReport = new FormReport(null, "POSApplication.List.Product.ReportBarcode.rdlc", reportSources, null, selection);
+            FormReport formReport = new FormReport(null, "POSApplication.List.Product.ReportBarcode.rdlc", reportSources, null, labelCount);
             formReport.BringToFront();
             formReport.Show(this);
          }

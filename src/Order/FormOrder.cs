@@ -161,9 +161,9 @@ namespace POSApplication.Order
                 m_TmrStatusReporter.Elapsed += new System.Timers.ElapsedEventHandler(m_TmrStatusReporter_Elapsed);
                 m_TmrStatusReporter.Start();
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(String.Format("{0} {1}", "Unable to start status reporter.", x.Message), StandardMessages.DefaultMsgBoxCaption,
+                MessageBox.Show(String.Format("{0} {1}", "Unable to start status reporter.", ex.Message), StandardMessages.DefaultMsgBoxCaption,
                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -201,9 +201,9 @@ namespace POSApplication.Order
                     m_TmrStatusReporter = null;
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                MessageBox.Show(String.Format("{0} {1}", "Unable to stop status reporter.", x.Message), StandardMessages.DefaultMsgBoxCaption,
+                MessageBox.Show(String.Format("{0} {1}", "Unable to stop status reporter.", ex.Message), StandardMessages.DefaultMsgBoxCaption,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -592,7 +592,7 @@ namespace POSApplication.Order
                 decimal purchaseCost = decimal.Zero;
                 decimal price = decimal.Zero;
                 int quantity = 0;
-                decimal incomeTax = decimal.Zero;
+                decimal commission = decimal.Zero;
 
                 try
                 { price = decimal.Parse(textBoxPrice.Text); }
@@ -614,7 +614,7 @@ namespace POSApplication.Order
                 catch { }
 
                 try
-                { incomeTax = decimal.Parse(textBoxCommission.Text); }
+                { commission = decimal.Parse(textBoxCommission.Text); }
                 catch { }
 
                 if (purchaseCost > decimal.Zero)
@@ -625,7 +625,7 @@ namespace POSApplication.Order
                 {
                     decimal totalPrice = price * quantity;
 
-                    decimal purchaseCommission = (price / 100) * incomeTax;
+                    decimal purchaseCommission = (price / 100) * commission;
 
                     purchaseCost = totalPrice - (purchaseCommission * quantity);
 
@@ -693,9 +693,9 @@ namespace POSApplication.Order
                             ResetFormActions(true);
                         }
                     }
-                    catch (Exception x)
+                    catch (Exception ex)
                     {
-                        DisplayStatus(new ActionMessage { Message = x.Message, MethodType = MethodType.Method });
+                        DisplayStatus(new ActionMessage { Message = ex.Message, MethodType = MethodType.Method });
                     }
                 }
             }
@@ -761,7 +761,7 @@ namespace POSApplication.Order
 
                     // OrderItems must be a List<OrderItem>; any other collection type makes this
                     // cast throw.
-                    foreach (OrderItem item in (List<OrderItem>)newOrder.OrderItems)
+                    foreach (OrderItem item in newOrder.OrderItems)
                     {
                         decimal discount = item.Discount.HasValue ? item.Discount.Value : decimal.Zero;
 
@@ -778,7 +778,7 @@ namespace POSApplication.Order
                             Discount = item.Discount,
                             ActualCost = (item.Quantity * item.Cost) - (item.Quantity * discount),
                             RowVersion = item.RowVersion
-                        }); ;
+                        });
                     }
 
                     FormObject.OrderItems = orderItems;
@@ -866,9 +866,9 @@ namespace POSApplication.Order
             {
                 OrderWCFServiceClient().ReadAsync(keyword);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                DisplayStatus(new ActionMessage { Message = x.Message, MethodType = MethodType.Read });
+                DisplayStatus(new ActionMessage { Message = ex.Message, MethodType = MethodType.Read });
             }
         }
 
@@ -932,7 +932,7 @@ namespace POSApplication.Order
                     // "Email" and "Cell" fail their patterns.
                     FormObject = new Order
                     {
-                        UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
+                        UID = Guid.Empty,
                         OrderNo = 0,
                         Title = orderTitle,
                         Company = "Company",
@@ -1241,7 +1241,7 @@ namespace POSApplication.Order
                             Quantity = item.Quantity,
                             Cost = item.Cost,
                             Discount = item.Discount,
-                        }); ;
+                        });
                     }
 
                     BindingSource bindingSourceOrders = new BindingSource();
@@ -1292,10 +1292,10 @@ namespace POSApplication.Order
 
                     formReport.Show(this);
                 }
-                catch (Exception x)
+                catch (Exception ex)
                 {
                     MessageBox.Show("Error occured while loading form.", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    MessageBox.Show(x.Message, StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -1736,7 +1736,7 @@ namespace POSApplication.Order
                     // an update of that order.
                     FormObject = new Order
                     {
-                        UID = FormObject == null ? Guid.Parse("00000000-0000-0000-0000-000000000000") : FormObject.UID,
+                        UID = FormObject == null ? Guid.Empty : FormObject.UID,
                         OrderNo = FormObject == null ? 0 : FormObject.OrderNo,
                         Token = FormObject?.Token,
                         OrderTime = FormObject == null ? default(DateTime) : FormObject.OrderTime,
@@ -1881,7 +1881,7 @@ namespace POSApplication.Order
             }
             else
             {
-                object productAction = null;
+                object product = null;
 
                 if (productActionEventArgument != null)
                 {
@@ -1890,29 +1890,29 @@ namespace POSApplication.Order
                     // the cast throws.
                     if (productActionEventArgument.GetType().ToString().Equals(typeof(POSApplication.Controls.ParentForms.ActionEventArgument).ToString()))
                     {
-                        productAction = ((POSApplication.Controls.ParentForms.ActionEventArgument)productActionEventArgument).ActionArgument;
+                        product = ((POSApplication.Controls.ParentForms.ActionEventArgument)productActionEventArgument).ActionArgument;
 
                         m_LineItemProductOrigin = ((POSApplication.Controls.ParentForms.ActionEventArgument)productActionEventArgument).FormAction;
 
                     }
                     else
                     {
-                        productAction = (Product)productActionEventArgument;
+                        product = (Product)productActionEventArgument;
                     }
                 }
 
                 // With no product, a blank placeholder product is bound so the fields clear and
                 // the casts elsewhere still succeed.
-                if (productAction == null)
+                if (product == null)
                 {
                     bindingSourceProduct.DataSource = new Product
                     {
-                        UID = Guid.Parse("00000000-0000-0000-0000-000000000000")
+                        UID = Guid.Empty
                     };
                 }
                 else
                 {
-                    bindingSourceProduct.DataSource = productAction;
+                    bindingSourceProduct.DataSource = product;
 
                     bool adviceCopyIsWanted = false;
 
@@ -2217,7 +2217,7 @@ namespace POSApplication.Order
                     // A product still carrying the placeholder UID is created through the product
                     // service before its line is added. Create is a blocking call on the UI
                     // thread.
-                    if (product.UID.ToString().Equals("00000000-0000-0000-0000-000000000000"))
+                    if (product.UID == Guid.Empty)
                     {
                         if (IsValidProduct(product))
                         {
@@ -2229,11 +2229,11 @@ namespace POSApplication.Order
 
                                 bindingSourceProduct.DataSource = savedProduct;
                             }
-                            catch (Exception x)
+                            catch (Exception ex)
                             {
                                 MessageBox.Show("Failed to add new product.", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK);
 
-                                SetStatus(x.Message);
+                                SetStatus(ex.Message);
 
                                 // No line is added for a product that was not saved.
                                 return;
@@ -2567,7 +2567,7 @@ namespace POSApplication.Order
 
                 FormObject = new Order
                 {
-                    UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
+                    UID = Guid.Empty,
                     Title = textBoxTitle.Text,
                     OrderType = "",
                     Status = "",

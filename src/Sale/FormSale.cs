@@ -169,7 +169,7 @@ namespace POSApplication.Sale
 
                     // A null Override counts as false. Authenticate is sent only for an authorized
                     // client with Override set, using the Windows user name as the key.
-                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? (bool)false) == true)
+                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? false) == true)
                     {
                         m_CompanyWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
                     }
@@ -250,7 +250,7 @@ namespace POSApplication.Sale
                 {
                     m_ProductWCFServiceClient = new WCFSessionServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPSessionChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product")), null);
 
-                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? (bool)false) == true)
+                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? false) == true)
                     {
                         m_ProductWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
                     }
@@ -323,7 +323,7 @@ namespace POSApplication.Sale
             {
                 // With no product, a placeholder is bound so the product fields still have a
                 // source. It carries the application's default sales and income tax rates.
-                bindingSourceProduct.DataSource = new Product { UID = Guid.Parse("00000000-0000-0000-0000-000000000000"), SalesTaxRate = (double?)FormApplication.m_SalesTaxRate, IncomeTaxRate = (double?)FormApplication.m_IncomeTaxRate };
+                bindingSourceProduct.DataSource = new Product { UID = Guid.Empty, SalesTaxRate = (double?)FormApplication.m_SalesTaxRate, IncomeTaxRate = (double?)FormApplication.m_IncomeTaxRate };
             }
             else
             {
@@ -371,7 +371,7 @@ namespace POSApplication.Sale
                 {
                     m_PlaceWCFServiceClient = new WCFSessionServiceClient<Place>(ChannelsAndBindings<Place>.GetTCPSessionChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("lists/place")), null);
 
-                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? (bool)false) == true)
+                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? false) == true)
                     {
                         m_PlaceWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
                     }
@@ -439,7 +439,7 @@ namespace POSApplication.Sale
                 {
                     m_SalesTransactionWCFServiceClient = new WCFSessionServiceClient<SalesTransaction>(ChannelsAndBindings<SalesTransaction>.GetTCPSessionChannelFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/salestransaction")), null);
 
-                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? (bool)false) == true)
+                    if (FormApplication.m_AuthorizedClient != null && (FormApplication.m_AuthorizedClient.Override ?? false) == true)
                     {
                         m_SalesTransactionWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
                     }
@@ -495,9 +495,9 @@ namespace POSApplication.Sale
                                     // completes, so the form keeps repainting and handling input
                                     // while it waits. The status text is set after the call has
                                     // started.
-                                    var resultString = ExportWCFServiceClient().BeginMethodSearchObject(new SearchInput { key = ConfigurationManager.AppSettings["Subscription"], keywords = new List<SearchField> { new SearchField { field = "SalesReturn" } }, source = FormObject.UID.ToString() }, "Save", null, null);
+                                    var result = ExportWCFServiceClient().BeginMethodSearchObject(new SearchInput { key = ConfigurationManager.AppSettings["Subscription"], keywords = new List<SearchField> { new SearchField { field = "SalesReturn" } }, source = FormObject.UID.ToString() }, "Save", null, null);
                                     SetStatus("Exporting ...");
-                                    while (!resultString.IsCompleted)
+                                    while (!result.IsCompleted)
                                     {
                                         Application.DoEvents();
                                         Thread.Sleep(10);
@@ -507,9 +507,9 @@ namespace POSApplication.Sale
                                     // Any exception from the service or the cast is caught below
                                     // and shown as a status message, so the cancellation itself
                                     // still stands.
-                                    int result = (int)ExportWCFServiceClient().EndMethodSearchObject(resultString);
+                                    int count = (int)ExportWCFServiceClient().EndMethodSearchObject(result);
                                     HideProcessing();
-                                    SetStatus(string.Format("Export Complete. {0} records were exported.", result));
+                                    SetStatus(string.Format("Export Complete. {0} records were exported.", count));
                                 }
                                 catch (Exception exception)
                                 {

@@ -42,11 +42,11 @@ namespace POSApplication.Sale
         /// <summary>
         /// This holds the opened count from an open-pack entry, or 0 for a whole-pack line.
         /// </summary>
-        private decimal subTotal = 0;
+        private decimal openQuantity = 0;
         /// <summary>
         /// This holds the pack size from an open-pack entry, or 0 for a whole-pack line.
         /// </summary>
-        private decimal packTotal = 0;
+        private decimal packQuantity = 0;
         /// <summary>
         /// A null origin returns focus to the code box after a line is added.
         /// </summary>
@@ -348,7 +348,7 @@ namespace POSApplication.Sale
                     {
                         // When no product is found, a placeholder carrying the global tax rates is
                         // bound instead of leaving the binding empty.
-                        bindingSourceProduct.DataSource = new IDA.Product() { UID = Guid.Parse("00000000-0000-0000-0000-000000000000"), SalesTaxRate = (double)FormApplication.m_SalesTaxRate, IncomeTaxRate = (double)FormApplication.m_IncomeTaxRate };
+                        bindingSourceProduct.DataSource = new IDA.Product() { UID = Guid.Empty, SalesTaxRate = (double)FormApplication.m_SalesTaxRate, IncomeTaxRate = (double)FormApplication.m_IncomeTaxRate };
                         textBoxProductName.Text = "No Product Found.";
                         textBoxProductName.AppendText(Environment.NewLine);
                         textBoxProductName.AppendText(string.Format("Available Quantity: ({0})", 0));
@@ -385,11 +385,11 @@ namespace POSApplication.Sale
                         }
                         // These are reset before each product is shown so that an opened amount
                         // typed for an earlier product cannot scale this one.
-                        this.subTotal = 0;
-                        this.packTotal = 0;
+                        this.openQuantity = 0;
+                        this.packQuantity = 0;
                         // Quantity text of exactly three space-separated numbers means whole
                         // count, opened count and pack size, as in "0 1 9". Any other count of
-                        // parts leaves subTotal and packTotal at 0, so the line is treated as
+                        // parts leaves openQuantity and packQuantity at 0, so the line is treated as
                         // whole packs.
                         string[] quantities = this.textBoxQuantity.Text.Split(' ');
                         if (quantities.Length == 3)
@@ -397,8 +397,8 @@ namespace POSApplication.Sale
                             this.textBoxQuantity.Text = quantities[0];
                             // int.Parse accepts the trailing line break the multiline box may
                             // hold, but it throws on any non-digit part.
-                            this.subTotal = int.Parse(quantities[1]);
-                            this.packTotal = int.Parse(quantities[2]);
+                            this.openQuantity = int.Parse(quantities[1]);
+                            this.packQuantity = int.Parse(quantities[2]);
                         }
                         // A line is added automatically only if the typed quantity is valid for
                         // stock, or if a full open-pack entry was typed. Otherwise focus moves to
@@ -416,7 +416,7 @@ namespace POSApplication.Sale
                                 ((FormApplication)MdiParent).SetStockSearchFocus();
                             }
                         }
-                        else if (this.subTotal > 0 && this.packTotal > 0)
+                        else if (this.openQuantity > 0 && this.packQuantity > 0)
                         {
                             this.AddLineItem();
                             if (string.IsNullOrEmpty(m_LineItemProductOrigin))
@@ -978,12 +978,12 @@ namespace POSApplication.Sale
                     List<StockSold> sale = new List<StockSold>();
                     foreach (StockSold stock in FormObject.StockSolds)
                     {
-                        var product = stock.ProductName;
+                        var productName = stock.ProductName;
                         // Names longer than the line width are cut only in one-line billing.
                         // Otherwise they wrap and count as extra lines below.
                         if (stock.ProductName.Length > maxLineChar)
                         {
-                            product = oneLineBill ? stock.ProductName.Substring(0, maxLineChar) : stock.ProductName;
+                            productName = oneLineBill ? stock.ProductName.Substring(0, maxLineChar) : stock.ProductName;
                         }
                         sale.Add(new StockSold()
                                  {
@@ -994,7 +994,7 @@ namespace POSApplication.Sale
                                      SalesID = stock.SalesID,
                                      StockID = stock.StockID,
                                      PlaceName = stock.PlaceName,
-                                     ProductName = product,
+                                     ProductName = productName,
                                      SalesPrice = stock.SalesPrice,
                                      Quantity = stock.Quantity,
                                      SalesTax = stock.SalesTax,
@@ -1018,12 +1018,12 @@ namespace POSApplication.Sale
                         // AdditionalPrintingLinesRequired.
                         if (stock.OpenQuantity > 0)
                         {
-                            if (product.Length + 3 > maxLineChar)
+                            if (productName.Length + 3 > maxLineChar)
                             {
                                 AdditionalPrintingLinesRequired++;
                             }
                         }
-                        else if (product.Length > maxLineChar)
+                        else if (productName.Length > maxLineChar)
                         {
                             AdditionalPrintingLinesRequired++;
                         }
@@ -1187,28 +1187,28 @@ namespace POSApplication.Sale
                     if (product != null)
                     {
                         decimal discount = product.Discount != null ? product.Discount.Value : 0m;
-                        decimal sales_price = product.SalesPrice != null ? product.SalesPrice.Value : 0m;
-                        decimal purchase_cost = product.PurchaseCost != null ? product.PurchaseCost.Value : 0m;
+                        decimal salesPrice = product.SalesPrice != null ? product.SalesPrice.Value : 0m;
+                        decimal purchaseCost = product.PurchaseCost != null ? product.PurchaseCost.Value : 0m;
                         if (product.Commission != null && product.Commission > 0)
                         {
                             decimal commission = product.Commission != null ? product.Commission.Value : 0m;
                             // A positive commission replaces PurchaseCost with the price minus
                             // that percentage. A price of 200 with a commission of 10 gives a cost
                             // of 180.
-                            purchase_cost = sales_price - ((sales_price / 100) * commission);
+                            purchaseCost = salesPrice - ((salesPrice / 100) * commission);
                         }
                         decimal expense = 0m;
                         // The tax amount comes from the rate, not from the product's stored
                         // SalesTax. At a price of 200 and a rate of 17, tax is 34. A missing rate
                         // counts as 0.
-                        decimal tax = sales_price * ((product.SalesTaxRate != null ? (decimal)product.SalesTaxRate : 0) / 100);
-                        // Despite its name, otherTax is the gross unit amount: price plus computed
+                        decimal tax = salesPrice * ((product.SalesTaxRate != null ? (decimal)product.SalesTaxRate : 0) / 100);
+                        // grossAmount is the gross unit amount: price plus computed
                         // tax plus FurtherTax. With 200, 34 and 0 that gives 234. The open-pack
                         // Total below is a fraction of this figure.
-                        decimal otherTax = (sales_price + tax) + (product.FurtherTax != null ? (decimal)product.FurtherTax : 0);
+                        decimal grossAmount = (salesPrice + tax) + (product.FurtherTax != null ? (decimal)product.FurtherTax : 0);
                         // Income tax is charged on the gross unit amount. At a rate of 1, a gross
                         // of 234 gives 2.34.
-                        decimal iTax = otherTax * ((product.IncomeTaxRate != null ? (decimal)product.IncomeTaxRate : 0) / 100);
+                        decimal incomeTax = grossAmount * ((product.IncomeTaxRate != null ? (decimal)product.IncomeTaxRate : 0) / 100);
                         // This parses the box as it stands. On the open-pack path the callers have
                         // already cut it down to the first number, so the value here is that
                         // number and not the whole "0 1 9".
@@ -1237,15 +1237,15 @@ namespace POSApplication.Sale
                                                   LegalID = "",
                                                   SalesID = "",
                                                   Quantity = quantity,
-                                                  SalesPrice = sales_price,
+                                                  SalesPrice = salesPrice,
                                                   Expense = 0,
                                                   SalesTax = product.SalesTax,
-                                                  IncomeTax = iTax,
-                                                  UnitPrice = purchase_cost,
+                                                  IncomeTax = incomeTax,
+                                                  UnitPrice = purchaseCost,
                                                   TotalDiscount = (quantity * discount),
-                                                  Total = (quantity * (sales_price + (product.SalesTax != null ? product.SalesTax.Value : 0) + (product.FurtherTax != null ? (decimal)product.FurtherTax : 0))),
-                                                  OpenQuantity = (int)subTotal,
-                                                  PackQuantity = (int)packTotal,
+                                                  Total = (quantity * (salesPrice + (product.SalesTax != null ? product.SalesTax.Value : 0) + (product.FurtherTax != null ? (decimal)product.FurtherTax : 0))),
+                                                  OpenQuantity = (int)openQuantity,
+                                                  PackQuantity = (int)packQuantity,
                                                   TaxRate = product.SalesTaxRate,
                                                   OtherTax = product.FurtherTax,
                                                   Discount = product.Discount != null ? (double?)product.Discount : 0,
@@ -1255,18 +1255,18 @@ namespace POSApplication.Sale
                                                   ReferenceID = product.Reference
                                               };
                         //If product open, then proceed to calculate total
-                        if (this.subTotal > 0 && this.packTotal > 0)
+                        if (this.openQuantity > 0 && this.packQuantity > 0)
                         {
                             // An open-pack line scales every amount by opened ÷ pack size. For "0
                             // 1 9" the factor is 1/9. With a sales price of 90 and a 10% rate,
-                            // otherTax is 99, so Total becomes 11, SalesPrice 10 and SalesTax 1.
+                            // grossAmount is 99, so Total becomes 11, SalesPrice 10 and SalesTax 1.
                             // The line keeps Quantity from the first number, here 0.
-                            stockSold.Total = (((decimal)this.subTotal / this.packTotal) * otherTax);
-                            stockSold.SalesPrice = ((decimal)this.subTotal / this.packTotal) * sales_price;
-                            stockSold.UnitPrice = ((decimal)this.subTotal / this.packTotal) * purchase_cost;
-                            stockSold.SalesTax = ((decimal)this.subTotal / this.packTotal) * tax;
-                            stockSold.OtherTax = (double)((decimal)this.subTotal / this.packTotal) * (stockSold.OtherTax == null ? 0 : (double)stockSold.OtherTax.Value);
-                            stockSold.IncomeTax = ((decimal)this.subTotal / this.packTotal) * stockSold.IncomeTax;
+                            stockSold.Total = ((this.openQuantity / this.packQuantity) * grossAmount);
+                            stockSold.SalesPrice = (this.openQuantity / this.packQuantity) * salesPrice;
+                            stockSold.UnitPrice = (this.openQuantity / this.packQuantity) * purchaseCost;
+                            stockSold.SalesTax = (this.openQuantity / this.packQuantity) * tax;
+                            stockSold.OtherTax = (double)(this.openQuantity / this.packQuantity) * (stockSold.OtherTax == null ? 0 : (double)stockSold.OtherTax.Value);
+                            stockSold.IncomeTax = (this.openQuantity / this.packQuantity) * stockSold.IncomeTax;
                         }
                         bindingSourceStockSold.Add(stockSold);
                         CalculateAndDisplayLineItemsTotal();
@@ -1612,7 +1612,7 @@ namespace POSApplication.Sale
             // replies. A non-null reply for "Cash" then replaces it.
             bindingSourceCompany.DataSource = new IDA.Company()
             {
-                UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
+                UID = Guid.Empty,
                 LegalName = "Cash",
                 Cell = "Cash",
                 Address = "",
@@ -1828,18 +1828,18 @@ namespace POSApplication.Sale
                     }
                     else
                     {
-                        this.subTotal = 0;
-                        this.packTotal = 0;
+                        this.openQuantity = 0;
+                        this.packQuantity = 0;
                         // On a three-number entry the box keeps the first number, which
                         // AddLineItem then parses as the quantity.
                         string[] quantities = this.textBoxQuantity.Text.Split(' ');
                         if (quantities.Length == 3)
                         {
                             this.textBoxQuantity.Text = quantities[0];
-                            this.subTotal = int.Parse(quantities[1]);
-                            this.packTotal = int.Parse(quantities[2]);
+                            this.openQuantity = int.Parse(quantities[1]);
+                            this.packQuantity = int.Parse(quantities[2]);
                         }
-                        if (this.subTotal > 0 && this.packTotal > 0)
+                        if (this.openQuantity > 0 && this.packQuantity > 0)
                         {
                             this.AddLineItem();
                             // After an open-pack line the quantity returns to 1 for the next scan.
@@ -1884,16 +1884,16 @@ namespace POSApplication.Sale
                         }
                         else
                         {
-                            this.subTotal = 0;
-                            this.packTotal = 0;
+                            this.openQuantity = 0;
+                            this.packQuantity = 0;
                             string[] quantities = this.textBoxQuantity.Text.Split(' ');
                             if (quantities.Length == 3)
                             {
                                 this.textBoxQuantity.Text = quantities[0];
-                                this.subTotal = int.Parse(quantities[1]);
-                                this.packTotal = int.Parse(quantities[2]);
+                                this.openQuantity = int.Parse(quantities[1]);
+                                this.packQuantity = int.Parse(quantities[2]);
                             }
-                            if (this.subTotal > 0 && this.packTotal > 0)
+                            if (this.openQuantity > 0 && this.packQuantity > 0)
                             {
                                 this.AddLineItem();
                                 this.textBoxQuantity.Text = "1";
@@ -2083,7 +2083,7 @@ namespace POSApplication.Sale
 
         private void textBoxProductName_KeyUp(object sender, KeyEventArgs e)
         {
-            var tmp = textBoxProductName.Text.Trim();
+            var typedText = textBoxProductName.Text.Trim();
             if (bool.Parse(ConfigurationManager.AppSettings["ScanSelect"]))
             {
                 if (e.KeyCode == Keys.Enter && sender == textBoxProductName)
@@ -2101,7 +2101,7 @@ namespace POSApplication.Sale
                     {
                         SetStatus("Sale reference number is not correct.");
                     }
-                    textBoxProductName.Text = tmp;
+                    textBoxProductName.Text = typedText;
                     textBoxProductName.SelectAll();
                 }
             }

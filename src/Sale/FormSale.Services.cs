@@ -528,7 +528,7 @@ namespace POSApplication.Sale
 
                     bindingSourceCompany.DataSource =  new Company()
                             {
-                                UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
+                                UID = Guid.Empty,
                                 LegalName = orderObject.Company,
                                 Cell = orderObject.Cell,
                                 Address = String.Format("{0}, {1}, {2}",orderObject.Address, orderObject.City, orderObject.Country),
@@ -674,7 +674,7 @@ namespace POSApplication.Sale
                     // new buyer can be typed in.
                     bindingSourceCompany.DataSource = new Company()
                     {
-                        UID = Guid.Parse("00000000-0000-0000-0000-000000000000"),
+                        UID = Guid.Empty,
                         LegalName = "New Company",
                         Cell = "ID or Phone",
                         Address = "Address",

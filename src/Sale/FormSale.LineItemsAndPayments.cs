@@ -309,8 +309,8 @@ namespace POSApplication.Sale
                             {
                                 // After an insert, the receipt is shown modally so it appears
                                 // before the form is reset.
-                                var print = new FormReport(null, reportPath, datasources, parameters, (dataGridViewLineItems.RowCount + AdditionalPrintingLinesRequired));
-                                print.ShowDialog(this);
+                                var formReport = new FormReport(null, reportPath, datasources, parameters, (dataGridViewLineItems.RowCount + AdditionalPrintingLinesRequired));
+                                formReport.ShowDialog(this);
                             }
                         }
                         else if (methodType == MethodType.Read)

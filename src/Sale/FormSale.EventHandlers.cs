@@ -25,42 +25,42 @@ namespace POSApplication.Sale
             }
 
             //Calculate Price & Commission
-            decimal _purchaseCost = 0;
-            decimal _purchaseCostTotal = 0;
-            decimal _price = 0;
-            int _quantity = 0;
-            decimal _commission = 0;
+            decimal purchaseCost = 0;
+            decimal purchaseCostTotal = 0;
+            decimal price = 0;
+            int quantity = 0;
+            decimal commission = 0;
             try
-            { _price = Decimal.Parse(textBoxPrice.Text); }
+            { price = Decimal.Parse(textBoxPrice.Text); }
             catch { }
 
             decimal? val;
             try
-            { val = ((Product)bindingSourceProduct.DataSource).PurchaseCost ?? 0; _purchaseCost = (decimal)val; }
+            { val = ((Product)bindingSourceProduct.DataSource).PurchaseCost ?? 0; purchaseCost = (decimal)val; }
             catch { }
 
             try
-            { _quantity = Int32.Parse(textBoxQuantity.Text); }
+            { quantity = Int32.Parse(textBoxQuantity.Text); }
             catch { }
 
             try
-            { _commission = Decimal.Parse(textBoxCommission.Text); }
+            { commission = Decimal.Parse(textBoxCommission.Text); }
             catch { }
 
             // A stored purchase cost on the product takes precedence over the typed price and
             // commission, e.g. cost 150 and quantity 3 give 450.00. Any field that fails to parse
             // counts as 0, so an unreadable quantity shows 0.00.
-            if (_purchaseCost > 0)
+            if (purchaseCost > 0)
             {
-                textBoxPurchaseCost.Text = string.Format("{0}",  (_quantity * _purchaseCost).ToString("0.00"));
+                textBoxPurchaseCost.Text = string.Format("{0}",  (quantity * purchaseCost).ToString("0.00"));
             }
             else
             {
                 // With no stored purchase cost, the cost is derived from the typed price less the
                 // commission share, e.g. price 200, quantity 3, commission 10 gives 600 -
                 // 200/100*10*3 = 540.00.
-                _purchaseCostTotal = _price * _quantity - _price / 100 * _commission * _quantity;
-                textBoxPurchaseCost.Text = string.Format("{0}", _purchaseCostTotal.ToString("0.00"));
+                purchaseCostTotal = price * quantity - price / 100 * commission * quantity;
+                textBoxPurchaseCost.Text = string.Format("{0}", purchaseCostTotal.ToString("0.00"));
             }
         }
 
@@ -177,8 +177,8 @@ namespace POSApplication.Sale
             {
                 // Existing payments are cleared first, so entering a new amount replaces the
                 // recorded payment instead of adding to it.
-                List<SalesPayment> _postpaidPayment = FormObject.SalesPayments;
-                _postpaidPayment.Clear();
+                List<SalesPayment> postpaidPayment = FormObject.SalesPayments;
+                postpaidPayment.Clear();
                 AddPayment(FormObject);
                 textBoxPayment.Text = "";
             }
@@ -231,8 +231,8 @@ namespace POSApplication.Sale
                 CalculateLineItemsTotal();
                 if (IsValidPaymentForm())
                 {
-                    List<SalesPayment> _postpaidPayment = FormObject.SalesPayments;
-                    _postpaidPayment.Clear();
+                    List<SalesPayment> postpaidPayment = FormObject.SalesPayments;
+                    postpaidPayment.Clear();
                     AddPercentPayment(FormObject);
                     textBoxPayment.Text = "";
                     CalculateLineItemsTotal();
@@ -242,8 +242,8 @@ namespace POSApplication.Sale
                 else
                 {
                     textBoxPayment.Text = "0";
-                    List<SalesPayment> _postpaidPayment = FormObject.SalesPayments;
-                    _postpaidPayment.Clear();
+                    List<SalesPayment> postpaidPayment = FormObject.SalesPayments;
+                    postpaidPayment.Clear();
                     AddPercentPayment(FormObject);
                     textBoxPayment.Text = "";
                     CalculateLineItemsTotal();
@@ -258,8 +258,8 @@ namespace POSApplication.Sale
             {
                 if (IsValidPaymentForm())
                 {
-                    List<SalesPayment> _postpaidPayment = FormObject.SalesPayments;
-                    _postpaidPayment.Clear();
+                    List<SalesPayment> postpaidPayment = FormObject.SalesPayments;
+                    postpaidPayment.Clear();
                     AddPayment(FormObject);
                     textBoxPayment.Text = "";
                     textBoxDiscountAmount.Focus();
@@ -322,89 +322,89 @@ namespace POSApplication.Sale
             {
                 if (bindingSourceProduct.DataSource != null)
                 {
-                    Product _product = (Product)bindingSourceProduct.DataSource;
+                    Product product = (Product)bindingSourceProduct.DataSource;
                     //Complete product data
-                    if (!String.IsNullOrEmpty(_product.Name) && !String.IsNullOrEmpty(_product.Code) && _product.SalesPrice != null && _product.Commission != null)
+                    if (!String.IsNullOrEmpty(product.Name) && !String.IsNullOrEmpty(product.Code) && product.SalesPrice != null && product.Commission != null)
                     {
                     }
                     else
                     {
-                        _product.Name = textBoxName.Text;
-                        _product.Code = textBoxProductCode.Text;
+                        product.Name = textBoxName.Text;
+                        product.Code = textBoxProductCode.Text;
                         // Each parse failure leaves that field at its previous value rather than
                         // clearing it.
                         try
-                        { _product.AvailableQuantity = int.Parse(textBoxQuantity.Text); }
+                        { product.AvailableQuantity = int.Parse(textBoxQuantity.Text); }
                         catch { }
                         try
-                        { _product.SalesPrice = Decimal.Parse(textBoxPrice.Text); }
+                        { product.SalesPrice = Decimal.Parse(textBoxPrice.Text); }
                         catch { }
                         try
-                        { _product.Commission = Decimal.Parse(textBoxCommission.Text); }
+                        { product.Commission = Decimal.Parse(textBoxCommission.Text); }
                         catch { }
 
-                        bindingSourceProduct.DataSource = _product;
+                        bindingSourceProduct.DataSource = product;
                     }
                     //Save quick product
-                    if (_product.UID.ToString().Equals(EmptyValue.EmptyUID))
+                    if (product.UID.ToString().Equals(EmptyValue.EmptyUID))
                     {
-                        if (IsValidProduct(_product))
+                        if (IsValidProduct(product))
                         {
                             // A quick product is published at its sales price with zero stock and
                             // uses its code as the reference.
-                            _product.Reference = _product.Code;
-                            _product.Published = true;
-                            _product.PublishedPrice = _product.SalesPrice;
-                            _product.StockLevel = 0;
+                            product.Reference = product.Code;
+                            product.Published = true;
+                            product.PublishedPrice = product.SalesPrice;
+                            product.StockLevel = 0;
 
                             try
                             {
-                                if (_product.Commission != null)
+                                if (product.Commission != null)
                                 {
-                                    if (_product.Commission > 0)
+                                    if (product.Commission > 0)
                                     {
                                         // Unit purchase cost is the sales price minus the
                                         // commission percentage, e.g. 200 at 10 gives 180. A null
                                         // or zero commission leaves PurchaseCost unchanged.
-                                        _product.PurchaseCost = _product.SalesPrice - _product.SalesPrice * ((decimal)_product.Commission / 100);
+                                        product.PurchaseCost = product.SalesPrice - product.SalesPrice * ((decimal)product.Commission / 100);
                                     }
                                 }
 
-                                if (_product.SalesTaxRate != null)
+                                if (product.SalesTaxRate != null)
                                 {
-                                    if (_product.SalesTaxRate > 0)
+                                    if (product.SalesTaxRate > 0)
                                     {
                                         // Stores the sales tax amount per unit, not the rate. The
                                         // rate is a double percentage converted to decimal, e.g.
                                         // price 200 at 17 gives 34.
-                                        _product.SalesTax = _product.SalesPrice.Value * (decimal)(_product.SalesTaxRate.Value / 100);
+                                        product.SalesTax = product.SalesPrice.Value * (decimal)(product.SalesTaxRate.Value / 100);
                                     }
                                 }
 
-                                if (_product.IncomeTaxRate != null)
+                                if (product.IncomeTaxRate != null)
                                 {
-                                    if (_product.IncomeTaxRate > 0)
+                                    if (product.IncomeTaxRate > 0)
                                     {
                                         // Income tax is computed the same way as sales tax, e.g.
                                         // price 200 at 5 gives 10. A null or zero rate leaves
                                         // IncomeTax unchanged.
-                                        _product.IncomeTax = _product.SalesPrice.Value * (decimal)(_product.IncomeTaxRate.Value / 100);
+                                        product.IncomeTax = product.SalesPrice.Value * (decimal)(product.IncomeTaxRate.Value / 100);
                                     }
                                 }
 
                                 // Creation is a blocking call. The returned object replaces the
                                 // bound one, so the export below uses its UID.
-                                Product _productAdded = ProductWCFServiceClient().Create(_product);
+                                Product productAdded = ProductWCFServiceClient().Create(product);
 
                                 bindingSourceProduct.Clear();
-                                bindingSourceProduct.DataSource = _productAdded;
+                                bindingSourceProduct.DataSource = productAdded;
                                 //Call Auto export to CSV
                                 if (bool.Parse(ConfigurationManager.AppSettings["AutoExport"]))
                                 {
                                     try
                                     {
                                         ShowProcessing();
-                                        IAsyncResult _exportResult = ExportWCFServiceClient().BeginMethodSearchObject(new SearchInput { key = ConfigurationManager.AppSettings["Subscription"], keywords = new List<SearchField> { new SearchField { field = "Product" } }, source = _productAdded.UID.ToString() }, "Save", null, null);
+                                        IAsyncResult exportResult = ExportWCFServiceClient().BeginMethodSearchObject(new SearchInput { key = ConfigurationManager.AppSettings["Subscription"], keywords = new List<SearchField> { new SearchField { field = "Product" } }, source = productAdded.UID.ToString() }, "Save", null, null);
 
                                         SetStatus("Exporting ...");
                                         // The loop waits for the export while DoEvents keeps the
@@ -412,7 +412,7 @@ namespace POSApplication.Sale
                                         // wait, including this handler again.
                                         while (true)
                                         {
-                                            if (_exportResult.IsCompleted)
+                                            if (exportResult.IsCompleted)
                                             {
                                                 break;
                                             }
@@ -425,21 +425,21 @@ namespace POSApplication.Sale
                                         // The returned object is cast to int as the count of
                                         // exported records. Any failure here is reported only in
                                         // the status bar.
-                                        int _exportedCount = (int)ExportWCFServiceClient().EndMethodSearchObject(_exportResult);
+                                        int exportedCount = (int)ExportWCFServiceClient().EndMethodSearchObject(exportResult);
                                         HideProcessing();
-                                        SetStatus(string.Format("Export Complete. {0} records were exported.", _exportedCount));
+                                        SetStatus(string.Format("Export Complete. {0} records were exported.", exportedCount));
                                     }
-                                    catch (Exception _exception)
+                                    catch (Exception exception)
                                     {
                                         HideProcessing();
-                                        SetStatus(string.Format("Service is not available or busy. {0}", _exception.Message));
+                                        SetStatus(string.Format("Service is not available or busy. {0}", exception.Message));
                                     }
                                 }
                             }
-                            catch (Exception _exception)
+                            catch (Exception exception)
                             {
                                 MessageBox.Show("Failed to add new product.", StandardMessages.DefaultMsgBoxCaption, MessageBoxButtons.OK);
-                                SetStatus(_exception.Message);
+                                SetStatus(exception.Message);
                             }
                         }
                         else
@@ -505,10 +505,10 @@ namespace POSApplication.Sale
             {
                 try
                 {
-                    Int32 _result = Int32.Parse(textBoxQuantity.Text);
+                    Int32 result = Int32.Parse(textBoxQuantity.Text);
                     // Quantity must be a whole number greater than zero. Zero or negative numbers
                     // get the same message as empty input.
-                    if (!(_result > 0))
+                    if (!(result > 0))
                     {
                         errorProviderProduct.SetError(textBoxQuantity, "Enter quantity here.");
                     }
@@ -616,7 +616,7 @@ namespace POSApplication.Sale
 
         private void exportMPCODFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.IO.FileStream _file = null;
+            System.IO.FileStream file = null;
             try
             {
                 //Must be done after saving
@@ -627,20 +627,20 @@ namespace POSApplication.Sale
                 }
 
                 ////Get Sale details
-                int _lineItemNumber = 0;
-                decimal _servicesSum = 0;
-                string _serviceDetails = string.Empty;
+                int lineItemNumber = 0;
+                decimal servicesSum = 0;
+                string serviceDetails = string.Empty;
 
                 // Amount is the sum of line totals. Pieces counts line items, not units, and the
                 // detail lists product names separated by spaces.
-                foreach (StockSold _lineItem in (List<StockSold>)bindingSourceStockSold.DataSource)
+                foreach (StockSold lineItem in (List<StockSold>)bindingSourceStockSold.DataSource)
                 {
-                    string _description = _lineItem.ProductName.Replace(",", "");
-                    _description = _description.Replace("'", "");
-                    _servicesSum += _lineItem.Total;
-                    _serviceDetails += string.Format("{0} ", _lineItem.ProductName);
+                    string description = lineItem.ProductName.Replace(",", "");
+                    description = description.Replace("'", "");
+                    servicesSum += lineItem.Total;
+                    serviceDetails += string.Format("{0} ", lineItem.ProductName);
 
-                    _lineItemNumber++;
+                    lineItemNumber++;
                 }
 
                 // The saved sale's reference number links this cash-on-delivery record, with a
@@ -651,13 +651,13 @@ namespace POSApplication.Sale
                     UID = Guid.NewGuid(),
                     Consignee = textBoxCompany.Text,
                     Address = textBoxAddress.Text,
-                    Amount = _servicesSum,
+                    Amount = servicesSum,
                     City = string.Empty,
                     CODCompanyID = ((IDataAccess.Models.AdapterType.Company)bindingSourceCompany.DataSource).UID,
                     Email = string.Empty,
                     Mobile = textBoxCellNumber.Text,
-                    Pieces = _lineItemNumber,
-                    ProductDetail = _serviceDetails,
+                    Pieces = lineItemNumber,
+                    ProductDetail = serviceDetails,
                     Reference = textBoxRefNumber.Text,
                     Remarks = textBoxRemarks.Text,
                     ServiceType = string.Empty,
@@ -666,22 +666,22 @@ namespace POSApplication.Sale
                     UserID = Environment.UserName
                 });
             }
-            catch (System.Exception _exception)
+            catch (System.Exception exception)
             {
                 // Failures before or during the create call are shown in the status area, not in a
                 // message box.
-                DisplayStatus(new ActionMessage { Message = _exception.Message });
+                DisplayStatus(new ActionMessage { Message = exception.Message });
             }
             finally
             {
-                if (_file != null)
+                if (file != null)
                 {
                     try
-                    { _file.Close(); }
-                    catch (Exception _exception)
+                    { file.Close(); }
+                    catch (Exception exception)
                     {
                         MessageBox.Show("Failed to export (close) M&P CSV file.");
-                        DisplayStatus(new ActionMessage { Message = _exception.Message });
+                        DisplayStatus(new ActionMessage { Message = exception.Message });
                     }
                 }
             }
@@ -706,30 +706,30 @@ namespace POSApplication.Sale
                 {
                     // The tab settings are optional. A missing or unreadable value counts as
                     // false, and the legal code field takes precedence over the batch field.
-                    bool _tabLegal = false;
-                    bool _tabBatch = false;
+                    bool tabLegal = false;
+                    bool tabBatch = false;
 
                     try
                     {
-                        _tabLegal = bool.Parse(ConfigurationManager.AppSettings["Tab.LegalCode"]);
+                        tabLegal = bool.Parse(ConfigurationManager.AppSettings["Tab.LegalCode"]);
                     }
                     catch { }
 
                     try
                     {
-                        _tabBatch = bool.Parse(ConfigurationManager.AppSettings["Tab.BatchCode"]);
+                        tabBatch = bool.Parse(ConfigurationManager.AppSettings["Tab.BatchCode"]);
                     }
                     catch { }
 
                     // Scanning can continue into the legal or batch code fields. With neither set,
                     // Enter adds the line item directly.
-                    if (_tabLegal)
+                    if (tabLegal)
                     {
                         textBoxLegalID.Focus();
                         textBoxLegalID.SelectionStart = 0;
                         textBoxLegalID.SelectionLength = textBoxLegalID.TextLength;
                     }
-                    else if (_tabBatch)
+                    else if (tabBatch)
                     {
                         textBoxSalesID.Focus();
                         textBoxSalesID.SelectionStart = 0;
@@ -768,28 +768,28 @@ namespace POSApplication.Sale
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    bool _tabLegal = false;
-                    bool _tabBatch = false;
+                    bool tabLegal = false;
+                    bool tabBatch = false;
 
                     try
                     {
-                        _tabLegal = bool.Parse(ConfigurationManager.AppSettings["Tab.LegalCode"]);
+                        tabLegal = bool.Parse(ConfigurationManager.AppSettings["Tab.LegalCode"]);
                     }
                     catch { }
 
                     try
                     {
-                        _tabBatch = bool.Parse(ConfigurationManager.AppSettings["Tab.BatchCode"]);
+                        tabBatch = bool.Parse(ConfigurationManager.AppSettings["Tab.BatchCode"]);
                     }
                     catch { }
 
-                    if (_tabLegal)
+                    if (tabLegal)
                     {
                         textBoxLegalID.Focus();
                         textBoxLegalID.SelectionStart = 0;
                         textBoxLegalID.SelectionLength = textBoxLegalID.TextLength;
                     }
-                    else if (_tabBatch)
+                    else if (tabBatch)
                     {
                         textBoxSalesID.Focus();
                         textBoxSalesID.SelectionStart = 0;
@@ -859,38 +859,38 @@ namespace POSApplication.Sale
                     textBoxCommission.Focus();
                     if (bindingSourceProduct.DataSource != null)
                     {
-                        Product _saveProduct = (Product)bindingSourceProduct.DataSource;
+                        Product saveProduct = (Product)bindingSourceProduct.DataSource;
 
                         if (MessageBox.Show(this, "Are you sure to save product with updated data.", "Save Product?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            WCFServiceClient<Product> _uPCStockWCFClient;
+                            WCFServiceClient<Product> productWCFServiceClient;
                             // With DataSecurity on, a session channel is used and authentication
                             // is sent when the authorized client has override rights.
                             if (bool.Parse(ConfigurationManager.AppSettings["DataSecurity"]))
                             {
-                                _uPCStockWCFClient = new WCFSessionServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPSessionChannelAsyncFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product", false)), (System.ServiceModel.ChannelFactory<IWCFServiceAsync<Product>>)null, "");
+                                productWCFServiceClient = new WCFSessionServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPSessionChannelAsyncFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product", false)), (System.ServiceModel.ChannelFactory<IWCFServiceAsync<Product>>)null, "");
                                 //Send authorization to service
                                 if (FormApplication.m_AuthorizedClient != null)
                                 {
                                     if (FormApplication.m_AuthorizedClient.Override == true)
                                     {
-                                        _uPCStockWCFClient.EndMethodSearchObject(_uPCStockWCFClient.BeginMethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate"));
+                                        productWCFServiceClient.EndMethodSearchObject(productWCFServiceClient.BeginMethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate"));
                                     }
                                 }
                             }
                             else
                             {
-                                _uPCStockWCFClient = new WCFServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPChannelAsyncFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product", false)), "");
+                                productWCFServiceClient = new WCFServiceClient<Product>(ChannelsAndBindings<Product>.GetTCPChannelAsyncFactory(ChannelsAndBindingsUtil.GetServiceAddress("inventory/product", false)), "");
                             }
 
                             try
                             {
-                                IAsyncResult _results = _uPCStockWCFClient.BeginUpdate(_saveProduct, null, null);
+                                IAsyncResult results = productWCFServiceClient.BeginUpdate(saveProduct, null, null);
                                 // The update waits here while DoEvents keeps the form responsive.
                                 // EndUpdate rethrows a service failure, which is reported below.
                                 while (true)
                                 {
-                                    if (_results.IsCompleted)
+                                    if (results.IsCompleted)
                                     {
                                         break;
                                     }
@@ -900,7 +900,7 @@ namespace POSApplication.Sale
                                         Application.DoEvents();
                                     }
                                 }
-                                _uPCStockWCFClient.EndUpdate(_results);
+                                productWCFServiceClient.EndUpdate(results);
 
                                 // The line item is added only after the update has completed
                                 // without error.
@@ -910,7 +910,7 @@ namespace POSApplication.Sale
                             {
                                 MessageBox.Show(this, "An error occured while updating product details.", "Product Saving Failed", MessageBoxButtons.OK, MessageBoxIcon.None);
                             }
-                            _uPCStockWCFClient.FactoryServiceAsync.Close();
+                            productWCFServiceClient.FactoryServiceAsync.Close();
                         }
 
 
@@ -955,31 +955,31 @@ namespace POSApplication.Sale
 
         private void labelDiscount_Click(object sender, EventArgs e)
         {
-            decimal _totalSum = 0;
-            decimal _discountSum = 0;
+            decimal totalSum = 0;
+            decimal discountSum = 0;
 
-            foreach (object _lineItem in bindingSourceStockSold.List)
+            foreach (object lineItem in bindingSourceStockSold.List)
             {
                 // Sums the per-line discounts and totals from the bound list as it currently
                 // stands.
-                _discountSum += ((StockSold)_lineItem).TotalDiscount;
-                _totalSum += ((StockSold)_lineItem).Total;
+                discountSum += ((StockSold)lineItem).TotalDiscount;
+                totalSum += ((StockSold)lineItem).Total;
             }
 
-            labelDiscount.Text = String.Format("Discount({0})=", _discountSum.ToString("0.00"));
-            textBoxDiscountAmount.Text = _discountSum.ToString("0.00");
-            decimal _discountAmount = 0;
-            try { _discountAmount = Decimal.Parse(textBoxDiscountAmount.Text); }
+            labelDiscount.Text = String.Format("Discount({0})=", discountSum.ToString("0.00"));
+            textBoxDiscountAmount.Text = discountSum.ToString("0.00");
+            decimal discountAmount = 0;
+            try { discountAmount = Decimal.Parse(textBoxDiscountAmount.Text); }
             catch { }
             // The net total is the sum of line totals minus the summed line discounts, e.g. 1000
             // and 50 give 950.00. The same net amount is recorded as the payment below.
-            labelTotalAmount.Text = (_totalSum - _discountAmount).ToString("0.00");
+            labelTotalAmount.Text = (totalSum - discountAmount).ToString("0.00");
 
             m_ResetDiscountAmount = false;//Reset payments to correct the error of double payment discount calculated
 
             //Make payment with discount
             FormObject.SalesPayments.Clear();
-            AddPayment("Product Discount", (_totalSum - _discountAmount));
+            AddPayment("Product Discount", (totalSum - discountAmount));
 
             // The flag is restored only after AddPayment. Any payment added between the two
             // assignments runs with it false.

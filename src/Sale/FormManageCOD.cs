@@ -42,10 +42,8 @@ namespace POSApplication.Sale
 					{
 						if (FormApplication.m_AuthorizedClient.Override ?? false)
 						{
-							// The recursive call returns the instance assigned just above, because
-							// the field is already set; the event handlers are attached only after
-							// this call returns.
-							CODSaleWCFServiceClient().MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
+							// The event handlers are attached only after this call returns.
+							m_CODSaleWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
 						}
 					}
 				}
@@ -157,7 +155,7 @@ namespace POSApplication.Sale
 					{
 						if (FormApplication.m_AuthorizedClient.Override ?? false)
 						{
-							CityWCFServiceClient().MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
+							m_CityWCFServiceClient.MethodSearchObject(new SearchInput { key = Environment.UserName }, "Authenticate");
 						}
 					}
 				}
@@ -215,10 +213,10 @@ namespace POSApplication.Sale
 				return;
 			if (dataGridViewCODSale.CurrentRow.Index < 0)
 				return;
-			CODSale codsale = (CODSale)dataGridViewCODSale.CurrentRow.DataBoundItem;
+			CODSale codSale = (CODSale)dataGridViewCODSale.CurrentRow.DataBoundItem;
 			form = new FormCOD("Edit COD Sale", EntityPersistanceState.Update);
 			// The editor binds the grid's own object, so edits show in the grid before any save.
-			form.BindingSource.DataSource = codsale;
+			form.BindingSource.DataSource = codSale;
 			form.OnSave += Form_OnSave;
 			form.FormClosing += Form_FormClosing;
 			form.comboBoxCity.DataSource = cities;

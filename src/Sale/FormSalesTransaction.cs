@@ -186,34 +186,33 @@ namespace POSApplication.Sale
                 List<SalesReport> salesReports = new List<SalesReport>();
                 foreach (SalesTransaction transaction in contentObjectList)
                 {
-                    SalesTransaction transactionCopy = transaction;
                     SalesReport report = new SalesReport
                     {
-                        RefNumber = transactionCopy.RefNumber,
-                        RefNumberSaleItem = transactionCopy.RefNumber,
-                        RefNumberPayment = transactionCopy.RefNumber,
-                        LegalName = transactionCopy.LegalName,
-                        Credit = transactionCopy.Credit,
-                        Active = transactionCopy.Active,
-                        DiscountAmount = transactionCopy.DiscountAmount,
-                        LinkTransaction = transactionCopy.LinkTransaction,
-                        RefName = transactionCopy.RefName,
-                        TransactionTime = transactionCopy.TransactionTime.ToLocalTime(),
+                        RefNumber = transaction.RefNumber,
+                        RefNumberSaleItem = transaction.RefNumber,
+                        RefNumberPayment = transaction.RefNumber,
+                        LegalName = transaction.LegalName,
+                        Credit = transaction.Credit,
+                        Active = transaction.Active,
+                        DiscountAmount = transaction.DiscountAmount,
+                        LinkTransaction = transaction.LinkTransaction,
+                        RefName = transaction.RefName,
+                        TransactionTime = transaction.TransactionTime.ToLocalTime(),
                         TotalSale = 0,
                         DiscountTotal = 0,
                         PaymentAmount = 0
                     };
                     salesReports.Add(report);
 
-                    ((List<StockSold>)transaction.StockSolds).Sort(new StockSoldComparer());
+                    transaction.StockSolds.Sort(new StockSoldComparer());
                     // Items were sorted with StockSoldComparer just above, so item rows come out
                     // in that order.
-                    foreach (StockSold stockSold in (List<StockSold>)transaction.StockSolds)
+                    foreach (StockSold stockSold in transaction.StockSolds)
                     {
                         SalesReport transactionReport = new SalesReport
                         {
-                            RefNumber = transactionCopy.RefNumber,
-                            RefNumberSaleItem = transactionCopy.RefNumber,
+                            RefNumber = transaction.RefNumber,
+                            RefNumberSaleItem = transaction.RefNumber,
                             PlaceName = stockSold.PlaceName,
                             ProductName = stockSold.ProductName,
                             Quantity = stockSold.Quantity,
@@ -225,36 +224,33 @@ namespace POSApplication.Sale
                         transactionReport.TotalSale = ((decimal)stockSold.Quantity) * (stockSold.SalesPrice + (stockSold.SalesTax.HasValue ? stockSold.SalesTax.Value : 0));
                         transactionReport.SalesTax = ((decimal)stockSold.Quantity) * (stockSold.SalesTax.HasValue ? stockSold.SalesTax.Value : 0);
                         transactionReport.IncomeTax = ((decimal)stockSold.Quantity) * (stockSold.IncomeTax.HasValue ? stockSold.IncomeTax.Value : 0);
-                        transactionReport.Credit = transactionCopy.Credit;
-                        transactionReport.Active = transactionCopy.Active;
+                        transactionReport.Credit = transaction.Credit;
+                        transactionReport.Active = transaction.Active;
                         transactionReport.PaymentAmount = 0;
                         transactionReport.DiscountAmount = 0;
                         transactionReport.DiscountTotal = 0;
                         transactionReport.OpenQuantity = stockSold.OpenQuantity;
                         transactionReport.PackQuantity = stockSold.PackQuantity;
-                        SalesReport saleReport = transactionReport;
-                        salesReports.Add(saleReport);
+                        salesReports.Add(transactionReport);
                     }
-                    ((List<StockSold>)transaction.StockSolds).Clear();
-                    foreach (SalesPayment salePayment in (List<SalesPayment>)transaction.SalesPayments)
+                    transaction.StockSolds.Clear();
+                    foreach (SalesPayment salePayment in transaction.SalesPayments)
                     {
-                        SalesPayment salePaymentCopy = salePayment;
                         SalesReport paymentReport = new SalesReport
                         {
-                            RefNumber = transactionCopy.RefNumber,
-                            RefNumberPayment = transactionCopy.RefNumber,
+                            RefNumber = transaction.RefNumber,
+                            RefNumberPayment = transaction.RefNumber,
                             TotalSale = 0,
-                            PaymentAmount = salePaymentCopy.Amount,
-                            Credit = transactionCopy.Credit,
-                            Active = transactionCopy.Active,
+                            PaymentAmount = salePayment.Amount,
+                            Credit = transaction.Credit,
+                            Active = transaction.Active,
                             DiscountAmount = 0,
                             DiscountTotal = 0
                         };
 
-                        SalesReport saleReport = paymentReport;
-                        salesReports.Add(saleReport);
+                        salesReports.Add(paymentReport);
                     }
-                    ((List<SalesPayment>)transaction.SalesPayments).Clear();
+                    transaction.SalesPayments.Clear();
                 }
                 bindingSourceTransactions.DataSource = salesReports;
                 PrintTransactionsAndItems();
